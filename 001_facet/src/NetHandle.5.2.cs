@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace facet
+{
+    public partial class NetHandle
+    {
+        public Boolean config_DoorConfigOpentips(ref sdk.cs.netmanager.STU_DOOR_CFG_OPENTIPS v)
+        {
+
+            // 分配内存
+            IntPtr pParams = IntPtr.Zero;
+            // 4 bytes for the error output; the parameter buffer is sized to the marshalled tips
+            // struct.
+            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_OPENTIPS));
+            pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
+
+            // Blocking read on channel 0 with a 10000 ms limit. A false result frees both buffers
+            // and leaves v unchanged.
+            if (GetDeviceCfg(96, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
+                return false;
+            }
+            else
+            {
+                // 指针转结构体
+                v = (sdk.cs.netmanager.STU_DOOR_CFG_OPENTIPS)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_DOOR_CFG_OPENTIPS));
+
+                // 释放参数
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
+            }
+            // v has been overwritten only when this line is reached.
+            return true;
+
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace facet
+{
+    public partial class NetHandle
+    {
+
+        public Boolean config_doorConfigOpenTime(ref sdk.cs.netmanager.STU_DOOR_CFG_OPEN_TIME v)
+        {
+            // 分配内存
+            IntPtr pParams = IntPtr.Zero;
+            // 4 bytes for the error output; the parameter buffer matches the marshalled open-time
+            // struct size.
+            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_OPEN_TIME));
+            pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
+
+            // Blocking read on channel 0 with a 10000 ms limit. On failure both buffers are freed
+            // and v keeps the caller's value.
+            if (GetDeviceCfg(96, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
+                return false;
+            }
+            else
+            {
+                // 指针转结构体
+                v = (sdk.cs.netmanager.STU_DOOR_CFG_OPEN_TIME)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_DOOR_CFG_OPEN_TIME));
+
+                // 释放参数
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
+            }
+
+            // v holds device data only when true is returned.
+            return true;
+
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SQLite;
+using System.Runtime.Serialization.Json;
+using System.Xml.Serialization;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using Codeplex.Data;
+using sdk.cs.http;
+
+namespace facet.SDK
+{
+    public partial class Test
+    {
+        private string m_ip;
+        private string m_userName;
+        private string m_password;
+        private int m_httpPort; 
+public string AccessType()
+        {
+            Console.WriteLine("参照");
+
+            sdk.cs.http.MyHttpClient myHttpClient = new sdk.cs.http.MyHttpClient();
+            myHttpClient.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
+            // Global.GetPacketID() is called twice, so the body carries two separate packet ids;
+            // only the shown string format decides which one the device reads.
+            string body = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            string str = myHttpClient.Rpc(body);
+            // A null or empty reply means no usable answer, so the caller gets null.
+            if (string.IsNullOrEmpty(str))
+            {
+                return null;
+            }
+            string txt = null;
+            dynamic b = DynamicJson.Parse(str);
+
+            // A false result leaves txt null, so device errors also return null.
+            if ((bool)b["result"])
+            {
+                dynamic c = b["params"];
+
+                // Takes AccessType from only the first pass-time entry of the first item.
+                txt = c["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
+            }
+            else
+            {
+                string code = b["error"]["code"];
+            }
+            return txt;
+        }
+    }    
+}

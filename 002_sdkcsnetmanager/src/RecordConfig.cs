@@ -1,0 +1,5 @@
+using sdk.cs.netmanager;
+
+namespace sdk.cs.netmanager
+{
+}

@@ -1,0 +1,6 @@
+using System.Net.Sockets;
+using sdk.cs.netmanager;
+
+namespace sdk.cs.netmanager
+{
+}
