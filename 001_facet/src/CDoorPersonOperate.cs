@@ -70,7 +70,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK获取门禁组信息
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_GROUPS_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_GROUPS_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
             // The output is copied back only when the call succeeds, because a failed call leaves
             // unspecified contents in the buffer.
             if (ret)
@@ -125,7 +125,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK进行门禁组添加
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_GROUP_ADD, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_GROUP_ADD, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -169,7 +169,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK进行门禁组修改
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_GROUP_UPDATE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_GROUP_UPDATE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -210,7 +210,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK进行门禁组移除
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_GROUP_REMOVE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_GROUP_REMOVE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -258,7 +258,7 @@ namespace facet
             //输出
             STU_DOOR_CFG_PERSONS_GET_OUT_PARAM objOut = new STU_DOOR_CFG_PERSONS_GET_OUT_PARAM();
             //对返回访客信息时须进行申请
-            if (personType == EM_DOOR_PERSON_TYPE.EM_DOOR_PERSON_TYPE_GUEST)
+            if (personType == EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_GUEST)
             {
                 // Starts at -1 because the pre-increment in the loop condition makes the first
                 // index 0. The loop covers 0..127.
@@ -288,7 +288,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK获取门禁人员信息
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PERSONS_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PERSONS_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
             if (ret)
             {
                 // Read back only on success, so on failure curPagePersonCount and curPagePersonArr
@@ -342,7 +342,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK添加门禁人员
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PERSON_ADD, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PERSON_ADD, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -386,7 +386,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK更新门禁人员
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PERSON_UPDATE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PERSON_UPDATE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -428,7 +428,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK移除门禁人员
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PERSON_REMOVE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PERSON_REMOVE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -472,7 +472,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK设置门禁人员类型
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PERSON_TYPE_SET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PERSON_TYPE_SET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -516,7 +516,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK获取门禁人员头像
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PERSON_IMAGE_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PERSON_IMAGE_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -559,7 +559,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK获取访问记录截屏图片
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_RECORDS_IMAGE_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_RECORDS_IMAGE_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -608,7 +608,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK获取门禁通行时段
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PASS_TIMES_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PASS_TIMES_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
             if (ret)
             {
                 // Read back only on success, so on failure passTimeCount and PassTimeArr keep the
@@ -666,7 +666,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK添加门禁通行时段
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PASS_TIME_ADD, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PASS_TIME_ADD, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -718,7 +718,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK更新门禁通行时段
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PASS_TIME_UPDATE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PASS_TIME_UPDATE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -759,7 +759,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK移除门禁通行时段
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_PASS_TIME_REMOVE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_PASS_TIME_REMOVE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -806,7 +806,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK获取门禁组通行时段信息
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_GROUP_PASS_TIMES_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_GROUP_PASS_TIMES_GET, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -853,7 +853,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK添加门禁组通行时段
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_GROUP_PASS_TIME_ADD, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_GROUP_PASS_TIME_ADD, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -900,7 +900,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK更新门禁组通行时段
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_GROUP_PASS_TIME_UPDATE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_GROUP_PASS_TIME_UPDATE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -944,7 +944,7 @@ namespace facet
             IntPtr intptrReserved = IntPtr.Zero;
 
             //调用SDK删除门禁组通行时段
-            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_GROUP_PASS_TIME_REMOVE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
+            bool ret = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_GROUP_PASS_TIME_REMOVE, intptrIn, sizeIn, intptrOut, sizeOut, intptrReserved);
 
             Marshal.FreeHGlobal(intptrIn);
             Marshal.FreeHGlobal(intptrOut);
@@ -995,7 +995,7 @@ namespace facet
             IntPtr ptrReserved = IntPtr.Zero;
 
             //门禁卡信息读取
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_CARDS_GET, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_CARDS_GET, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
             uint r = NetClient.Net_LastError();
             //出参结构体转换
             outParam = (STU_DOOR_CFG_CARDS_GET_OUT_PARAM)Marshal.PtrToStructure(ptrOut, typeOut);
@@ -1036,7 +1036,7 @@ namespace facet
             //保留参数为NULL
             IntPtr ptrReserved = IntPtr.Zero;
 
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_CARD_ADD, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_CARD_ADD, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
             uint r = NetClient.Net_LastError();
             Marshal.FreeHGlobal(ptrIn);
             Marshal.FreeHGlobal(ptrOut);
@@ -1075,7 +1075,7 @@ namespace facet
             //保留参数为NULL
             IntPtr ptrReserved = IntPtr.Zero;
 
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_CARD_UPDATE, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_CARD_UPDATE, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
 
             Marshal.FreeHGlobal(ptrIn);
             Marshal.FreeHGlobal(ptrOut);
@@ -1113,7 +1113,7 @@ namespace facet
             //保留参数为NULL
             IntPtr ptrReserved = IntPtr.Zero;
 
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_CFG_OPT_CARD_REMOVE, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_CARD_REMOVE, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
             uint r = NetClient.Net_LastError();
             Marshal.FreeHGlobal(ptrIn);
             Marshal.FreeHGlobal(ptrOut);
@@ -1168,7 +1168,7 @@ namespace facet
             IntPtr ptrReserved = IntPtr.Zero;
 
             //门禁访问记录读取
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_RECORDS_GET, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_RECORDS_GET, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
             // Only the boolean result decides what happens next; the error code read here does not
             // change control flow.
             r = NetClient.Net_LastError();
@@ -1237,7 +1237,7 @@ namespace facet
             IntPtr ptrReserved = IntPtr.Zero;
 
             //门禁访问记录删除
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_RECORDS_REMOVE, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_RECORDS_REMOVE, ptrIn, sizeIn, ptrOut, sizeOut, ptrReserved);
 
             Marshal.FreeHGlobal(ptrIn);
             Marshal.FreeHGlobal(ptrOut);
@@ -1275,7 +1275,7 @@ namespace facet
             Marshal.StructureToPtr(outParam, ptrOut, true);
 
             //一次性开门
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_OPEN_ONCE, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, channel, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_DOOR_OPEN_ONCE, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
             // Both branches free the same two buffers. The early return only skips the final
             // return of bRet, so the result is the same either way.
             if (bRet == false)
@@ -1323,7 +1323,7 @@ namespace facet
             IntPtr ptrReserved = IntPtr.Zero;
 
             //门禁Logo读取
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_VIEW_LOG_GET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_LOG_GET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
             //出参结构体转换
             outParam = (STU_DOOR_ACCESS_VIEW_LOG_GET_OUT_PARAM)Marshal.PtrToStructure(ptrOut, typeOut);
 
@@ -1375,7 +1375,7 @@ namespace facet
             Marshal.StructureToPtr(outParam, ptrOut, true);
 
             //门禁设置Logo
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_VIEW_LOG_SET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_LOG_SET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
 
             Marshal.FreeHGlobal(ptrIn);
             Marshal.FreeHGlobal(ptrOut);
@@ -1408,7 +1408,7 @@ namespace facet
             Marshal.StructureToPtr(outParam, ptrOut, true);
 
             //门禁清除Logo
-            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_VIEW_LOG_CLEAR, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_LOG_CLEAR, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
 
             Marshal.FreeHGlobal(ptrIn);
             Marshal.FreeHGlobal(ptrOut);
@@ -1442,7 +1442,7 @@ namespace facet
             Marshal.StructureToPtr(outParam, ptrOut, true);
 
             //门禁语音
-            if (!NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_VIEW_VOICE_INFO_GET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero))
+            if (!NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_VOICE_INFO_GET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero))
             {
                 // On failure, exist is left unchanged, so callers must check the return value
                 // before reading it.
@@ -1504,7 +1504,7 @@ namespace facet
             #endregion
 
             // Returns the SDK result directly. Nothing is read back from the output struct.
-            return NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_VIEW_VOICE_SET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
+            return NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_VOICE_SET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
         }
 
         /// <summary>
@@ -1548,7 +1548,7 @@ namespace facet
                 #endregion
 
                 //弹框提示
-                bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.EM_DOOR_ACCESS_VIEW_SHOW_PROMPT, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
+                bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_SHOW_PROMPT, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
 
                 Marshal.FreeHGlobal(ptrIn);
                 Marshal.FreeHGlobal(ptrOut);

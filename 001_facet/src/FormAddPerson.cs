@@ -380,17 +380,17 @@ namespace facet {
             // Index 1 is the blacklist; every other index registers as general.
             switch (comboBox_type.SelectedIndex) {
                 case 0:
-                    type = EM_DOOR_PERSON_TYPE.EM_DOOR_PERSON_TYPE_GENERAL;
+                    type = EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_DEFAULT;
                     break;
                 case 1:
-                    type = EM_DOOR_PERSON_TYPE.EM_DOOR_PERSON_TYPE_BLACKLIST;
+                    type = EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_BLACK_LIST;
                     break;
                 default:
-                    type = EM_DOOR_PERSON_TYPE.EM_DOOR_PERSON_TYPE_GENERAL;
+                    type = EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_DEFAULT;
                     break;
             }
 
-            if (AddPerson(null, code, textBox_name.Text, type, comboBox_sex.SelectedIndex == 0 ? EM_SEX_TYPE.EM_SEX_TYPE_MAN : EM_SEX_TYPE.EM_SEX_TYPE_WOMAN, dateTimePicker_birth.Value, m_imgPath, m_imgName)) {
+            if (AddPerson(null, code, textBox_name.Text, type, comboBox_sex.SelectedIndex == 0 ? EM_SEX_TYPE.MALE : EM_SEX_TYPE.FEMALE, dateTimePicker_birth.Value, m_imgPath, m_imgName)) {
                 // Groups are saved only after the device registration succeeds.
                 this.addPersonDEP();
                 DialogResult = DialogResult.OK;
@@ -478,8 +478,8 @@ namespace facet {
             textBox_code.Text = id;
             textBox_name.Text = name;
             dateTimePicker_birth.Value = birth;
-            comboBox_sex.SelectedIndex = sex == EM_SEX_TYPE.EM_SEX_TYPE_MAN ? 0 : 1;
-            comboBox_type.SelectedIndex = type == EM_DOOR_PERSON_TYPE.EM_DOOR_PERSON_TYPE_BLACKLIST ? 1 : 0;
+            comboBox_sex.SelectedIndex = sex == EM_SEX_TYPE.MALE ? 0 : 1;
+            comboBox_type.SelectedIndex = type == EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_BLACK_LIST ? 1 : 0;
 
             // Repaints at once instead of waiting for the message loop, so each bulk item is shown
             // as it is processed.

@@ -42,7 +42,7 @@ namespace facet
                 param.name = info.stuIDCardInfo.szName;
                 param.code = info.stuIDCardInfo.szCode;
                 // Any sex value other than male or female maps to the unknown label.
-                param.sex = (info.stuIDCardInfo.emSex == EM_SEX_TYPE.EM_SEX_TYPE_MALE) ? "男" : ((info.stuIDCardInfo.emSex == EM_SEX_TYPE.EM_SEX_TYPE_FEMALE) ? "女" : "未知");
+                param.sex = (info.stuIDCardInfo.emSex == EM_SEX_TYPE.MALE) ? "男" : ((info.stuIDCardInfo.emSex == EM_SEX_TYPE.FEMALE) ? "女" : "未知");
                 param.office = info.stuIDCardInfo.szOffice;
                 param.addr = info.stuIDCardInfo.szAddress;
                 // The profile picture is copied only when its length is positive. Otherwise
@@ -73,7 +73,7 @@ namespace facet
                 param.file_name = file_name;
                 param.name = info.stuCardInfo.szName;
                 param.code = info.stuCardInfo.szCode;
-                param.sex = (info.stuCardInfo.emSex == EM_SEX_TYPE.EM_SEX_TYPE_MALE) ? "男" : ((info.stuCardInfo.emSex == EM_SEX_TYPE.EM_SEX_TYPE_FEMALE) ? "女" : "未知");
+                param.sex = (info.stuCardInfo.emSex == EM_SEX_TYPE.MALE) ? "男" : ((info.stuCardInfo.emSex == EM_SEX_TYPE.FEMALE) ? "女" : "未知");
                 param.office = info.stuCardInfo.szOffice;
                 param.addr = info.stuCardInfo.szAddress;
                 if (0 < info.stuCardInfo.nProfilePicLen)
@@ -558,7 +558,7 @@ namespace facet
                     bool bFlag;
                     // The access-control config is read right after login. Its result and the
                     // decoded struct do not affect the return value.
-                    bFlag = GetDeviceCfg((uint)emCfgCmd.CFG_CMD_ACCESS_CONTROL, 0, pStuTaskDetailsInfo, (uint)structTaskDetailsInfoLen, pRetLen, 10000);
+                    bFlag = GetDeviceCfg((uint)EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_GROUP_WEEK_PLAN, 0, pStuTaskDetailsInfo, (uint)structTaskDetailsInfoLen, pRetLen, 10000);
                     STU_DOOR_CFG_GROUP_WEEK_PLAN temp;
                     temp = (STU_DOOR_CFG_GROUP_WEEK_PLAN)Marshal.PtrToStructure(pStuTaskDetailsInfo, typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
                 }

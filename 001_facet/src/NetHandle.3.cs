@@ -661,7 +661,7 @@ namespace facet
         {
             // There is no login check here, so with loginID 0 the device call decides the result.
             // Only the network configuration type is exported.
-            exportHandle = NetClient.Net_ExportConfigFile(loginID, EM_DEVICE_CONFIG_TYPE.EM_DEVICE_CONFIG_NET, filename, _exportcfg_loadpos_callback, IntPtr.Zero);
+            exportHandle = NetClient.Net_ExportConfigFile(loginID, EM_DEVICE_CONFIG_TYPE.DEVICE_CONFIG_NETWORK, filename, _exportcfg_loadpos_callback, IntPtr.Zero);
             if (0 >= exportHandle)
             {
                 return false;

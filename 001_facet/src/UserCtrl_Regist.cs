@@ -641,8 +641,8 @@ namespace facet
 				FormAddPerson formAddPerson = new FormAddPerson(m_FaceMainForm, 1u, m_FaceMainForm.m_netHandle, FormAddPerson.ADD_MODE.ADD_SINGLE);
 				DataGridViewRow dataGridViewRow = dgvUsers.SelectedRows[0];
 				// Combo index 0 means male, and any other index means female.
-				EM_SEX_TYPE em_SEX_TYPE = ((comboBoxGender.SelectedIndex == 0) ? EM_SEX_TYPE.SEX_MALE : EM_SEX_TYPE.SEX_FEMALE);
-				if (!formAddPerson.ModPerson(dataGridViewRow.Cells["ID"].Value.ToString(), textBoxName.Text, EM_DOOR_PERSON_TYPE.FDJ_DOOR_PERSON_TYPE_GUEST, em_SEX_TYPE, dateTimePickerBirth.Value))
+				EM_SEX_TYPE em_SEX_TYPE = ((comboBoxGender.SelectedIndex == 0) ? EM_SEX_TYPE.MALE : EM_SEX_TYPE.FEMALE);
+				if (!formAddPerson.ModPerson(dataGridViewRow.Cells["ID"].Value.ToString(), textBoxName.Text, EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_GUEST, em_SEX_TYPE, dateTimePickerBirth.Value))
 				{
 					uint errorCode = NetClient.Net_LastError();
 					MessageBox.Show("ユーザ情報の更新に失敗しました！ Error:" + NetHandle.GetErrInfo(errorCode));
@@ -1168,12 +1168,12 @@ namespace facet
 								case "男":
 								case "man":
 								case "male":
-									emSex = EM_SEX_TYPE.SEX_MALE;
+									emSex = EM_SEX_TYPE.MALE;
 									break;
 								case "女":
 								case "female":
 								case "woman":
-									emSex = EM_SEX_TYPE.SEX_FEMALE;
+									emSex = EM_SEX_TYPE.FEMALE;
 									break;
 								default:
 									emSex = (EM_SEX_TYPE)(-1);

@@ -850,7 +850,7 @@ namespace facet
             serial = "--"; 
             mailId = "test";
             mailName = "テスト";
-            EM_SEX_TYPE sextype = EM_SEX_TYPE.SEX_TYPE_UNKNOWN;
+            EM_SEX_TYPE sextype = EM_SEX_TYPE.UNKNOWN;
             remarks = "メール送信テスト";
 
             mail_Setting mySetting = new mail_Setting();

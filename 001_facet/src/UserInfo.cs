@@ -102,9 +102,9 @@ namespace facet
 
             switch (sexType)
             {
-                case sdk.cs.netmanager.EM_SEX_TYPE.EM_SEX_TYPE_NONE: pictureBoxGender.Image = new Bitmap(1, 1); break;
-                case sdk.cs.netmanager.EM_SEX_TYPE.EM_SEX_TYPE_MALE: pictureBoxGender.Image = new Bitmap("Image\\Male_32.png"); break;
-                case sdk.cs.netmanager.EM_SEX_TYPE.EM_SEX_TYPE_FEMALE: pictureBoxGender.Image = new Bitmap("Image\\Female_32.png"); break;
+                case sdk.cs.netmanager.EM_SEX_TYPE.UNKNOWN: pictureBoxGender.Image = new Bitmap(1, 1); break;
+                case sdk.cs.netmanager.EM_SEX_TYPE.MALE: pictureBoxGender.Image = new Bitmap("Image\\Male_32.png"); break;
+                case sdk.cs.netmanager.EM_SEX_TYPE.FEMALE: pictureBoxGender.Image = new Bitmap("Image\\Female_32.png"); break;
             }
         }
         public void SetTempreture(double temp)

@@ -254,7 +254,7 @@ namespace facet
             string szDescribe = "";
 
             sdk.cs.netmanager.EM_ALARM_EVENT_TYPE AlarmEvent = (sdk.cs.netmanager.EM_ALARM_EVENT_TYPE)_dwAlarmEvent;
-            if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.SYSTEM_WORKING_STATE)
+            if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_SYSTEM_WORKING_STATE)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE sys_work_state_struct = new sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE();
                 // pBuffer must point to the structure that matches the event type; dwBufSzie is
@@ -286,7 +286,7 @@ namespace facet
                     state = "系统处于工装状态";
                 }
             }
-            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.SYSTEM_UPGRADE)
+            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_SYSTEM_UPGARDE)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE sys_upgrade = new sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE();
                 sys_upgrade = (sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE));
@@ -318,7 +318,7 @@ namespace facet
                     state = "升级取消";
                 }
             }
-            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.SYSTEM_RESET)
+            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_SYSTEM_RESET)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET sys_reset = new sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET();
                 sys_reset = (sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET));
@@ -328,7 +328,7 @@ namespace facet
                 // A reset carries no state or description; both stay empty.
                 szAlarmEvent = sys_reset.szEvent;
             }
-            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.NET_ABORT)
+            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_ABORT)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT net_abort = new sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT();
                 net_abort = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT));
@@ -338,7 +338,7 @@ namespace facet
                 szAlarmEvent = net_abort.szEvent;
                 state = net_abort.bStart ? "开始" : "结束";
             }
-            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.NET_IPCONFLICT)
+            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_IP_CONFLICT)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT net_Ip_Conflict = new sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT();
                 net_Ip_Conflict = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT));
@@ -349,7 +349,7 @@ namespace facet
                 state = net_Ip_Conflict.bStart ? "开始" : "结束";
                 szDescribe = "网络适配器名称:" + net_Ip_Conflict.szAdapter + " 冲突的IP地址:" + net_Ip_Conflict.szIP;
             }
-            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.NET_MACCONFLICT)
+            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_MAC_CONFLICT)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT net_ip_conflict = new sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT();
                 net_ip_conflict = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT));
@@ -360,7 +360,7 @@ namespace facet
                 state = net_ip_conflict.bStart ? "开始" : "结束";
                 szDescribe = "网络适配器名称:" + net_ip_conflict.szAdapter + " 冲突的MAC地址:" + net_ip_conflict.szMac;
             }
-            else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.NET_CFGCHANGE)
+            else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_CFG_CHANGE)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE net_cfg_change = new sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE();
                 net_cfg_change = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE));
@@ -371,7 +371,7 @@ namespace facet
                 // A config change carries no start/stop flag, so state stays empty.
                 szDescribe = "网络适配器名称:" + net_cfg_change.szAdapter + " 变更类型名称:" + net_cfg_change.szItem;
             }
-            else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.DOOR_TAMPER)
+            else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_TAMPER)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER door_tamper = new sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER();
                 door_tamper = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER));
@@ -382,7 +382,7 @@ namespace facet
                 state = door_tamper.bStart ? "开始" : "停止";
                 szDescribe = "门禁通道号:" + door_tamper.nChannel.ToString();
             }
-            else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.DOOR_BLACK_LIST)
+            else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_BLACK_LIST)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST door_black_list = new sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST();
                 door_black_list = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST));
@@ -394,33 +394,33 @@ namespace facet
                 // Access types outside the three listed leave this text empty rather than
                 // "unknown".
                 string szAccessType = "";
-                if (door_black_list.emAccessType == sdk.cs.netmanager.EM_DOOR_ACCESS_TYPE.UKNOWN)
+                if (door_black_list.emAccessType == sdk.cs.netmanager.EM_DOOR_ACCESS_TYPE.DOOR_ACCESS_TYPE_UNKNOWN)
                 {
                     szAccessType = "未知方式";
                 }
-                else if (door_black_list.emAccessType == sdk.cs.netmanager.EM_DOOR_ACCESS_TYPE.FACE)
+                else if (door_black_list.emAccessType == sdk.cs.netmanager.EM_DOOR_ACCESS_TYPE.DOOR_ACCESS_TYPE_FACE)
                 {
                     szAccessType = "刷脸通行";
                 }
-                else if (door_black_list.emAccessType == sdk.cs.netmanager.EM_DOOR_ACCESS_TYPE.CARD)
+                else if (door_black_list.emAccessType == sdk.cs.netmanager.EM_DOOR_ACCESS_TYPE.DOOR_ACCESS_TYPE_CARD)
                 {
                     szAccessType = "刷卡通行";
                 }
 
                 string szPersonType = "";
-                if (door_black_list.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.UKNOWN)
+                if (door_black_list.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_UNKNOWN)
                 {
                     szPersonType = "未知人员";
                 }
-                else if (door_black_list.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DEFAULT)
+                else if (door_black_list.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_DEFAULT)
                 {
                     szPersonType = "默认内部人员";
                 }
-                else if (door_black_list.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.VISIOR)
+                else if (door_black_list.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_GUEST)
                 {
                     szPersonType = "访客人员";
                 }
-                else if (door_black_list.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.GLOBAL_BLACK_LIST)
+                else if (door_black_list.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_BLACK_LIST)
                 {
                     szPersonType = "黑名单人员";
                 }
@@ -443,7 +443,7 @@ namespace facet
 
                 szDescribe = "门禁通道号:" + door_black_list.nChannel.ToString() + " 门禁访问方式:" + szAccessType + " 人员姓名:" + door_black_list.stuPerson.szName + " 证件编号:" + door_black_list.stuPerson.szCode + " 所属组名称:" + door_black_list.stuPerson.szGroupName + " 人员类型:" + szPersonType + " 性别:" + szsex;
             }
-            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.DOOR_COERCE)
+            else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_COERCE)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE door_coerce = new sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE();
                 door_coerce = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE));
@@ -453,19 +453,19 @@ namespace facet
                 szAlarmEvent = door_coerce.szEvent;
 
                 string szPersonType = "";
-                if (door_coerce.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.UKNOWN)
+                if (door_coerce.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_UNKNOWN)
                 {
                     szPersonType = "未知人员";
                 }
-                else if (door_coerce.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DEFAULT)
+                else if (door_coerce.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_DEFAULT)
                 {
                     szPersonType = "默认内部人员";
                 }
-                else if (door_coerce.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.VISIOR)
+                else if (door_coerce.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_GUEST)
                 {
                     szPersonType = "访客人员";
                 }
-                else if (door_coerce.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.GLOBAL_BLACK_LIST)
+                else if (door_coerce.stuPerson.emType == sdk.cs.netmanager.EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_BLACK_LIST)
                 {
                     szPersonType = "黑名单人员";
                 }
@@ -488,7 +488,7 @@ namespace facet
                 // the access type.
                 szDescribe = "门禁通道号:" + door_coerce.nChannel.ToString() + " 卡号:" + door_coerce.szCardNo + " 人员姓名:" + door_coerce.stuPerson.szName + " 证件编号:" + door_coerce.stuPerson.szCode + " 所属组名称:" + door_coerce.stuPerson.szGroupName + " 人员类型:" + szPersonType + " 性别:" + szsex;
             }
-            else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.DOOR_OPEN_HOLD)
+            else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_OPEN_HOLD)
             {
                 sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD door_open_hold = new sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD();
                 door_open_hold = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD));

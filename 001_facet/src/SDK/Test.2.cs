@@ -5,8 +5,6 @@ using sdk.cs.netmanager;
 
 
 using facet.SDK;
-using facet.SDK.Diagnostics;
-using facet.SDK.Threading;
 
 using sdk.cs.netmanager;
 using sdk.cs.playmanager;
@@ -18,7 +16,6 @@ using System.Data.SQLite;
 using Codeplex.Data;
 
 using sdk.cs.http;
-using sdk.air.commonApp;
 
 #pragma warning disable CS0168 // 変数 'exc' は宣言されましたが、使用されていません。
 #pragma warning disable CS0108
@@ -27,12 +24,6 @@ namespace facet.SDK
 {
     public partial class Test
     {
-        NetHandle m_netHandle;
-        string m_ip;
-        string m_userName;
-        string m_password;
-        int m_httpPort;
-
         public void TestAllSysCfg()
         {
             m_netHandle.config_sysCfg();

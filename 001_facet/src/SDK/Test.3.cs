@@ -12,10 +12,6 @@ namespace facet.SDK
 {
     public partial class Test
     {
-        private string m_ip;
-        private string m_userName;
-        private string m_password;
-        private int m_httpPort; 
 public string AccessType()
         {
             Console.WriteLine("参照");

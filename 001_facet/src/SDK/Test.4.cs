@@ -1,35 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using com.hikvision.netsdk;
-using System.Windows.Threading;
-using sdk.cs.config;
-using sdk.cs.ds;
 using sdk.cs.http;
 using Codeplex.Data;
-using sdk.cs.snmp;
-using sdk.cs.ftp;
-using sdk.cs.input;
 using sdk.cs.playmanager;
-using sdk.cs.net;
 using System.Net.Http;
-using sdk.cs.api;
-using System.Speech.Synthesis;
 using System.Media;
-using S22.Xmpp;
-using S22.Xmpp.Im;
 using System.Net.Http.Headers;
-using sdk.cs.bin;
-using sdk.cs.output;
 
 namespace facet.SDK
 {
    public partial class Test
     {
-        private string m_ip;
-        private string m_userName;
-        private string m_password;
-        private int m_httpPort;
 
         public Dictionary<string, string> getSaveMessage() {
             Console.WriteLine("参照");

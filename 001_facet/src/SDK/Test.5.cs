@@ -9,11 +9,6 @@ namespace facet.SDK
 {
     public partial class Test
     {
-        private string m_ip;
-        private string m_userName;
-        private string m_password;
-        private int m_httpPort;
-
         /// <summary>
         /// Writes the whole stored list back with one entry set. Returns false when the current
         /// list can't be read or the reply is empty; otherwise returns the reply's "result" flag.

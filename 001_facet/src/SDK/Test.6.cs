@@ -21,23 +21,16 @@ using MailKit.Net.Pop3;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using System.Speech.Synthesis;
 
 //SDK
 using sdk.cs.netmanager;
 using sdk.cs.http;
-using sdk.cs.tts;
 using sdk.cs.playmanager;
 
 namespace facet.SDK
 {
     public partial class Test
     {
-        string m_ip;
-        string m_userName;
-        string m_password;
-        int m_httpPort;
-
         /// <summary>
         /// ログ検索してスコアを返す
         /// </summary>

@@ -6,11 +6,6 @@ namespace facet.SDK
 {
     public partial class Test
     {
-        private string m_ip;
-        private string m_userName;
-        private string m_password;
-        private int m_httpPort;
-
         public Dictionary<string, double> dicScore(int startDateTime, int endDateTime, int recordCount)
         {
             Console.WriteLine("参照");

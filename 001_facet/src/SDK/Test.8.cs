@@ -5,18 +5,6 @@ namespace facet.SDK
 {
     public partial class Test
     {
-        // デバイスIP
-        private string m_ip;
-
-        // ユーザー名
-        private string m_userName;
-
-        // パスワード
-        private string m_password;
-
-        // デバイスHTTPポート
-        private int m_httpPort;
-
         /// <summary>
         /// Times are Unix seconds; results map each record's local time string to its face match
         /// score.

@@ -8,11 +8,6 @@ namespace facet.SDK
 {
     public partial class Test
     {
-        private string m_ip;
-        private string m_userName;
-        private string m_password;
-        private Int32 m_httpPort;
-
         /// <summary>
         /// Returns the DetectMode value of MaskDetectConfig as text. Returns null when the device
         /// sends nothing or reports result false.
