@@ -1,6 +1,31 @@
 namespace sdk.cs.netmanager
 {
     /// <summary>
+    /// 时间
+    /// </summary>
+    public struct STU_TIME
+    {
+        public uint year;           // 年
+        public uint month;          // 月
+        public uint day;            // 日
+        public uint hour;           // 时
+        public uint minute;         // 分
+        public uint second;         // 秒
+        public uint millisecond;    // 毫秒
+    }
+
+    /// <summary>
+    /// 矩形区域
+    /// </summary>
+    public struct STU_RECT_I
+    {
+        public int left;
+        public int top;
+        public int right;
+        public int bottom;
+    }
+
+    /// <summary>
     /// 通道连接状态
     /// </summary>
     public enum EM_CHANNEL_CONNECT_STATE
