@@ -1,3 +1,4 @@
+using System.Runtime.InteropServices;
 using sdk.cs.netmanager;
 
 namespace sdk.cs.netmanager
@@ -182,5 +183,29 @@ namespace sdk.cs.netmanager
         DOOR_STATUS_TYPE_ERROR = -1, // 错误
         DOOR_STATUS_TYPE_CLOSE = 0,  // 关门  
         DOOR_STATUS_TYPE_OPEN,       // 开门     
+    };
+
+    // 体温检测提示
+    public struct STU_TEMPERATURE_DETECT_TIPS
+    {
+        public bool bShowEnable;            // 显示提示使能
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public byte[] szShowTips;           // 显示提示
+        public bool bVoiceEnable;           // 语音提示使能
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public byte[] szVoiceTips;          // 语音提示
+    };
+
+    // 门禁体温检测配置
+    public struct STU_DOOR_CFG_TEMPERATURE_DETECT
+    {
+        public int nDetectMode;             // 检测模式 0-仅记录 1-异常拒绝通行
+        public float fNormalMinimum;        // 正常体温下限
+        public float fNormalMaximum;        // 正常体温上限
+        public STU_TEMPERATURE_DETECT_TIPS stNormalTips;    // 体温正常提示
+        public STU_TEMPERATURE_DETECT_TIPS stAbnormalTips;  // 体温异常提示
+        public float fCorrection;           // 温度补偿
+        public int uMinPixel;               // 最小人脸像素
+        public bool bEnable;                // 使能
     };
 }
