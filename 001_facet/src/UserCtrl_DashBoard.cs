@@ -1025,7 +1025,7 @@ namespace facet
 			{
 				Console.WriteLine(e.Message + "\r\n" + e.StackTrace);
 				Console.WriteLine("%%%%catch  された異常1 SetLogImageDisconnected() ");
-				img = new Bitmap("image\\setting_off.png");
+				img = new Bitmap("image/setting_off.png");
 			}
 
 			try
@@ -1077,7 +1077,7 @@ namespace facet
 			switch (gate)
 			{
 				case 0: // ゲートNG
-					pictureBox_GateOK.Image = new Bitmap("Image\\cross.png");
+					pictureBox_GateOK.Image = new Bitmap("Image/cross.png");
 					pictureBox_GateOK.BackColor = Color.Red;
 					panel4.BackColor = Color.Pink;
 					break;
@@ -1088,7 +1088,7 @@ namespace facet
 					panel4.BackColor = Color.White;
 					break;
 				case 1: // ゲートOK
-					pictureBox_GateOK.Image = new Bitmap("Image\\circle.png");
+					pictureBox_GateOK.Image = new Bitmap("Image/circle.png");
 					pictureBox_GateOK.BackColor = Color.SkyBlue;
 					panel4.BackColor = Color.AliceBlue;
 					break;
@@ -1128,12 +1128,12 @@ namespace facet
 					label_wearMask.Text = "";
 					break;
 				case NetHandle.WEAR_STATUS.TakeOff:
-					pictureBox_MaskOK.Image = new Bitmap("Image\\cross.png");
+					pictureBox_MaskOK.Image = new Bitmap("Image/cross.png");
 					pictureBox_MaskOK.BackColor = Color.Red;
 					label_wearMask.Text = "未着用";
 					break;
 				case NetHandle.WEAR_STATUS.Wear:
-					pictureBox_MaskOK.Image = new Bitmap("Image\\circle.png");
+					pictureBox_MaskOK.Image = new Bitmap("Image/circle.png");
 					pictureBox_MaskOK.BackColor = Color.SkyBlue;
 					label_wearMask.Text = "着用";
 					break;
@@ -1177,12 +1177,12 @@ namespace facet
             switch (faceMode)
             {
                 case NetHandle.TEMP_ALARM.Normal:
-                    pictureBox_TempOK.Image = new Bitmap("Image\\circle.png");
+                    pictureBox_TempOK.Image = new Bitmap("Image/circle.png");
                     pictureBox_TempOK.BackColor = Color.SkyBlue;
                     break;
 
                 case NetHandle.TEMP_ALARM.Alarm:
-                    pictureBox_TempOK.Image = new Bitmap("Image\\cross.png");
+                    pictureBox_TempOK.Image = new Bitmap("Image/cross.png");
                     pictureBox_TempOK.BackColor = Color.Red;
                     break;
 

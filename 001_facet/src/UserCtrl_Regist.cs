@@ -357,7 +357,7 @@ namespace facet
 			}
 			if (faceImage == null)
 			{
-				faceImage = new Bitmap("image\\noimage.png");
+				faceImage = new Bitmap("image/noimage.png");
 			}
 			pictureBox1.Image = faceImage;
 			dgvUsers_SelectionChangedDEP(dataGridViewRow);

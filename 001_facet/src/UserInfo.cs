@@ -37,8 +37,8 @@ namespace facet
         {
             switch (faceMode)
             {
-                case TEMP_ALARM.Normal:  pictureBoxFaceMark.Image = new Bitmap("Image\\Temp_OK.png"); break;
-                case TEMP_ALARM.Alarm:   pictureBoxFaceMark.Image = new Bitmap("Image\\Temp_NG.png"); break;
+                case TEMP_ALARM.Normal:  pictureBoxFaceMark.Image = new Bitmap("Image/Temp_OK.png"); break;
+                case TEMP_ALARM.Alarm:   pictureBoxFaceMark.Image = new Bitmap("Image/Temp_NG.png"); break;
                 // A 1x1 bitmap blanks the overlay without leaving Image null.
                 default:                 pictureBoxFaceMark.Image = new Bitmap(1, 1); break;
             }
@@ -49,8 +49,8 @@ namespace facet
             switch (mask)
             {
                 case WEAR_STATUS.Unknown:  pictureBoxMask.Image = new Bitmap(1, 1); break;
-                case WEAR_STATUS.TakeOff:  pictureBoxMask.Image = new Bitmap("Image\\mask_off.png"); break;
-                case WEAR_STATUS.Wear:     pictureBoxMask.Image = new Bitmap("Image\\mask_on.png"); break;
+                case WEAR_STATUS.TakeOff:  pictureBoxMask.Image = new Bitmap("Image/mask_off.png"); break;
+                case WEAR_STATUS.Wear:     pictureBoxMask.Image = new Bitmap("Image/mask_on.png"); break;
             }
             pictureBoxMask.Visible = Properties.Settings.Default.dspRecog_Mask;
         }
@@ -77,10 +77,10 @@ namespace facet
             }
             switch (open)
             {
-                case -1: pictureBoxGate.Image = new Bitmap("Image\\Gate_NG.png"); break;
+                case -1: pictureBoxGate.Image = new Bitmap("Image/Gate_NG.png"); break;
                 default:
                 case  0: pictureBoxGate.Image = new Bitmap(1, 1); break;
-                case  1: pictureBoxGate.Image = new Bitmap("Image\\Gate_OK.png"); break;
+                case  1: pictureBoxGate.Image = new Bitmap("Image/Gate_OK.png"); break;
             }
             pictureBoxGate.Visible = Properties.Settings.Default.dspRecog_Gate;
         }
@@ -103,8 +103,8 @@ namespace facet
             switch (sexType)
             {
                 case sdk.cs.netmanager.EM_SEX_TYPE.UNKNOWN: pictureBoxGender.Image = new Bitmap(1, 1); break;
-                case sdk.cs.netmanager.EM_SEX_TYPE.MALE: pictureBoxGender.Image = new Bitmap("Image\\Male_32.png"); break;
-                case sdk.cs.netmanager.EM_SEX_TYPE.FEMALE: pictureBoxGender.Image = new Bitmap("Image\\Female_32.png"); break;
+                case sdk.cs.netmanager.EM_SEX_TYPE.MALE: pictureBoxGender.Image = new Bitmap("Image/Male_32.png"); break;
+                case sdk.cs.netmanager.EM_SEX_TYPE.FEMALE: pictureBoxGender.Image = new Bitmap("Image/Female_32.png"); break;
             }
         }
         public void SetTempreture(double temp)
@@ -163,7 +163,7 @@ namespace facet
             catch (Exception)
             {
                 // If the file cannot be opened or decoded, this fallback image is shown instead.
-                img = new Bitmap("image\\setting_off.png");
+                img = new Bitmap("image/setting_off.png");
             }
             SetImage(img, idle);
         }
@@ -242,7 +242,7 @@ namespace facet
                 }
                 catch (System.Exception)
                 {
-                    img = new Bitmap("image\\setting_off.png");
+                    img = new Bitmap("image/setting_off.png");
                 }
 
                 pictureBoxReal.Image = img;

@@ -7,6 +7,33 @@ namespace facet
     /// </summary>
     public partial class UserCtrl_Settings : UserControl
     {
+        private FaceMainForm m_FaceMainForm = null;
+
+        // ログインパスワード設定
+        private string inputPw;
+        private string setPw;
+        private string reLoginPw;
+        private string nowPw;
+        private bool matchPw;
+
+        // アラートメールの差し込み項目
+        private string temp;
+        private string measured_value;
+        private string mask;
+        private string date;
+        private string time;
+        private string serial;
+        private string sexType;
+        private string remarks;
+        private string mailId;
+        private string mailName;
+
+        public UserCtrl_Settings(FaceMainForm faceMain)
+        {
+            m_FaceMainForm = faceMain;
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 系统升级、SD卡录制
         /// </summary>

@@ -1,0 +1,419 @@
+using System;
+using System.Collections.Specialized;
+using System.Data.SQLite;
+using System.Drawing;
+using System.IO;
+using System.Runtime.Serialization.Json;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using sdk.cs.netmanager;
+
+namespace facet
+{
+    /// <summary>
+    /// メイン画面（ダッシュボード・ユーザー登録・設定の3画面）
+    /// </summary>
+    public class FaceMainForm : Form
+    {
+        /// <summary>
+        /// デバイスから読み込んだ設定
+        /// </summary>
+        public class DEV_CFG
+        {
+            public NetHandle.fr_STU_DOOR_CFG_TEMPERATURE_DETECT door_cfg_temperature_detect;
+        }
+
+        public NetHandle m_netHandle;
+        public SqlMgr m_Sql;
+        public DEV_CFG m_DevCfg = new DEV_CFG();
+        public OrderedDictionary DEPMaster = new OrderedDictionary();
+        public bool m_devConnected = false;
+        public string m_icon = "image\\facet.ico";
+
+        // 一覧の判定マーク
+        public string mark_OK = "○";
+        public string mark_NG = "×";
+        public string mark_UNKNOWN = "－";
+
+        public UserCtrl_DashBoard m_ctrlDashBoard;
+        public UserCtrl_Regist m_ctrlRegist;
+        public UserCtrl_Settings m_ctrlSettings;
+
+        private TabControl tabControl;
+        private CEventSubscribe m_eventSubscribe;
+        private Timer timerAttendance;
+        private DateTime lastAttendanceExport = DateTime.MinValue;
+
+        /// <summary>
+        /// 画像なしの代わりの空画像（呼出し側が破棄しても次回は新しい画像を返す）
+        /// </summary>
+        public Image imageBlank
+        {
+            get { return new Bitmap(1, 1); }
+        }
+
+        public FaceMainForm()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.tabControl = new TabControl();
+            this.m_ctrlDashBoard = new UserCtrl_DashBoard(this);
+            this.m_ctrlRegist = new UserCtrl_Regist(this);
+            this.m_ctrlSettings = new UserCtrl_Settings(this);
+            this.timerAttendance = new Timer();
+
+            TabPage pageDashBoard = new TabPage("ダッシュボード");
+            TabPage pageRegist = new TabPage("ユーザー登録");
+            TabPage pageSettings = new TabPage("設定");
+            this.m_ctrlDashBoard.Dock = DockStyle.Fill;
+            this.m_ctrlRegist.Dock = DockStyle.Fill;
+            this.m_ctrlSettings.Dock = DockStyle.Fill;
+            pageDashBoard.Controls.Add(this.m_ctrlDashBoard);
+            pageRegist.Controls.Add(this.m_ctrlRegist);
+            pageSettings.Controls.Add(this.m_ctrlSettings);
+            this.tabControl.TabPages.Add(pageDashBoard);
+            this.tabControl.TabPages.Add(pageRegist);
+            this.tabControl.TabPages.Add(pageSettings);
+            this.tabControl.Dock = DockStyle.Fill;
+
+            this.timerAttendance.Interval = 1000;
+            this.timerAttendance.Tick += new EventHandler(this.timerAttendance_Tick);
+
+            this.ClientSize = new Size(1280, 800);
+            this.Controls.Add(this.tabControl);
+            this.Text = Properties.Settings.Default.AppTitle;
+            this.Load += new EventHandler(this.FaceMainForm_Load);
+            this.FormClosed += new FormClosedEventHandler(this.FaceMainForm_FormClosed);
+        }
+
+        private void FaceMainForm_Load(object sender, EventArgs e)
+        {
+            // ログインパスワード確認（違う・キャンセルは終了）
+            if (!CheckLoginPassword())
+            {
+                Close();
+                return;
+            }
+
+            // データベース
+            m_Sql = new SqlMgr();
+            SQLiteConnectionStringBuilder builder = new SQLiteConnectionStringBuilder();
+            builder.DataSource = Properties.Settings.Default.DataPath + Properties.Settings.Default.DataSource;
+            if (m_Sql.SqlConnection(builder.ToString()))
+            {
+                m_Sql.createTable();
+            }
+
+            // グループマスター
+            readDEPCsv(Properties.Settings.Default.DEPPath_csv, DEPMaster);
+
+            // デバイス
+            NetHandle.PARAMS prm = new NetHandle.PARAMS(true);
+            prm.downloadDir = CreateDir("Download");
+            prm.realLoadPicDir = CreateDir("Picture\\RealLoad");
+            prm.offlineLoadPicDir = CreateDir("Picture\\OfflineLoad");
+            prm.idCardRealloadDir = CreateDir("Picture\\IDCard");
+            prm.cloudRealLoadPicDir = CreateDir("Picture\\Cloud");
+            prm.recordDir = CreateDir("Record");
+            prm.pictureDir = CreateDir("Picture");
+            CreateDir("Picture\\Real");
+            prm.realLoad_bk_image = new Bitmap(1, 1);
+            prm.offline_bk_image = new Bitmap(1, 1);
+            prm.cloud_bk_image = new Bitmap(1, 1);
+            prm.sl_ShowRealLoadFaceImageCb = new NetHandle.SL_ShowRealLoadFaceImageCallBack(ShowRealLoadFaceImage);
+            prm.sl_fDisConnectCb = new NetHandle.SL_fDisConnectCallBack(DisConnect);
+            prm.sl_fAlarmInfoCb = new NetHandle.SL_fAlarmInfoCallBack(AlarmInfo);
+            m_netHandle = new NetHandle(this, prm);
+
+            LoginDevice();
+
+            // 勤怠CSVの定時出力
+            timerAttendance.Start();
+        }
+
+        private void FaceMainForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            timerAttendance.Stop();
+            if (m_netHandle != null)
+            {
+                m_netHandle.Logout();
+            }
+            if (m_Sql != null && m_Sql.m_SqlConn != null)
+            {
+                m_Sql.Close();
+            }
+        }
+
+        /// <summary>
+        /// ログインパスワードが設定されていれば入力を求める
+        /// </summary>
+        private bool CheckLoginPassword()
+        {
+            string regPw = GetRegistry.regValue();
+            if (regPw == "")
+            {
+                return true;
+            }
+
+            using (Form dlg = new Form())
+            using (TextBox txtPw = new TextBox())
+            using (Button btnOK = new Button())
+            using (Button btnCancel = new Button())
+            {
+                dlg.Text = Properties.Settings.Default.AppTitle;
+                dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
+                dlg.StartPosition = FormStartPosition.CenterScreen;
+                dlg.ClientSize = new Size(280, 80);
+                txtPw.UseSystemPasswordChar = true;
+                txtPw.SetBounds(12, 12, 256, 20);
+                btnOK.Text = "OK";
+                btnOK.DialogResult = DialogResult.OK;
+                btnOK.SetBounds(112, 44, 75, 24);
+                btnCancel.Text = "キャンセル";
+                btnCancel.DialogResult = DialogResult.Cancel;
+                btnCancel.SetBounds(193, 44, 75, 24);
+                dlg.Controls.AddRange(new Control[] { txtPw, btnOK, btnCancel });
+                dlg.AcceptButton = btnOK;
+                dlg.CancelButton = btnCancel;
+
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return false;
+                }
+                if (new HashTest().TestHashSalt(txtPw.Text) != regPw)
+                {
+                    MessageBox.Show("パスワードが違います", Properties.Settings.Default.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private static string CreateDir(string dir)
+        {
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>
+        /// 保存済みの接続先でデバイスにログインする
+        /// </summary>
+        public bool LoginDevice()
+        {
+            m_devConnected = m_netHandle.Login(Properties.Settings.Default.IPaddr, (int)Properties.Settings.Default.Port,
+                Properties.Settings.Default.User, Properties.Settings.Default.Passwd);
+            if (!m_devConnected)
+            {
+                m_ctrlDashBoard.SetLogImageDisconnected("image\\setting_off.png");
+                MessageBox.Show("デバイスに接続できませんでした。" + NetHandle.GetErrInfo(NetClient.Net_LastError()), Properties.Settings.Default.AppTitle);
+                return false;
+            }
+
+            m_DevCfg.door_cfg_temperature_detect = m_netHandle.config_GetDoorTemperatureDetect();
+            m_netHandle.StartRealLoad();
+            m_eventSubscribe = new CEventSubscribe(m_netHandle);
+            m_ctrlDashBoard.InitView();
+            m_ctrlDashBoard.GetLog();
+            m_ctrlRegist.InitView(null);
+            return true;
+        }
+
+        /// <summary>
+        /// グループマスターCSV（no,name,address、Shift_JIS）を読み込む
+        /// </summary>
+        public void readDEPCsv(string path, OrderedDictionary dic)
+        {
+            dic.Clear();
+            if (!File.Exists(path))
+            {
+                return;
+            }
+            foreach (string line in File.ReadAllLines(path, Encoding.GetEncoding("shift_jis")))
+            {
+                string[] items = line.Split(',');
+                if (items[0] == "" || dic.Contains(items[0]))
+                {
+                    continue;
+                }
+                DEPMasterVo vo = new DEPMasterVo();
+                vo.no = items[0];
+                vo.name = (items.Length > 1) ? items[1] : "";
+                vo.address = (items.Length > 2) ? items[2] : "";
+                dic.Add(vo.no, vo);
+            }
+        }
+
+        /// <summary>
+        /// デバイスの人員一覧でUSERテーブルを置き換える
+        /// </summary>
+        public void downloadUsers()
+        {
+            if (m_Sql == null || m_netHandle == null || m_netHandle.LoginID == 0)
+            {
+                return;
+            }
+            string request = "{\"method\":\"personManager.getPersons\",\"params\":{},\"id\":" + sdk.cs.http.Global.GetPacketID() + ",\"session\":0}";
+            string reply;
+            if (!m_netHandle.Net_SendAndRevceive(request, out reply, 4 * 1024 * 1024) || string.IsNullOrEmpty(reply))
+            {
+                return;
+            }
+
+            NetHandle.PersonsInfo info;
+            using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(reply)))
+            {
+                info = (NetHandle.PersonsInfo)new DataContractJsonSerializer(typeof(NetHandle.PersonsInfo)).ReadObject(ms);
+            }
+            if (info == null || !info.result)
+            {
+                return;
+            }
+
+            NetHandle.fr_STU_SYS_INFO sysInfo = m_netHandle.config_sysCfg();
+            string serialNo = (sysInfo == null) ? "" : sysInfo.stuDeviceInfo.szSerialNumber;
+            using (SQLiteTransaction tran = m_Sql.m_SqlConn.BeginTransaction())
+            using (SQLiteCommand cmd = m_Sql.m_SqlConn.CreateCommand())
+            {
+                cmd.Transaction = tran;
+                cmd.CommandText = "delete from USER";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "insert or replace into USER(SERIALNO,ID,NAME,SEX,BIRTHDAY,GROUPNAME,TYPE) values(@serial,@id,@name,@sex,@birthday,@group,@type)";
+                if (info.param.Persons != null)
+                {
+                    foreach (NetHandle._person p in info.param.Persons)
+                    {
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@serial", serialNo);
+                        cmd.Parameters.AddWithValue("@id", p.Code);
+                        cmd.Parameters.AddWithValue("@name", p.Name);
+                        cmd.Parameters.AddWithValue("@sex", p.Sex);
+                        cmd.Parameters.AddWithValue("@birthday", p.Birthday);
+                        cmd.Parameters.AddWithValue("@group", p.GroupName);
+                        cmd.Parameters.AddWithValue("@type", p.Type);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                tran.Commit();
+            }
+        }
+
+        /// <summary>
+        /// 記録番号の識別画像
+        /// </summary>
+        public Image GetCutImage(uint recordId)
+        {
+            if (m_netHandle == null || m_netHandle.LoginID == 0)
+            {
+                return null;
+            }
+            string file = Path.GetTempFileName();
+            try
+            {
+                if (!new CDoorPersonOperate(m_netHandle).GetDoorPersonCutImage(0, recordId, file))
+                {
+                    return null;
+                }
+                return GetCutImage(file);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// ファイルの画像
+        /// </summary>
+        public Image GetCutImage(string file)
+        {
+            if (string.IsNullOrEmpty(file) || !File.Exists(file) || new FileInfo(file).Length == 0)
+            {
+                return null;
+            }
+            using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(file)))
+            {
+                return new Bitmap(Image.FromStream(ms));
+            }
+        }
+
+        /// <summary>
+        /// 登録者の顔写真
+        /// </summary>
+        public Image GetUserImage(string id)
+        {
+            if (m_netHandle == null || m_netHandle.LoginID == 0 || string.IsNullOrEmpty(id))
+            {
+                return null;
+            }
+            string file = Path.GetTempFileName();
+            try
+            {
+                if (!new CDoorPersonOperate(m_netHandle).GetDoorPersonImage(0, id, file))
+                {
+                    return null;
+                }
+                return GetCutImage(file);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// ライブ映像の表示を開始する
+        /// </summary>
+        public async Task<bool> startRealPlayByAsynchronous()
+        {
+            if (m_netHandle == null || !m_devConnected)
+            {
+                return false;
+            }
+            m_netHandle.PlayHwnd = m_ctrlDashBoard.GetRealPlayHandle();
+            bool started = await Task.Run(() => m_netHandle.StartRealPlay(m_netHandle.PlayHwnd, ref m_netHandle.playPort_realplay, EM_REALPLAY_STREAM_TYPE.EM_REAL_STREAM_MAIN));
+            if (started)
+            {
+                m_ctrlDashBoard.fitRealPlayBox();
+            }
+            return started;
+        }
+
+        /// <summary>
+        /// 切断
+        /// </summary>
+        private void DisConnect(string ip, int port)
+        {
+            BeginInvoke((Action)(() =>
+            {
+                m_devConnected = false;
+                m_ctrlDashBoard.SetLogImageDisconnected("image\\setting_off.png");
+            }));
+        }
+
+        /// <summary>
+        /// アラーム情報をログに出力
+        /// </summary>
+        private void AlarmInfo(DateTime tm, EM_ALARM_EVENT_TYPE dwAlarmEvent, string type, string state, string detail)
+        {
+            Console.WriteLine("Alarm " + tm.ToString("yyyy/MM/dd HH:mm:ss") + " " + dwAlarmEvent + " " + type + " " + state + " " + detail);
+        }
+
+        /// <summary>
+        /// 勤怠CSVを1日1回設定時刻に出力
+        /// </summary>
+        private void timerAttendance_Tick(object sender, EventArgs e)
+        {
+            DateTime now = DateTime.Now;
+            if (now.Hour == Properties.Settings.Default.ExcAttend_hour && now.Minute == Properties.Settings.Default.ExcAttend_min
+                && lastAttendanceExport.Date != now.Date)
+            {
+                lastAttendanceExport = now;
+                m_ctrlSettings.exportCsv();
+            }
+        }
+    }
+}
