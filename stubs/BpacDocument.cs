@@ -9,12 +9,12 @@ namespace bpac
 {
     public class Document
     {
-        public class Object
+        public class Field
         {
             public string Text { get; set; }
         }
 
-        private readonly Dictionary<string, Object> fields = new Dictionary<string, Object>();
+        private readonly Dictionary<string, Field> fields = new Dictionary<string, Field>();
         private string template;
 
         public bool Open(string path)
@@ -28,16 +28,16 @@ namespace bpac
             return true;
         }
 
-        public Object GetObject(string name)
+        public Field GetObject(string name)
         {
             if (template == null)
             {
                 return null;
             }
-            Object field;
+            Field field;
             if (!fields.TryGetValue(name, out field))
             {
-                field = new Object();
+                field = new Field();
                 fields[name] = field;
             }
             return field;
@@ -55,7 +55,7 @@ namespace bpac
                 return false;
             }
             List<string> texts = new List<string>();
-            foreach (KeyValuePair<string, Object> field in fields)
+            foreach (KeyValuePair<string, Field> field in fields)
             {
                 texts.Add(field.Key + "=" + field.Value.Text);
             }

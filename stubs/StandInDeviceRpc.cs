@@ -16,6 +16,9 @@ namespace sdk.cs.netmanager
 {
     public static partial class StandInDevice
     {
+        /// <summary>The one door (channel 0) stays unlocked until this time (devDoor.openOnce).</summary>
+        public static DateTime DoorUnlockedUntil;
+
         /// <summary>
         /// Serves one JSON-RPC request and returns the reply text. Only the first complete JSON
         /// object of the request is read; text after it is ignored.
@@ -65,9 +68,6 @@ namespace sdk.cs.netmanager
                 { "DoorGlobalTime", JToken.Parse("[[{\"PassTimes\":[{\"AccessType\":\"Face\",\"AccessTypeNew\":\"Face\"}]}]]") },
                 { "MaskDetectConfig", new JObject { ["DetectMode"] = 0 } },
             };
-
-            // The one door (channel 0) stays unlocked until this time after devDoor.openOnce.
-            static DateTime doorOpenUntil;
 
             public class Fault : Exception
             {
@@ -292,7 +292,7 @@ namespace sdk.cs.netmanager
                 {
                     throw new Fault(ErrIllegalParam, "the device has one door (channel 0); time is seconds > 0");
                 }
-                doorOpenUntil = DateTime.Now.AddSeconds(seconds);
+                DoorUnlockedUntil = DateTime.Now.AddSeconds(seconds);
             }
 
             /// <summary>
@@ -438,12 +438,13 @@ namespace sdk.cs.netmanager
                 person.FaceToken = Guid.NewGuid().ToString("N");
             }
 
+            /// <summary>Every face of the stand-in is in face group 1, the group the program finds in.</summary>
             static void DeleteFace(uint personId, uint groupId)
             {
                 Person person = personId > int.MaxValue ? null : FindPerson((int)personId);
-                if (person == null || person.Face == null)
+                if (groupId != 1 || person == null || person.Face == null)
                 {
-                    throw new Fault(ErrFaceDelete, "no face for this person id");
+                    throw new Fault(ErrFaceDelete, "no face for this person id in this group");
                 }
                 person.Face = null;
                 person.FaceToken = null;

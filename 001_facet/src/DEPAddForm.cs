@@ -106,7 +106,7 @@ namespace facet
             }
             using (StreamWriter streamWriter = new StreamWriter(depPath_csv, false, Encoding.GetEncoding("shift_jis")))
             {
-                for (int j = 0; j < count - 1; j++)
+                for (int j = 0; j < count; j++)
                 {
                     List<string> list = new List<string>();
                     // Stopping at Columns.Count - 1 leaves out the hidden Enable_Falg check

@@ -278,6 +278,7 @@ namespace facet
             dgvGateReal["FaceFile", idx].Value = faceFile;                      // FaceFile
 
             dgvGateReal["Comment", idx].Value = cmnt;                           // 備考
+            dgvGateReal["Comment", idx].Tag = gateCtrl;
             if (errflag)
             {
                 dgvGateReal["Comment", idx].Style.BackColor = Color.Pink;
@@ -288,7 +289,7 @@ namespace facet
             // The grid allows one selected row, so this moves the selection to the row just added.
             dgvGateReal.Rows[0].Selected = true;
 
-            addDataRowDEP(idx, serialNo, id, name, dateTime);
+            addDataRowDEP(idx, serialNo, (string)dgvGateReal["ID", idx].Tag, name, dateTime);
         }
 
         //詳細検索　グループの追加
@@ -499,6 +500,13 @@ namespace facet
             SetImageNameAndGender(name, sexType);
             SetUserImage(useImg);
             SetDateAndTime(dateTime.ToString("yyyy/MM/dd HH:mm:ss"));
+            userInfo1.SetImageFaceMark(faceMode);
+            userInfo1.SetTempreture(temp);
+            userInfo1.SetImageMask(maskStyle);
+            userInfo1.SetImageGate(gateCtrl);
+            userInfo1.SetImageNameAndGender(name, sexType);
+            userInfo1.SetUserImage(useImg);
+            userInfo1.SetDateAndTime(dateTime.ToString("yyyy/MM/dd HH:mm:ss"));
 
             recogUserId = id;
 
@@ -873,6 +881,13 @@ namespace facet
 
                     string strDate = row.Cells["DAY"].Value.ToString() + " " + row.Cells["TIME"].Value.ToString();
                     SetDateAndTime(strDate);
+                    userInfo1.SetImageFaceMark((NetHandle.TEMP_ALARM)row.Cells["faceMode"].Tag);
+                    userInfo1.SetTempreture((double)row.Cells["Temp2"].Tag);
+                    userInfo1.SetImageMask((NetHandle.WEAR_STATUS)row.Cells["Mask"].Tag);
+                    userInfo1.SetImageGate((NetHandle.DOOR_ACCESS)row.Cells["Comment"].Tag);
+                    userInfo1.SetImageNameAndGender(row.Cells["ColumnName"].Value.ToString(), (EM_SEX_TYPE)row.Cells["Gender"].Tag);
+                    userInfo1.SetUserImage(userimg);
+                    userInfo1.SetDateAndTime(strDate);
 
                     // グループ情報
                     SetGroup(row.Cells["ID"].Tag.ToString());
@@ -1332,11 +1347,10 @@ namespace facet
 				groupName[0] = getDepName(m_FaceMainForm.DEPMaster, groupName[0]);
 				groupName[1] = getDepName(m_FaceMainForm.DEPMaster, groupName[1]);
 				groupName[2] = getDepName(m_FaceMainForm.DEPMaster, groupName[2]);
-
-				label_group1.Text = groupName[0];
-				label_group2.Text = groupName[1];
-				label_group3.Text = groupName[2];
 			}
+			label_group1.Text = groupName[0];
+			label_group2.Text = groupName[1];
+			label_group3.Text = groupName[2];
 		}
 
 		private void dgvGateReal_SelectionChanged(object sender, EventArgs e)

@@ -42,7 +42,7 @@ namespace facet
                 // A 1x1 bitmap blanks the overlay without leaving Image null.
                 default:                 pictureBoxFaceMark.Image = new Bitmap(1, 1); break;
             }
-            pictureBoxFaceMark.Visible = Properties.Settings.Default.dspRecog_UserName;
+            pictureBoxFaceMark.Visible = Properties.Settings.Default.dspRecog_Temp;
         }
         public void SetImageMask(WEAR_STATUS mask)
         {

@@ -5,6 +5,7 @@ namespace sdk.cs.netmanager
     // 实时预览码流类型
     public enum EM_REALPLAY_STREAM_TYPE
     {
+        EM_REAL_STREAM_MAIN,        // 主码流
     }
 
     /// <summary>
