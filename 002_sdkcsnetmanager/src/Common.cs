@@ -15,6 +15,19 @@ namespace sdk.cs.netmanager
     }
 
     /// <summary>
+    /// 时间(查询条件)
+    /// </summary>
+    public struct STU_TIME_EX
+    {
+        public uint year;           // 年
+        public uint month;          // 月
+        public uint day;            // 日
+        public uint hour;           // 时
+        public uint minute;         // 分
+        public uint second;         // 秒
+    }
+
+    /// <summary>
     /// 矩形区域
     /// </summary>
     public struct STU_RECT_I

@@ -1,3 +1,4 @@
+using System.Runtime.InteropServices;
 using sdk.cs.netmanager;
 
 namespace sdk.cs.netmanager
@@ -229,4 +230,148 @@ namespace sdk.cs.netmanager
         COM_PARITY_TYPE_MARK,
         COM_PARITY_TYPE_SPACE,
     }
+
+    // 夏令时时间
+    public struct STU_DST_TIME
+    {
+    };
+
+    // 夏令时配置
+    public struct STU_CFG_DST
+    {
+        public uint dwSize;                 // 结构体大小
+        public bool bEnable;                // 使能
+        public int iTimeZone;               // 时区
+        public STU_DST_TIME stuDstStartTime;    // 开始时间
+        public STU_DST_TIME stuDstEndTime;      // 结束时间
+    };
+
+    // 日志查询条件
+    public struct STU_CFG_LOG_CONDITION
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string cStartTime;           // 开始时间 yyyy-MM-dd HH:mm:ss
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string cEndTime;             // 结束时间 yyyy-MM-dd HH:mm:ss
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string cMainType;            // 主类型(空为全部)
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string cSubType;             // 子类型(空为全部)
+    };
+
+    // 日志查询结果
+    public struct STU_CFG_LOG_RESULT
+    {
+        public uint uCurAmount;             // 本次返回条数
+    };
+
+    // 日志查询
+    public struct STU_CFG_LOG
+    {
+        public STU_CFG_LOG_CONDITION stuSearchCondition;    // 查询条件
+        public STU_CFG_LOG_RESULT stuLogResult;             // 查询结果
+    };
+
+    // 测温配置
+    public struct STU_CFG_TEMPERATURE_MONITOR
+    {
+        public bool bEnable;                // 使能
+        public float fThreshold;            // 报警阈值
+        public STU_RECT_I stuRect;          // 测温区域
+        public int iCofirmTime;             // 确认时间
+        public int iUploadMode;             // 上传模式
+        public float fMeasureLowerLimit;    // 测量下限
+        public float fMeasureUpperLimit;    // 测量上限
+    };
+
+    // 录像配置
+    public struct STU_CFG_RECORD
+    {
+    };
+
+    // 串口配置
+    public struct STU_CFG_COM
+    {
+    };
+
+    // 摄像头配置
+    public struct STU_CFG_CAMERA
+    {
+    };
+
+    // 存储配置
+    public struct STU_CFG_STORAGE
+    {
+    };
+
+    // 在线用户
+    public struct STU_CFG_USER_ONLINE_ITEMS
+    {
+    };
+
+    // 抠图配置
+    public struct STU_CFG_SNAP_CUTOUT
+    {
+    };
+
+    // 叠加图片配置
+    public struct STU_CFG_OVERLAP_PIC
+    {
+    };
+
+    // 人脸检测场景配置
+    public struct STU_CFG_INTELLI_SCENE_FACE_DETECT
+    {
+    };
+
+    // 人脸检测规则配置
+    public struct STU_CFG_INTELLI_RULE_FACE_DETECT
+    {
+    };
+
+    // 人脸检测统计配置
+    public struct STU_CFG_INTELLI_RULE_FACE_STATISTIC
+    {
+    };
+
+    // 人脸识别规则配置
+    public struct STU_CFG_INTELLI_RULE_FACE_RECOGNIZE
+    {
+    };
+
+    // 人脸库识别配置
+    public struct STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS
+    {
+    };
+
+    // 报警配置
+    public struct STU_CFG_ALARM_PARAM
+    {
+    };
+
+    // 编码配置
+    public struct STU_CFG_ENCODE_PARAM
+    {
+    };
+
+    // 日夜模式配置
+    public struct STU_CFG_VIDEOIN_DAY_NIGHT_MODE
+    {
+    };
+
+    // 韦根配置
+    public struct STU_CFG_WIE_GAND_PARAM
+    {
+    };
+
+    // 外设输入输出配置
+    public struct STU_CFG_DEV_PREI_IO_PARAM
+    {
+    };
+
+    // 配置变更信息回调
+    public delegate void fCfgModifyInfoCallBack(uint lHandle, System.IntPtr pBuf, uint dwBufSize, System.IntPtr dwUser);
+
+    // 二维码信息回调
+    public delegate void fQRCodeInfoCallBack(uint lHandle, System.IntPtr pBuf, uint dwBufSize, System.IntPtr dwUser);
 }

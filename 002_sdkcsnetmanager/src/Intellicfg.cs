@@ -208,4 +208,589 @@ namespace sdk.cs.netmanager
         public int uMinPixel;               // 最小人脸像素
         public bool bEnable;                // 使能
     };
+
+    // 时间段
+    public struct STU_TIME_SECTION_I
+    {
+    };
+
+    // 门禁组
+    public struct STU_DOOR_CFG_GROUP
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 门禁组名称
+    };
+
+    // 获取门禁组 入参
+    public struct STU_DOOR_CFG_GROUPS_GET_IN_PARAM
+    {
+    };
+
+    // 获取门禁组 出参
+    public struct STU_DOOR_CFG_GROUPS_GET_OUT_PARAM
+    {
+        public int nCount;                  // 门禁组数量
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public STU_DOOR_CFG_GROUP[] stuGroupArr;    // 门禁组
+    };
+
+    // 新增门禁组 入参
+    public struct STU_DOOR_CFG_GROUP_ADD_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 门禁组名称
+    };
+
+    // 新增门禁组 出参
+    public struct STU_DOOR_CFG_GROUP_ADD_OUT_PARAM
+    {
+    };
+
+    // 更新门禁组 入参
+    public struct STU_DOOR_CFG_GROUP_UPDATE_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szOldName;            // 原名称
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szNewName;            // 新名称
+    };
+
+    // 更新门禁组 出参
+    public struct STU_DOOR_CFG_GROUP_UPDATE_OUT_PARAM
+    {
+    };
+
+    // 删除门禁组 入参
+    public struct STU_DOOR_CFG_GROUP_REMOVE_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 门禁组名称
+    };
+
+    // 删除门禁组 出参
+    public struct STU_DOOR_CFG_GROUP_REMOVE_OUT_PARAM
+    {
+    };
+
+    // 访客信息
+    public struct STU_DOOR_CFG_GUEST_INFO
+    {
+        public bool bValid;                 // 有效
+    };
+
+    // 门禁人员信息
+    public struct STU_DOOR_PERSON_INFO
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szCode;               // 编号
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 姓名
+        public EM_DOOR_PERSON_TYPE emType;  // 人员类型
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szGroupName;          // 门禁组名称
+        public STU_DOOR_CFG_GUEST_INFO stuGuestInfo;    // 访客信息
+    };
+
+    // 人脸图片
+    public struct STU_FACE_IMAGE
+    {
+        public System.IntPtr pBuffer;       // 图片数据
+        public uint nBufSize;               // 数据长度
+    };
+
+    // 获取门禁人员 入参
+    public struct STU_DOOR_CFG_PERSONS_GET_IN_PARAM
+    {
+        public EM_DOOR_PERSON_TYPE emPersonType;    // 人员类型
+        public int nOffset;                 // 偏移
+        public uint nCount;                 // 最大数量
+        public bool bCondition;             // 查询条件有效
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szGroupName;          // 门禁组名称
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szCodeLike;           // 编号(模糊)
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szNameLike;           // 姓名(模糊)
+    };
+
+    // 获取门禁人员 出参
+    public struct STU_DOOR_CFG_PERSONS_GET_OUT_PARAM
+    {
+        public int nPersonCount;            // 人员数量
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
+        public STU_DOOR_PERSON_INFO[] stuPersonArr; // 人员信息
+    };
+
+    // 新增门禁人员 入参
+    public struct STU_DOOR_CFG_PERSON_ADD_IN_PARAM
+    {
+        public STU_DOOR_PERSON_INFO stuPerson;  // 人员信息
+        public STU_FACE_IMAGE stuFace;          // 人脸图片
+    };
+
+    // 新增门禁人员 出参
+    public struct STU_DOOR_CFG_PERSON_ADD_OUT_PARAM
+    {
+    };
+
+    // 修改门禁人员 入参
+    public struct STU_DOOR_CFG_PERSON_UPDATE_IN_PARAM
+    {
+        public STU_DOOR_PERSON_INFO stuPerson;  // 人员信息
+        public STU_FACE_IMAGE stuFace;          // 人脸图片
+    };
+
+    // 修改门禁人员 出参
+    public struct STU_DOOR_CFG_PERSON_UPDATE_OUT_PARAM
+    {
+    };
+
+    // 修改人员类型 入参
+    public struct STU_DOOR_CFG_PERSON_TYPE_SET_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szCode;               // 编号
+        public EM_DOOR_PERSON_TYPE emType;  // 人员类型
+    };
+
+    // 修改人员类型 出参
+    public struct STU_DOOR_CFG_PERSON_TYPE_SET_OUT_PARAM
+    {
+    };
+
+    // 删除门禁人员 入参
+    public struct STU_DOOR_CFG_PERSON_REMOVE_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szCode;               // 编号
+    };
+
+    // 删除门禁人员 出参
+    public struct STU_DOOR_CFG_PERSON_REMOVE_OUT_PARAM
+    {
+    };
+
+    // 获取人员照片 入参
+    public struct STU_DOOR_CFG_PERSON_IMAGE_GET_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szCode;               // 编号
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szImagePath;          // 图片保存路径
+    };
+
+    // 获取人员照片 出参
+    public struct STU_DOOR_CFG_PERSON_IMAGE_GET_OUT_PARAM
+    {
+    };
+
+    // 开锁时段
+    public struct STU_DOOR_CFG_PASS_TIME
+    {
+        public int nID;                     // 索引
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 名称
+        public EM_DOOR_PASS_TIME_TYPE emType;   // 时段类型
+        public int nTimeSecCount;           // 时间段数量
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+        public STU_TIME_SECTION_I[] stuPassTimeSecArr;  // 时间段
+    };
+
+    // 获取开锁时段 入参
+    public struct STU_DOOR_CFG_PASS_TIMES_GET_IN_PARAM
+    {
+        public bool bCondition;             // 查询条件有效
+        public int nID;                     // 索引
+        public EM_DOOR_PASS_TIME_TYPE emPassTimeType;   // 时段类型
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 名称
+    };
+
+    // 获取开锁时段 出参
+    public struct STU_DOOR_CFG_PASS_TIMES_GET_OUT_PARAM
+    {
+        public int nPassTimeCount;          // 时段数量
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public STU_DOOR_CFG_PASS_TIME[] stuPassTimeArr; // 开锁时段
+    };
+
+    // 新增开锁时段 入参
+    public struct STU_DOOR_CFG_PASS_TIME_ADD_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 名称
+        public EM_DOOR_PASS_TIME_TYPE emPassTimeType;   // 时段类型
+        public int nTimeSecCount;           // 时间段数量
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+        public STU_TIME_SECTION_I[] stuPassTimeSecArr;  // 时间段
+    };
+
+    // 新增开锁时段 出参
+    public struct STU_DOOR_CFG_PASS_TIME_ADD_OUT_PARAM
+    {
+    };
+
+    // 更新开锁时段 入参
+    public struct STU_DOOR_CFG_PASS_TIME_UPDATE_IN_PARAM
+    {
+        public int nID;                     // 索引
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 名称
+        public EM_DOOR_PASS_TIME_TYPE emType;   // 时段类型
+        public int nTimeSecCount;           // 时间段数量
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+        public STU_TIME_SECTION_I[] stuPassTimeSecArr;  // 时间段
+    };
+
+    // 更新开锁时段 出参
+    public struct STU_DOOR_CFG_PASS_TIME_UPDATE_OUT_PARAM
+    {
+    };
+
+    // 删除开锁时段 入参
+    public struct STU_DOOR_CFG_PASS_TIME_REMOVE_IN_PARAM
+    {
+        public int nID;                     // 索引
+    };
+
+    // 删除开锁时段 出参
+    public struct STU_DOOR_CFG_PASS_TIME_REMOVE_OUT_PARAM
+    {
+    };
+
+    // 获取门禁组开锁时段 入参
+    public struct STU_DOOR_CFG_GROUP_PASS_TIMES_GET_IN_PARAM
+    {
+        public bool bCondition;             // 查询条件有效
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szGroupName;          // 门禁组名称
+        public int nPassTimeID;             // 开锁时段索引
+    };
+
+    // 获取门禁组开锁时段 出参
+    public struct STU_DOOR_CFG_GROUP_PASS_TIMES_GET_OUT_PARAM
+    {
+    };
+
+    // 新增门禁组开锁时段 入参
+    public struct STU_DOOR_CFG_GROUP_PASS_TIME_ADD_IN_PARAM
+    {
+        public bool bEnable;                // 使能
+        public EM_DOOR_ACCESS_TYPE emAccessType;    // 开锁方式
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szGroupName;          // 门禁组名称
+        public int nPassTimeID;             // 开锁时段索引
+    };
+
+    // 新增门禁组开锁时段 出参
+    public struct STU_DOOR_CFG_GROUP_PASS_TIME_ADD_OUT_PARAM
+    {
+    };
+
+    // 更新门禁组开锁时段 入参
+    public struct STU_DOOR_CFG_GROUP_PASS_TIME_UPDATE_IN_PARAM
+    {
+        public bool bEnable;                // 使能
+        public EM_DOOR_ACCESS_TYPE emAccessType;    // 开锁方式
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szGroupName;          // 门禁组名称
+        public int nPassTimeID;             // 开锁时段索引
+    };
+
+    // 更新门禁组开锁时段 出参
+    public struct STU_DOOR_CFG_GROUP_PASS_TIME_UPDATE_OUT_PARAM
+    {
+    };
+
+    // 删除门禁组开锁时段 入参
+    public struct STU_DOOR_CFG_GROUP_PASS_TIME_REMOVE_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szGroupName;          // 门禁组名称
+        public int nPassTimeID;             // 开锁时段索引
+    };
+
+    // 删除门禁组开锁时段 出参
+    public struct STU_DOOR_CFG_GROUP_PASS_TIME_REMOVE_OUT_PARAM
+    {
+    };
+
+    // 门禁卡信息
+    public struct STU_DOOR_CARD_INFO
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szCardID;             // 卡号
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szPersonCode;         // 人员编号
+    };
+
+    // 获取门禁卡 入参
+    public struct STU_DOOR_CFG_CARDS_GET_IN_PARAM
+    {
+        public int nOffset;                 // 偏移
+        public uint nCount;                 // 最大数量
+        public bool bCondition;             // 查询条件有效
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szPersonCode;         // 人员编号
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szCardID;             // 卡号
+    };
+
+    // 获取门禁卡 出参
+    public struct STU_DOOR_CFG_CARDS_GET_OUT_PARAM
+    {
+        public int nCardCount;              // 卡数量
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
+        public STU_DOOR_CARD_INFO[] stuCardArr; // 卡信息
+    };
+
+    // 新增门禁卡 入参
+    public struct STU_DOOR_CFG_CARD_ADD_IN_PARAM
+    {
+        public STU_DOOR_CARD_INFO stuCard;  // 卡信息
+    };
+
+    // 新增门禁卡 出参
+    public struct STU_DOOR_CFG_CARD_ADD_OUT_PARAM
+    {
+    };
+
+    // 修改门禁卡 入参
+    public struct STU_DOOR_CFG_CARD_UPDATE_IN_PARAM
+    {
+        public STU_DOOR_CARD_INFO stuCard;  // 卡信息
+    };
+
+    // 修改门禁卡 出参
+    public struct STU_DOOR_CFG_CARD_UPDATE_OUT_PARAM
+    {
+    };
+
+    // 删除门禁卡 入参
+    public struct STU_DOOR_CFG_CARD_REMOVE_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szCardID;             // 卡号
+    };
+
+    // 删除门禁卡 出参
+    public struct STU_DOOR_CFG_CARD_REMOVE_OUT_PARAM
+    {
+    };
+
+    // 开门记录
+    public struct STU_DOOR_ACCESS_RECORD_INFO
+    {
+        public uint nID;                    // 记录编号
+        public STU_TIME_EX stuTime;         // 时间
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szPersonCode;         // 人员编号
+    };
+
+    // 获取开门记录 入参
+    public struct STU_DOOR_ACCESS_RECORDS_GET_IN_PARAM
+    {
+        public int nOffset;                 // 偏移
+        public int nCount;                  // 最大数量
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szPersonCode;         // 人员编号
+        public EM_DOOR_ACCESS_TYPE emType;  // 开锁方式
+        public STU_TIME_EX stuStartTime;    // 开始时间
+        public STU_TIME_EX stuEndTime;      // 结束时间
+    };
+
+    // 获取开门记录 出参
+    public struct STU_DOOR_ACCESS_RECORDS_GET_OUT_PARAM
+    {
+        public int nRecordCount;            // 记录数量
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
+        public STU_DOOR_ACCESS_RECORD_INFO[] stuRecordArr;  // 开门记录
+    };
+
+    // 删除开门记录 入参
+    public struct STU_DOOR_ACCESS_RECORDS_REMOVE_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string szPersonCode;         // 人员编号(空为所有人)
+        public EM_DOOR_ACCESS_TYPE emAccessType;    // 开锁方式
+        public STU_TIME_EX stuStartTime;    // 开始时间
+        public STU_TIME_EX stuEndTime;      // 结束时间
+    };
+
+    // 删除开门记录 出参
+    public struct STU_DOOR_ACCESS_RECORDS_REMOVE_OUT_PARAM
+    {
+    };
+
+    // 获取开门记录图片 入参
+    public struct STU_DOOR_ACCESS_RECORDS_IMAGE_GET_IN_PARAM
+    {
+        public uint nID;                    // 记录编号
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szImagePath;          // 图片保存路径
+    };
+
+    // 获取开门记录图片 出参
+    public struct STU_DOOR_ACCESS_RECORDS_IMAGE_GET_OUT_PARAM
+    {
+    };
+
+    // 开门 入参
+    public struct STU_DOOR_OPEN_ONCE_IN_PARAM
+    {
+        public uint nMillionSeconds;        // 开门时间(毫秒)
+    };
+
+    // 开门 出参
+    public struct STU_DOOR_OPEN_ONCE_OUT_PARAM
+    {
+    };
+
+    // 获取Logo 入参
+    public struct STU_DOOR_ACCESS_VIEW_LOG_GET_IN_PARAM
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szImagePath;          // 图片保存路径
+    };
+
+    // 获取Logo 出参
+    public struct STU_DOOR_ACCESS_VIEW_LOG_GET_OUT_PARAM
+    {
+    };
+
+    // 设置Logo 入参
+    public struct STU_DOOR_ACCESS_VIEW_LOG_SET_IN_PARAM
+    {
+        public STU_FACE_IMAGE stuImageData; // 图片数据
+    };
+
+    // 设置Logo 出参
+    public struct STU_DOOR_ACCESS_VIEW_LOG_SET_OUT_PARAM
+    {
+    };
+
+    // 清除Logo 入参
+    public struct STU_DOOR_ACCESS_VIEW_LOG_CLEAR_IN_PARAM
+    {
+    };
+
+    // 清除Logo 出参
+    public struct STU_DOOR_ACCESS_VIEW_LOG_CLEAR_OUT_PARAM
+    {
+    };
+
+    // 设置语音 入参
+    public struct STU_DOOR_ACCESS_VIEW_VOICE_SET_IN_PARAM
+    {
+        public System.IntPtr pSoundBuf;     // 语音数据
+        public uint nSoundBufSize;          // 数据长度
+    };
+
+    // 设置语音 出参
+    public struct STU_DOOR_ACCESS_VIEW_VOICE_SET_OUT_PARAM
+    {
+    };
+
+    // 获取语音信息 入参
+    public struct STU_DOOR_ACCESS_VIEW_VOICE_INFO_GET_IN_PARAM
+    {
+    };
+
+    // 获取语音信息 出参
+    public struct STU_DOOR_ACCESS_VIEW_VOICE_INFO_GET_OUT_PARAM
+    {
+        public bool bExist;                 // 语音存在
+    };
+
+    // 规则提示 入参
+    public struct STU_DOOR_ACCESS_VIEW_SHOW_PROMPT_IN_PARAM
+    {
+        public int nType;                   // 提示类型
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
+        public string szCustomTips;         // 自定义提示
+        public int nTipsTime;               // 提示时间
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szVoiceFilePath;      // 语音文件路径
+    };
+
+    // 规则提示 出参
+    public struct STU_DOOR_ACCESS_VIEW_SHOW_PROMPT_OUT_PARAM
+    {
+    };
+
+    // 门禁组周计划配置
+    public struct STU_DOOR_CFG_GROUP_WEEK_PLAN
+    {
+    };
+
+    // 门禁模式配置
+    public struct STU_DOOR_CFG_SC_MODE
+    {
+    };
+
+    // 门禁控制时段配置
+    public struct STU_DOOR_CFG_SC_CONTROL_TIME_SECTIONS
+    {
+    };
+
+    // 门禁全局时段配置
+    public struct STU_DOOR_CFG_SC_GLOBAL_TIME_SECTIONS
+    {
+    };
+
+    // 防拆报警配置
+    public struct STU_DOOR_CFG_SC_ALARM_TAMPER
+    {
+    };
+
+    // 开门提示配置
+    public struct STU_DOOR_CFG_OPENTIPS
+    {
+    };
+
+    // 门禁综合业务报表配置
+    public struct STU_DOOR_CFG_ACCESS_VIEW
+    {
+    };
+
+    // 开门信号配置
+    public struct STU_DOOR_CFG_OPEN_SIGNAL
+    {
+    };
+
+    // 开门时间配置
+    public struct STU_DOOR_CFG_OPEN_TIME
+    {
+    };
+
+    // 陌生人提示配置
+    public struct STU_DOOR_CFG_STRANGER_TIPS
+    {
+    };
+
+    // 屏幕配置
+    public struct STU_DOOR_CFG_SCREEN
+    {
+    };
+
+    // 待机模式配置
+    public struct STU_DOOR_CFG_STANDBY_MODE
+    {
+    };
+
+    // 全局公共参数详情
+    public struct STU_DOOR_CFG_GLOBAL_SETTING_DETAIL
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+        public byte[] szName;               // 名称
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
+        public byte[] szWelcomeString;      // 欢迎语
+    };
+
+    // 全局公共参数配置
+    public struct STU_DOOR_CFG_GLOBAL_SETTING
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        public STU_DOOR_CFG_GLOBAL_SETTING_DETAIL[] stDetails;  // 详情
+    };
 }

@@ -80,7 +80,7 @@ namespace facet.SDK
                          Dictionary<string, string> did = new Dictionary<string, string>();
                         did.Clear();
                         did.Add("999", "ds-S-versionErr");
-                        return di;
+                        return did;
                     }
 
                 }
