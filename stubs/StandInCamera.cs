@@ -28,7 +28,7 @@ namespace sdk.cs.netmanager
         static readonly Regex cameraFileName = new Regex(@"^.*_(?<temp>[0-9]+(\.[0-9]+)?)_(?<mask>mask|nomask)\.(jpg|png)$", RegexOptions.IgnoreCase);
         static Thread cameraThread;
         // Camera thread only: length and write time of each waiting file at the last poll (a file is
-        // read once they stay the same over a poll), and the files it could not take away.
+        // read once they stay the same over a poll), and the files it leaves alone until it restarts.
         static Dictionary<string, string> cameraSeen = new Dictionary<string, string>();
         static readonly HashSet<string> cameraKept = new HashSet<string>();
 
@@ -53,6 +53,7 @@ namespace sdk.cs.netmanager
                     {
                         cameraThread = null;
                         cameraSeen.Clear();
+                        cameraKept.Clear();
                         return;
                     }
                 }
