@@ -43,6 +43,7 @@ namespace facet
         private TabControl tabControl;
         private CEventSubscribe m_eventSubscribe;
         private Timer timerAttendance;
+        private NotifyIcon notifyIcon;
         private DateTime lastAttendanceExport = DateTime.MinValue;
 
         /// <summary>
@@ -65,6 +66,7 @@ namespace facet
             this.m_ctrlRegist = new UserCtrl_Regist(this);
             this.m_ctrlSettings = new UserCtrl_Settings(this);
             this.timerAttendance = new Timer();
+            this.notifyIcon = new NotifyIcon();
 
             TabPage pageDashBoard = new TabPage("ダッシュボード");
             TabPage pageRegist = new TabPage("ユーザー登録");
@@ -380,6 +382,197 @@ namespace facet
                 m_ctrlDashBoard.fitRealPlayBox();
             }
             return started;
+        }
+
+        /// <summary>
+        /// 識別結果（NetHandleの表示スレッドから呼ばれるので画面スレッドへ渡す）
+        /// </summary>
+        private void ShowRealLoadFaceImage(EM_EVENT_SP_TYPE type, string filename, NetHandle.RL_PARAMS rlp)
+        {
+            if (type != EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART)
+            {
+                return;
+            }
+            BeginInvoke((Action)(() => Recognize(filename, rlp.faceRecognizeCutout)));
+        }
+
+        private void Recognize(string file, STU_EVENT_FACE_RECOGNIZE_CUTOUT cutout)
+        {
+            NetHandle.DOOR_ACCESS gateCtrl = (NetHandle.DOOR_ACCESS)cutout.nPass;
+            int pass = (gateCtrl == NetHandle.DOOR_ACCESS.Pass || gateCtrl == NetHandle.DOOR_ACCESS.PassAlways) ? 1 : 0;
+            double temp = Math.Round(cutout.fTemperature, 1);
+            NetHandle.TEMP_ALARM faceMode = GetTempAlarm(gateCtrl, temp);
+            NetHandle.WEAR_STATUS mask = (cutout.nMask == 1) ? NetHandle.WEAR_STATUS.Wear
+                : (cutout.nMask == 2) ? NetHandle.WEAR_STATUS.TakeOff : NetHandle.WEAR_STATUS.Unknown;
+            DateTime time = new DateTime((int)cutout.stuTime.year, (int)cutout.stuTime.month, (int)cutout.stuTime.day,
+                (int)cutout.stuTime.hour, (int)cutout.stuTime.minute, (int)cutout.stuTime.second);
+            string id = cutout.szCode ?? "";
+            string name = cutout.szName ?? "";
+            string detail = GetDetail(gateCtrl);
+            string score = cutout.fSimilarity.ToString();
+            NetHandle.fr_STU_SYS_INFO sysInfo = m_netHandle.config_sysCfg();
+            string serialNo = (sysInfo == null) ? "" : sysInfo.stuDeviceInfo.szSerialNumber;
+            string entry = time.ToString("yyyy/MM/dd HH:mm:ss");
+
+            // 通行記録
+            try
+            {
+                using (SQLiteCommand cmd = m_Sql.m_SqlConn.CreateCommand())
+                {
+                    cmd.CommandText = "insert or replace into DETECTION(ENTRY,SERIALNO,ID,NAME,PASS,BODYTEMP,MASKDETECT,RECORDID,FACEFILE,DETAIL,SCORE)" +
+                                      " values(@entry,@serial,@id,@name,@pass,@temp,@mask,@recordId,@faceFile,@detail,@score)";
+                    cmd.Parameters.AddWithValue("@entry", entry);
+                    cmd.Parameters.AddWithValue("@serial", serialNo);
+                    cmd.Parameters.AddWithValue("@id", id);
+                    cmd.Parameters.AddWithValue("@name", name);
+                    cmd.Parameters.AddWithValue("@pass", pass);
+                    cmd.Parameters.AddWithValue("@temp", temp);
+                    cmd.Parameters.AddWithValue("@mask", (int)mask);
+                    cmd.Parameters.AddWithValue("@recordId", cutout.nRecNo);
+                    cmd.Parameters.AddWithValue("@faceFile", file);
+                    cmd.Parameters.AddWithValue("@detail", detail);
+                    cmd.Parameters.AddWithValue("@score", score);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            catch (SQLiteException e)
+            {
+                Console.WriteLine(e.Message);
+            }
+
+            // 画面表示
+            m_ctrlDashBoard.RecognizeOne(file, pass, gateCtrl, faceMode, temp, mask, time, id, name, cutout.emSex, "", GetUserImage(id));
+            UserCtrl_DashBoard.AddDataRowCB addDataRow = new UserCtrl_DashBoard.AddDataRowCB(m_ctrlDashBoard.AddDataRow);
+            addDataRow(pass, gateCtrl, faceMode, temp, mask, time, serialNo, id, name, cutout.emSex, (int)cutout.nRecNo, file, "", score);
+            m_ctrlDashBoard.SetCalMarkBolded();
+
+            // 通知
+            SendAlertMail(pass, faceMode, temp, mask, serialNo, id, name, cutout.emSex, detail);
+            if (Properties.Settings.Default.print_exec && (Properties.Settings.Default.print_All
+                || (Properties.Settings.Default.print_GateOpen && pass == 1) || (Properties.Settings.Default.print_GateClose && pass == 0)))
+            {
+                new PrintStecker().print(entry, id, name, temp, mask.ToString(), serialNo, pass == 1);
+            }
+            SendLightAlert(pass, gateCtrl, faceMode, mask);
+        }
+
+        /// <summary>
+        /// 体温の判定（UserCtrl_DashBoard.GetLogと同じ）
+        /// </summary>
+        private NetHandle.TEMP_ALARM GetTempAlarm(NetHandle.DOOR_ACCESS gateCtrl, double temp)
+        {
+            NetHandle.fr_STU_DOOR_CFG_TEMPERATURE_DETECT detect = m_DevCfg.door_cfg_temperature_detect;
+            if (gateCtrl == NetHandle.DOOR_ACCESS.FailFever)
+            {
+                return NetHandle.TEMP_ALARM.Alarm;
+            }
+            if (detect == null || !detect.bEnable || temp < 30.0)
+            {
+                return NetHandle.TEMP_ALARM.Unknown;
+            }
+            if (detect.fNormalMinimum <= temp && temp <= detect.fNormalMaximum)
+            {
+                return NetHandle.TEMP_ALARM.Normal;
+            }
+            return (detect.fNormalMaximum < temp) ? NetHandle.TEMP_ALARM.Alarm : NetHandle.TEMP_ALARM.Unknown;
+        }
+
+        /// <summary>
+        /// 通行結果の詳細（UserCtrl_DashBoard.GetLogが読み戻す文言）
+        /// </summary>
+        private static string GetDetail(NetHandle.DOOR_ACCESS gateCtrl)
+        {
+            switch (gateCtrl)
+            {
+                case NetHandle.DOOR_ACCESS.Pass: return "Access Success";
+                case NetHandle.DOOR_ACCESS.FailBlackList: return "Blacklist";
+                case NetHandle.DOOR_ACCESS.FailFever: return "Abnormal Body Temperature";
+                case NetHandle.DOOR_ACCESS.FailStranger: return "Not Registered";
+                case NetHandle.DOOR_ACCESS.FailNoMask: return "Not Wearing Mask";
+                case NetHandle.DOOR_ACCESS.FailAuthenticate: return "認証方式エラー";
+                default: return "";
+            }
+        }
+
+        /// <summary>
+        /// アラートメール（設定された条件に当たるとき）
+        /// </summary>
+        private async void SendAlertMail(int pass, NetHandle.TEMP_ALARM faceMode, double temp, NetHandle.WEAR_STATUS mask,
+            string serialNo, string id, string name, EM_SEX_TYPE sex, string detail)
+        {
+            Properties.Settings st = Properties.Settings.Default;
+            bool fever = faceMode == NetHandle.TEMP_ALARM.Alarm;
+            bool noMask = mask == NetHandle.WEAR_STATUS.TakeOff;
+            if (!st.mailCheckBox || !((st.tempCheckBox && fever) || (st.maskCheckBox && noMask) || (st.admissionCheckBox && pass == 0)))
+            {
+                return;
+            }
+
+            // 所属グループ名
+            string[] groupName = new string[] { "", "", "" };
+            using (SQLiteCommand cmd = m_Sql.m_SqlConn.CreateCommand())
+            {
+                cmd.CommandText = "select DEP_NAME1,DEP_NAME2,DEP_NAME3 from USER_DEP where USER_ID = @id";
+                cmd.Parameters.AddWithValue("@id", id);
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
+                {
+                    if (reader.Read())
+                    {
+                        for (int i = 0; i < 3; i++)
+                        {
+                            string no = reader[i].ToString();
+                            groupName[i] = DEPMaster.Contains(no) ? ((DEPMasterVo)DEPMaster[no]).name : "";
+                        }
+                    }
+                }
+            }
+
+            string result = await new mail_Setting().sendMail(notifyIcon, fever, !noMask, pass == 1, "", temp.ToString("F1"),
+                serialNo, name, id, groupName[0], groupName[1], groupName[2], sex, detail,
+                st.fromAddress, st.toAddress, st.mailUser, st.mailPass, st.mailSmtp, st.mailPort);
+            Console.WriteLine("alert mail: " + result);
+        }
+
+        /// <summary>
+        /// 警告灯（当てはまる発報条件のうち優先順位の最初のもの）
+        /// </summary>
+        private async void SendLightAlert(int pass, NetHandle.DOOR_ACCESS gateCtrl, NetHandle.TEMP_ALARM faceMode, NetHandle.WEAR_STATUS mask)
+        {
+            Properties.Settings st = Properties.Settings.Default;
+            if (!st.light_use)
+            {
+                return;
+            }
+            // 1:入場〇 2:入場× 3:未登録者 4:マスク未着用 5:発熱者 6:ブラックリスト
+            bool[] hit = new bool[] { false, pass == 1, pass == 0, gateCtrl == NetHandle.DOOR_ACCESS.FailStranger,
+                mask == NetHandle.WEAR_STATUS.TakeOff, faceMode == NetHandle.TEMP_ALARM.Alarm, gateCtrl == NetHandle.DOOR_ACCESS.FailBlackList };
+            bool[] buzzer = new bool[] { false, st.light_buzzerGateOpen, st.light_buzzerGateClose, st.light_buzzerStranger,
+                st.light_buzzerNoMask, st.light_buzzerFever, st.light_buzzerBlackList };
+            bool[] voice = new bool[] { false, st.light_voiceGateOpen, st.light_voiceGateClose, st.light_voiceStranger,
+                st.light_voiceNoMask, st.light_voiceFever, st.light_voiceBlackList };
+            string[] buzzerCmd = new string[] { "", st.lightCmd_buzzerGateOpen, st.lightCmd_buzzerGateClose, st.lightCmd_buzzerStranger,
+                st.lightCmd_buzzerNoMask, st.lightCmd_buzzerFever, st.lightCmd_buzzerBlackList };
+            string[] voiceCmd = new string[] { "", st.lightCmd_voiceGateOpen, st.lightCmd_voiceGateClose, st.lightCmd_voiceStranger,
+                st.lightCmd_voiceNoMask, st.lightCmd_voiceFever, st.lightCmd_voiceBlackList };
+
+            foreach (char c in (st.lightAlert_order ?? "") + "123456")
+            {
+                int n = c - '0';
+                if (n < 1 || n > 6 || !hit[n] || !(buzzer[n] || voice[n]))
+                {
+                    continue;
+                }
+                LightAlertHttpClient client = new LightAlertHttpClient();
+                if (buzzer[n])
+                {
+                    await client.htmlGet("http://" + st.light_IPAddr + "/api/control?acop=" + buzzerCmd[n]);
+                }
+                if (voice[n])
+                {
+                    await client.htmlGet("http://" + st.light_IPAddr + "/api/control?acop=" + voiceCmd[n]);
+                }
+                return;
+            }
         }
 
         /// <summary>

@@ -3297,5 +3297,7 @@ namespace facet
         private System.Windows.Forms.Label label_exportLogDirectry;
         private System.Windows.Forms.DateTimePicker dateTimePicker_outputTime;
         private System.Windows.Forms.CheckBox groupCheckBox;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.NotifyIcon notifyIcon1;
     }
 }

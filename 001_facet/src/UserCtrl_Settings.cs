@@ -616,8 +616,8 @@ namespace facet
             dateTimePicker1.Value = new DateTime(dt.Year, dt.Month, dt.Day, hourTimerCSV, minTimerCSV, 0);
 
             //ラジオボタンの値を読込
-            rdobtn_ytd.Checked = setYesterday;
-            rdobtn_today.Checked = setToday;
+            rdobtn_ytd.Checked = Properties.Settings.Default.rdobtn_ytd;
+            rdobtn_today.Checked = Properties.Settings.Default.rdobtn_today;
             //テキストボックスラベルの値を読込
             txt_workClass.Text = Properties.Settings.Default.ExcAttend_workClass;
             txt_exCode.Text = Properties.Settings.Default.ExcAttend_exception;
@@ -711,7 +711,7 @@ namespace facet
             using (OpenFileDialog ofd = new OpenFileDialog())
             {
                 string fileName = "";
-                string directory = getPrintDirectry;
+                string directory = Properties.Settings.Default.print_directry;
                 ofd.Title = "編集するファイルを選択してください";
                 ofd.FileName = fileName;
                 ofd.Filter = @".lbxファイル|*.lbx";
@@ -1314,6 +1314,163 @@ namespace facet
             {
                 radioBtn_todayLog.Checked = false;
             }
+        }
+    
+
+        private void UserCtrl_Settings_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void btnLogoReset_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnLogoUpdate_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_AbnormalTempTrial_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_NormalTempTrial_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_RestoreAudioGuide_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_SaveDashboard_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_UPdateAudioGuide_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_UPdateBasic_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_UpdateBodyTemp_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_licenseOK_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void chkSpeech_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chk_AbNormDisp_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chk_useAbNormSpeak_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chk_useNormalDisp_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chk_useNormalSpeak_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void doUpgrade_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox1_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox2_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox3_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox4_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void input_licenseBox5_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void num_HTTPport_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void num_Port_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void numericUpDownLogNum_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radio_DenyAbNorm_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radio_RecogOnly_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tabPage2_DragDrop(object sender, DragEventArgs e)
+        {
+        }
+
+        private void tabPage2_DragEnter(object sender, DragEventArgs e)
+        {
+        }
+
+        private void temp_NormHigh_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void temp_NormLow_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void text_AbNormDisp_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void text_AbNormSpeak_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void text_NormalDisp_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void text_NormalSpeak_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txt_IPaddr_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txt_Passwd_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txt_User_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void use_TempDetect_CheckedChanged(object sender, EventArgs e)
+        {
         }
     }
 }

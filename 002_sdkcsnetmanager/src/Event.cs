@@ -43,7 +43,7 @@ namespace sdk.cs.netmanager
     {
         public uint nRecNo;                 // 记录编号
         public STU_TIME stuTime;            // 识别时间
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szCode;               // 人员编号, 陌生人为空
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szName;               // 人员姓名, 陌生人为空
