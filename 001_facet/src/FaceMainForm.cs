@@ -116,13 +116,13 @@ namespace facet
             // デバイス
             NetHandle.PARAMS prm = new NetHandle.PARAMS(true);
             prm.downloadDir = CreateDir("Download");
-            prm.realLoadPicDir = CreateDir("Picture\\RealLoad");
-            prm.offlineLoadPicDir = CreateDir("Picture\\OfflineLoad");
-            prm.idCardRealloadDir = CreateDir("Picture\\IDCard");
-            prm.cloudRealLoadPicDir = CreateDir("Picture\\Cloud");
+            prm.realLoadPicDir = CreateDir(Path.Combine("Picture", "RealLoad"));
+            prm.offlineLoadPicDir = CreateDir(Path.Combine("Picture", "OfflineLoad"));
+            prm.idCardRealloadDir = CreateDir(Path.Combine("Picture", "IDCard"));
+            prm.cloudRealLoadPicDir = CreateDir(Path.Combine("Picture", "Cloud"));
             prm.recordDir = CreateDir("Record");
             prm.pictureDir = CreateDir("Picture");
-            CreateDir("Picture\\Real");
+            CreateDir(Path.Combine("Picture", "Real"));
             prm.realLoad_bk_image = new Bitmap(1, 1);
             prm.offline_bk_image = new Bitmap(1, 1);
             prm.cloud_bk_image = new Bitmap(1, 1);

@@ -72,11 +72,8 @@ namespace facet
 			SetImageNameAndGender("", EM_SEX_TYPE.UNKNOWN);
 			SetDateAndTime("");
 
-			// Column names are looked up without regard to case, so "FACEFILE" finds the column
-			// named FaceFILE; the same holds for "Comment", "SerialNO", "SCORE", "DAY" and "TIME"
-			// below.
 			dgvGateReal.Columns["RecordID"].Visible = false;
-			dgvGateReal.Columns["FACEFILE"].Visible = false;
+			dgvGateReal.Columns["FaceFILE"].Visible = false;
 
 			dgvGateReal.EnableHeadersVisualStyles = false;
 			dgvGateReal.ColumnHeadersDefaultCellStyle.BackColor = Color.LightCyan;
@@ -253,7 +250,7 @@ namespace facet
             }
             dgvGateReal["ID", idx].Value = id;                                  // ID
 
-            dgvGateReal["SerialNO", idx].Value = serialNo;
+            dgvGateReal["SERIALNO", idx].Value = serialNo;
 
             dgvGateReal["ColumnName", idx].Value = name;                        // 氏名
 
@@ -275,16 +272,16 @@ namespace facet
             dgvGateReal["Gender", idx].Tag = sexType;                           // 性別
 
             dgvGateReal["RecordID", idx].Value = RecordID;                      // RecordID
-            dgvGateReal["FaceFile", idx].Value = faceFile;                      // FaceFile
+            dgvGateReal["FaceFILE", idx].Value = faceFile;                      // FaceFile
 
-            dgvGateReal["Comment", idx].Value = cmnt;                           // 備考
-            dgvGateReal["Comment", idx].Tag = gateCtrl;
+            dgvGateReal["comment", idx].Value = cmnt;                           // 備考
+            dgvGateReal["comment", idx].Tag = gateCtrl;
             if (errflag)
             {
-                dgvGateReal["Comment", idx].Style.BackColor = Color.Pink;
+                dgvGateReal["comment", idx].Style.BackColor = Color.Pink;
             }
 
-            dgvGateReal["SCORE", idx].Value = score;
+            dgvGateReal["Score", idx].Value = score;
 
             // The grid allows one selected row, so this moves the selection to the row just added.
             dgvGateReal.Rows[0].Selected = true;
@@ -851,7 +848,7 @@ namespace facet
                     else
                     {
                         Console.WriteLine("%%%% selectEvent() RecordID : " + RecordID.ToString());
-                        string sFaceFile = row.Cells["FACEFILE"].Value.ToString();
+                        string sFaceFile = row.Cells["FaceFILE"].Value.ToString();
                         img = m_FaceMainForm.GetCutImage(sFaceFile);
                     }
                     userInfo1.SetImage(img, false);
@@ -879,12 +876,12 @@ namespace facet
                     }
                     SetUserImage(userimg);
 
-                    string strDate = row.Cells["DAY"].Value.ToString() + " " + row.Cells["TIME"].Value.ToString();
+                    string strDate = row.Cells["Day"].Value.ToString() + " " + row.Cells["Time"].Value.ToString();
                     SetDateAndTime(strDate);
                     userInfo1.SetImageFaceMark((NetHandle.TEMP_ALARM)row.Cells["faceMode"].Tag);
                     userInfo1.SetTempreture((double)row.Cells["Temp2"].Tag);
                     userInfo1.SetImageMask((NetHandle.WEAR_STATUS)row.Cells["Mask"].Tag);
-                    userInfo1.SetImageGate((NetHandle.DOOR_ACCESS)row.Cells["Comment"].Tag);
+                    userInfo1.SetImageGate((NetHandle.DOOR_ACCESS)row.Cells["comment"].Tag);
                     userInfo1.SetImageNameAndGender(row.Cells["ColumnName"].Value.ToString(), (EM_SEX_TYPE)row.Cells["Gender"].Tag);
                     userInfo1.SetUserImage(userimg);
                     userInfo1.SetDateAndTime(strDate);

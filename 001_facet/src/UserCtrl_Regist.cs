@@ -309,9 +309,9 @@ namespace facet
 			{
 				textBoxID.Text = "";
 			}
-			if (dataGridViewRow.Cells["UListNAME"].Value != null)
+			if (dataGridViewRow.Cells["UListName"].Value != null)
 			{
-				textBoxName.Text = dataGridViewRow.Cells["UListNAME"].Value.ToString();
+				textBoxName.Text = dataGridViewRow.Cells["UListName"].Value.ToString();
 			}
 			else
 			{
