@@ -131,7 +131,10 @@ namespace facet
             prm.sl_fAlarmInfoCb = new NetHandle.SL_fAlarmInfoCallBack(AlarmInfo);
             m_netHandle = new NetHandle(this, prm);
 
-            LoginDevice();
+            if (!LoginDevice())
+            {
+                MessageBox.Show("デバイスに接続できませんでした。" + NetHandle.GetErrInfo(NetClient.Net_LastError()), Properties.Settings.Default.AppTitle);
+            }
 
             // 勤怠CSVの定時出力
             timerAttendance.Start();
@@ -202,7 +205,7 @@ namespace facet
         }
 
         /// <summary>
-        /// 保存済みの接続先でデバイスにログインする
+        /// 保存済みの接続先でデバイスにログインする（失敗時はNetClient.Net_LastError()）
         /// </summary>
         public bool LoginDevice()
         {
@@ -211,7 +214,6 @@ namespace facet
             if (!m_devConnected)
             {
                 m_ctrlDashBoard.SetLogImageDisconnected("image\\setting_off.png");
-                MessageBox.Show("デバイスに接続できませんでした。" + NetHandle.GetErrInfo(NetClient.Net_LastError()), Properties.Settings.Default.AppTitle);
                 return false;
             }
 
@@ -222,6 +224,16 @@ namespace facet
             m_ctrlDashBoard.GetLog();
             m_ctrlRegist.InitView(null);
             return true;
+        }
+
+        /// <summary>
+        /// 設定の接続先でログインし直す
+        /// </summary>
+        public bool ReLoginDevice()
+        {
+            m_netHandle.Logout();
+            m_eventSubscribe = null;
+            return LoginDevice();
         }
 
         /// <summary>

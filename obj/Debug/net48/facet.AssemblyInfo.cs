@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("facet")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+f5af125d4192b0525bbd98b0759c2aac584f7a3a")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+f1167b4188be68fe3a87efb851ee548c309ba81d")]
 [assembly: System.Reflection.AssemblyProductAttribute("facet")]
 [assembly: System.Reflection.AssemblyTitleAttribute("facet")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
