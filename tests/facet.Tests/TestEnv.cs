@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -26,26 +27,26 @@ namespace facet.Tests
             WorkDir = Path.Combine(Path.GetTempPath(), "facet-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(WorkDir);
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string dir in new[] { "image", "Image" })
+            // The program loads pictures from "image" and "Image", two folders here. MONO_IOMAP
+            // folds file names that differ in case only, so a shell copies the two folders.
+            Process.Start(new ProcessStartInfo("cp", "-r \"" + Path.Combine(bin, "image") + "\" \"" + Path.Combine(bin, "Image") + "\" .")
             {
-                Directory.CreateDirectory(Path.Combine(WorkDir, dir));
-                foreach (string f in Directory.GetFiles(Path.Combine(bin, dir)))
-                {
-                    File.Copy(f, Path.Combine(WorkDir, dir, Path.GetFileName(f)));
-                }
-            }
+                UseShellExecute = false,
+                WorkingDirectory = WorkDir
+            }).WaitForExit();
             File.Copy(Path.Combine(bin, "DEP.csv"), Path.Combine(WorkDir, "DEP.csv"));
             File.Copy(Path.Combine(bin, "kintai.txt"), Path.Combine(WorkDir, "kintai.txt"));
             Environment.CurrentDirectory = WorkDir;
+            // The program's user settings go to this run's own folder; its registry goes to the
+            // home that facet.runsettings gives the test host.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(WorkDir, "home"));
             Environment.SetEnvironmentVariable("FACET_CAMERA_DIR", Path.Combine(WorkDir, "camera"));
-            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            EventHandler cleanUp = (s, e) =>
             {
-                // The run's own home (facet.runsettings) holds the settings and registry it wrote.
-                foreach (string dir in new[] { WorkDir, Environment.GetEnvironmentVariable("HOME") })
-                {
-                    try { if (dir.Contains("facet-tests")) Directory.Delete(dir, true); } catch (IOException) { }
-                }
+                try { Directory.Delete(WorkDir, true); } catch (IOException) { }
             };
+            AppDomain.CurrentDomain.DomainUnload += cleanUp;
+            AppDomain.CurrentDomain.ProcessExit += cleanUp;
 
             thread = new Thread(() =>
             {
