@@ -169,7 +169,7 @@ namespace sdk.cs.netmanager
             cutout.stuTime.minute = (uint)record.Time.Minute;
             cutout.stuTime.second = (uint)record.Time.Second;
             cutout.stuTime.millisecond = (uint)record.Time.Millisecond;
-            cutout.szCode = FitField(record.Code, 32);
+            cutout.szCode = FitField(record.Code, 64);
             cutout.szName = FitField(record.Name, 64);
             cutout.emSex = record.Sex == "male" ? EM_SEX_TYPE.MALE : record.Sex == "female" ? EM_SEX_TYPE.FEMALE : EM_SEX_TYPE.UNKNOWN;
             cutout.nPass = record.Pass;

@@ -222,6 +222,7 @@ namespace facet
             m_eventSubscribe = new CEventSubscribe(m_netHandle);
             m_ctrlDashBoard.InitView();
             m_ctrlDashBoard.GetLog();
+            m_ctrlDashBoard.GetFlagStartRealPlay();
             m_ctrlRegist.InitView(null);
             return true;
         }

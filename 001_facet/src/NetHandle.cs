@@ -304,10 +304,8 @@ namespace facet {
         private void OfflineloadPicShowThreadFunc() {
             while (true == this.is_offlineload_showpic_thread_run) {
                 lock (this.olParamsList) {
-                    // The 20 ms sleep runs while the queue lock is held, so
-                    // AddOfflineLoadPicShowParam blocks for that time whenever the queue is empty.
                     if (0 == this.olParamsList.Count) {
-                        System.Threading.Thread.Sleep(20);
+                        System.Threading.Monitor.Wait(this.olParamsList, 20);
                         continue;
                     }
                     int count = 0;
@@ -394,7 +392,7 @@ namespace facet {
                 {
                     if (0 == this.clParamsList.Count)
                     {
-                        System.Threading.Thread.Sleep(20);
+                        System.Threading.Monitor.Wait(this.clParamsList, 20);
                         continue;
                     }
                     int count = 0;
@@ -467,7 +465,7 @@ namespace facet {
                     // An empty queue is polled every 20 ms rather than signalled, so a new item
                     // waits up to that long before it is handled.
                     if (0 == this.idCardParamList.Count) {
-                        System.Threading.Thread.Sleep(20);
+                        System.Threading.Monitor.Wait(this.idCardParamList, 20);
                         continue;
                     }
                 }
@@ -544,7 +542,7 @@ namespace facet {
             while (true == this.is_realload_showpic_thread_run) {
                 lock (this.rlParamsList) {
                     if (0 == this.rlParamsList.Count) {
-                        System.Threading.Thread.Sleep(20);
+                        System.Threading.Monitor.Wait(this.rlParamsList, 20);
                         continue;
                     }
                     int count = 0;

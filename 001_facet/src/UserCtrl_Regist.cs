@@ -884,18 +884,18 @@ namespace facet
 			DataGridView dataGridView = (DataGridView)sender;
 			if (dataGridView.Columns[e.ColumnIndex].Name == "ID")
 			{
-				if (e.Value.ToString().IndexOf("AUTOCODE_") >= 0)
+				if (Convert.ToString(e.Value).IndexOf("AUTOCODE_") >= 0)
 				{
 					e.Value = "";
 				}
 			}
 			else if (dataGridView.Columns[e.ColumnIndex].Name == "Gender")
 			{
-				if (e.Value.ToString() == "male")
+				if (Convert.ToString(e.Value) == "male")
 				{
 					e.Value = "男";
 				}
-				else if (e.Value.ToString() == "female")
+				else if (Convert.ToString(e.Value) == "female")
 				{
 					e.Value = "女";
 				}

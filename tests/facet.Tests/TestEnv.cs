@@ -50,11 +50,15 @@ namespace facet.Tests
 
             thread = new Thread(() =>
             {
+                // An exception the program lets escape on this thread fails the test instead of
+                // opening Mono's modal exception dialog.
+                Application.ThreadException += (s, e) => uiError = e.Exception;
                 while (true)
                 {
                     ready.WaitOne();
-                    try { work(); error = null; }
+                    try { work(); error = uiError; }
                     catch (Exception e) { error = e; }
+                    uiError = null;
                     done.Set();
                 }
             });
@@ -64,6 +68,7 @@ namespace facet.Tests
         }
 
         static readonly AutoResetEvent done = new AutoResetEvent(false);
+        static Exception uiError;
 
         /// <summary>Runs the action on the UI thread and rethrows what it threw.</summary>
         public static void Run(Action action)
@@ -86,6 +91,12 @@ namespace facet.Tests
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
             while (!condition())
             {
+                if (uiError != null)
+                {
+                    Exception e = uiError;
+                    uiError = null;
+                    throw new Exception("UI thread: " + e.Message, e);
+                }
                 if (DateTime.Now > end)
                 {
                     return false;

@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("facet")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+9ed018f25c5f642965ad839c94c97544638655e0")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+e011e4d54ad90e4c38b9010eb00d84f296ba1344")]
 [assembly: System.Reflection.AssemblyProductAttribute("facet")]
 [assembly: System.Reflection.AssemblyTitleAttribute("facet")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

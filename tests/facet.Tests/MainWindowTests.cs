@@ -1,0 +1,295 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace facet.Tests
+{
+    /// <summary>
+    /// The main window's start and recognition flow, and the dashboard it hosts.
+    /// </summary>
+    public class MainWindowTests
+    {
+        static int seed = 100;
+
+        static FaceMainForm Open()
+        {
+            FaceMainForm form = new FaceMainForm();
+            form.Show();
+            Assert.True(Ui.WaitFor(() => form.m_devConnected));
+            return form;
+        }
+
+        static DataGridView Grid(FaceMainForm form)
+        {
+            return Kit.Get<DataGridView>(form.m_ctrlDashBoard, "dgvGateReal");
+        }
+
+        static string NewCode()
+        {
+            return "mw" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        [Fact]
+        public void RecognitionBecomesDetectionRowAndTopRow()
+        {
+            Ui.Run(() =>
+            {
+                string code = NewCode();
+                byte[] face = Kit.Face(seed++);
+                Kit.AddPerson(code, "山田太郎", face);
+                FaceMainForm form = Open();
+                Kit.Drop(face, "36.5", true);
+                DataGridView grid = Grid(form);
+                Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "山田太郎".Equals(grid["ColumnName", 0].Value)));
+                Assert.Equal(1L, Kit.Scalar(form, "select count(*) from DETECTION where ID = @p0 and PASS = 1 and BODYTEMP = 36.5 and MASKDETECT = 1", code));
+                Assert.Equal("○", grid["Gate", 0].Value);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void RowClickShowsRecordPictureAndRegisteredPhoto()
+        {
+            Ui.Run(() =>
+            {
+                string code = NewCode();
+                byte[] face = Kit.Face(seed++);
+                Kit.AddPerson(code, "鈴木花子", face);
+                FaceMainForm form = Open();
+                Kit.Drop(face, "36.2", false);
+                DataGridView grid = Grid(form);
+                Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "鈴木花子".Equals(grid["ColumnName", 0].Value)));
+                PictureBox userFace = Kit.Get<PictureBox>(form.m_ctrlDashBoard, "pictureBox_UserFace");
+                userFace.Image = null;
+                Thread.Sleep(600);
+                Kit.Call(form.m_ctrlDashBoard, "dgvGateReal_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(32, userFace.Image.Width);
+                UserInfo info = Kit.Get<UserInfo>(form.m_ctrlDashBoard, "userInfo1");
+                Assert.Equal(32, Kit.Get<PictureBox>(info, "pictureBoxReal").Image.Width);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void CalendarDayListsThatDaysDetectionsAndBoldsIt()
+        {
+            Ui.Run(() =>
+            {
+                FaceMainForm form = Open();
+                string code = NewCode();
+                DateTime day = DateTime.Today.AddDays(-3);
+                Kit.Scalar(form, "insert into DETECTION(ENTRY,SERIALNO,ID,NAME,PASS,RECORDID) values(@p0,'x',@p1,'昨日の人',1,-1)",
+                    day.ToString("yyyy/MM/dd 10:00:00"), code);
+                MonthCalendar calendar = Kit.Get<MonthCalendar>(form.m_ctrlDashBoard, "monthCalendar1");
+                Assert.True(Ui.WaitFor(() => Kit.Get<bool>(form.m_ctrlDashBoard, "m_realPlayStarted")));
+                calendar.SetDate(day);
+                DataGridView grid = Grid(form);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("昨日の人", grid["ColumnName", 0].Value);
+                Assert.Contains(calendar.BoldedDates, d => d.Date == day);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void LiveViewStartsAndClockRuns()
+        {
+            Ui.Run(() =>
+            {
+                FaceMainForm form = Open();
+                Assert.True(Ui.WaitFor(() => Kit.Get<bool>(form.m_ctrlDashBoard, "m_realPlayStarted")));
+                Assert.True(form.m_netHandle.playPort_realplay > 0);
+                Label clock = Kit.Get<Label>(form.m_ctrlDashBoard, "lbl_LiveDateTime");
+                Assert.True(Ui.WaitFor(() => clock.Text == "LIVE  " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), 3000));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void DownloadUsersFillsUserTableFromDevice()
+        {
+            Ui.Run(() =>
+            {
+                FaceMainForm form = Open();
+                string code = NewCode();
+                Kit.AddPerson(code, "佐藤次郎", Kit.Face(seed++));
+                form.downloadUsers();
+                Assert.Equal("佐藤次郎", Kit.Scalar(form, "select NAME from USER where ID = @p0", code));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void LoginPasswordGateRefusesWrongAndOpensOnRight()
+        {
+            Ui.Run(() =>
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(GetRegistry.REGPATH))
+                {
+                    key.SetValue(GetRegistry.REGNAME, new HashTest().TestHashSalt("secret"));
+                }
+                try
+                {
+                    FaceMainForm refused = ShowAnswering("wrong");
+                    Assert.True(Ui.WaitFor(() => refused.IsDisposed || !refused.Visible));
+                    Assert.Null(refused.m_Sql);
+
+                    FaceMainForm opened = ShowAnswering("secret");
+                    Assert.True(Ui.WaitFor(() => opened.m_devConnected));
+                    opened.Close();
+                }
+                finally
+                {
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(GetRegistry.REGPATH))
+                    {
+                        key.SetValue(GetRegistry.REGNAME, "");
+                    }
+                }
+            });
+        }
+
+        /// <summary>Shows the main window, typing the password into its prompt and closing any message.</summary>
+        static FaceMainForm ShowAnswering(string password)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is FaceMainForm)
+                    {
+                        continue;
+                    }
+                    TextBox box = f.Controls.OfType<TextBox>().FirstOrDefault();
+                    if (box != null && box.UseSystemPasswordChar)
+                    {
+                        box.Text = password;
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
+                    else
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            FaceMainForm form = new FaceMainForm();
+            try
+            {
+                form.Show();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return form;
+        }
+
+        [Fact]
+        public void RefusedEntryMailsAlertAndLightsFirstEventInOrder()
+        {
+            Ui.Run(() =>
+            {
+                Properties.Settings st = Properties.Settings.Default;
+                using (SmtpSink smtp = new SmtpSink())
+                using (HttpSink light = new HttpSink())
+                {
+                    try
+                    {
+                        st.mailCheckBox = true;
+                        st.admissionCheckBox = true;
+                        st.mailSmtp = "127.0.0.1";
+                        st.mailPort = smtp.Port.ToString();
+                        st.fromAddress = "from@example.com";
+                        st.toAddress = "to@example.com";
+                        st.mailUser = "user";
+                        st.mailPass = "pass";
+                        // A stranger is both "入場×" (2) and "未登録者" (3); the order puts 3 first.
+                        st.light_use = true;
+                        st.light_IPAddr = light.Address;
+                        st.light_buzzerGateClose = true;
+                        st.lightCmd_buzzerGateClose = "b2";
+                        st.light_voiceStranger = true;
+                        st.lightCmd_voiceStranger = "v3";
+                        st.lightAlert_order = "32";
+
+                        FaceMainForm form = Open();
+                        Kit.Drop(Kit.Face(seed++), "36.4", true);
+                        Assert.True(Ui.WaitFor(() => smtp.Messages.Count > 0 && light.Urls.Count > 0));
+                        Assert.Equal(new[] { "/api/control?acop=v3" }, light.Urls.ToArray());
+                        Assert.Contains("to@example.com", smtp.Messages[0]);
+                        form.Close();
+                    }
+                    finally
+                    {
+                        st.Reload();
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void PassedEntryPrintsLabelWhenGateOpenIsChosen()
+        {
+            Ui.Run(() =>
+            {
+                Properties.Settings st = Properties.Settings.Default;
+                TextWriter console = Console.Out;
+                StringWriter log = new StringWriter();
+                try
+                {
+                    File.WriteAllText(Path.Combine(Ui.WorkDir, "label.lbx"), "");
+                    st.print_exec = true;
+                    st.print_All = false;
+                    st.print_GateOpen = true;
+                    st.print_directry = Path.Combine(Ui.WorkDir, "label.lbx");
+                    string code = NewCode();
+                    byte[] face = Kit.Face(seed++);
+                    Kit.AddPerson(code, "印刷者", face);
+                    FaceMainForm form = Open();
+                    Console.SetOut(log);
+                    Kit.Drop(face, "36.6", true);
+                    Assert.True(Ui.WaitFor(() => log.ToString().Contains("label print")));
+                    Assert.Contains("name=印刷者", log.ToString());
+                    Assert.Contains("sign=" + st.printAdmission, log.ToString());
+                    form.Close();
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                    st.Reload();
+                }
+            });
+        }
+
+        [Fact]
+        public void AttendanceCsvIsWrittenAtTheSetTime()
+        {
+            Ui.Run(() =>
+            {
+                Properties.Settings st = Properties.Settings.Default;
+                string dir = Path.Combine(Ui.WorkDir, "attendance");
+                Directory.CreateDirectory(dir);
+                try
+                {
+                    FaceMainForm form = Open();
+                    DateTime now = DateTime.Now;
+                    st.ExcAttend_hour = now.Hour;
+                    st.ExcAttend_min = now.Minute;
+                    st.ExcAttend_path = dir + Path.DirectorySeparatorChar;
+                    Kit.Call(form, "timerAttendance_Tick", null, EventArgs.Empty);
+                    Assert.True(File.Exists(Path.Combine(dir, st.ExcAttend_fileName + st.ExcAttend_fileExtension)));
+                    form.Close();
+                }
+                finally
+                {
+                    st.Reload();
+                }
+            });
+        }
+    }
+}
