@@ -42,6 +42,7 @@ namespace facet.SDK
             m_netHandle.config_GetDoorTemperatureDetect();
 
             STU_DOOR_CFG_GLOBAL_SETTING stuDoorCfgGlobalSetting = new STU_DOOR_CFG_GLOBAL_SETTING();
+            m_netHandle.config_doorGlobalSettingCfg(ref stuDoorCfgGlobalSetting);
 
             var a = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[0].szName);
             var b = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[0].szWelcomeString);
