@@ -540,10 +540,6 @@ namespace facet {
 
         private void RealloadPicShowThreadFunc() {
             while (true == this.is_realload_showpic_thread_run) {
-                if (0 == this.rlParamsList.Count) {
-                    System.Threading.Thread.Sleep(20);
-                    continue;
-                }
                 lock (this.rlParamsList) {
                     if (0 == this.rlParamsList.Count) {
                         System.Threading.Monitor.Wait(this.rlParamsList, 20);
