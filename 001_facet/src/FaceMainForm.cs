@@ -466,6 +466,7 @@ namespace facet
                 new PrintStecker().print(entry, id, name, temp, mask.ToString(), serialNo, pass == 1);
             }
             SendLightAlert(pass, gateCtrl, faceMode, mask);
+            m_ctrlSettings.speakGuide(gateCtrl);
         }
 
         /// <summary>

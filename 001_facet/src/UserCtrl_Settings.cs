@@ -1,5 +1,7 @@
 using sdk.cs.netmanager;
+using licensing;
 using System;
+using System.Drawing;
 using System.IO;
 using System.Net.Http;
 using System.Windows.Forms;
@@ -7,6 +9,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Text.RegularExpressions;
 using Microsoft.Win32;
+using System.Speech.Synthesis;
 
 namespace facet
 {
@@ -447,18 +450,16 @@ namespace facet
         /// </summary>
         public void exportCsv()
         {
-            // dir is joined to the file name without a separator, so the saved path must end with
-            // its own backslash for the file to land inside the folder.
             string dir = Properties.Settings.Default.ExcAttend_path;
             string file = Properties.Settings.Default.ExcAttend_fileName;
             string extension = Properties.Settings.Default.ExcAttend_fileExtension;
             string dateStr = DateTime.Today.ToString("yyyyMMdd");
 
-            string filePath = dir + file + extension;
+            string filePath = Path.Combine(dir, file + extension);
 
             // Two files are written: one with a fixed name for the receiving system to pick up,
             // and one with today's date, e.g. name20221101.csv, as a dated copy.
-            string filedatePath = dir + file + dateStr + extension;
+            string filedatePath = Path.Combine(dir, file + dateStr + extension);
 
             // If the folder doesn't exist nothing is written and no error is raised here.
             if (System.IO.Directory.Exists(dir))
@@ -1317,48 +1318,549 @@ namespace facet
         }
     
 
+        /// <summary>
+        /// 設定画面の表示：各タブを保存した設定とデバイスの設定で埋める
+        /// </summary>
         private void UserCtrl_Settings_Load(object sender, EventArgs e)
         {
+            Properties.Settings st = Properties.Settings.Default;
+
+            // 基本
+            txt_IPaddr.Text = st.IPaddr;
+            num_Port.Value = st.Port;
+            num_HTTPport.Value = st.httpPort;
+            txt_User.Text = st.User;
+            txt_Passwd.Text = st.Passwd;
+            showLoginStatus(m_FaceMainForm.m_devConnected);
+
+            // ダッシュボード
+            dspOnRecog_UserName.Checked = st.dspRecog_UserName;
+            dspOnRecog_Temp.Checked = st.dspRecog_Temp;
+            dspOnRecog_Mask.Checked = st.dspRecog_Mask;
+            dspOnRecog_Gate.Checked = st.dspRecog_Gate;
+            dspOnRecog_Date.Checked = st.dspRecog_Date;
+            dspOnRecog_Group.Checked = st.dspRecog_Group;
+            dspOnAlert_Mask.Checked = st.dspAlert_Mask;
+
+            // 測定、ディスプレイ（デバイスの設定）
+            if (m_FaceMainForm.m_devConnected)
+            {
+                showTempDetect(m_FaceMainForm.m_netHandle.config_GetDoorTemperatureDetect());
+                showLogo();
+            }
+
+            // 音声ガイド
+            chkSpeech.Checked = st.speechUse;
+            foreach (Speaking sp in getSpeakings())
+            {
+                dgv_SpeechMsgList.Rows.Add(sp.name, sp.guide, sp.def, sp.value, sp.act);
+            }
+
+            // ログイン（Btn_loginSetting_Clickの後と同じ表示）
+            if (GetRegistry.regValue() == "")
+            {
+                txt_nowPw.Enabled = false;
+                txt_nowPw.Text = "未設定";
+                txt_nowPw.PasswordChar = '\0';
+            }
+            else
+            {
+                txt_nowPw.Enabled = true;
+                txt_nowPw.PasswordChar = '●';
+            }
+
+            // アラートメール（チェックボックスの連動は読込後に結ぶ）
+            fromMailAddress.Text = st.fromAddress;
+            toMailAddress.Text = st.toAddress;
+            template.Text = st.mailTemplate;
+            userBox.Text = st.mailUser;
+            userPassBox.Text = st.mailPass;
+            smtpBox.Text = st.mailSmtp;
+            portBox.Text = st.mailPort;
+            mailTitle.Text = st.mailTitle;
+            mailCheckBox.Checked = st.mailCheckBox;
+            tempCheckBox.Checked = st.tempCheckBox;
+            maskCheckBox.Checked = st.maskCheckBox;
+            admissionCheckBox.Checked = st.admissionCheckBox;
+            DEPCheckBox.Checked = st.depCheckBox;
+            temp = st.temp;
+            measured_value = st.measured_value;
+            mask = st.mask;
+            date = st.date;
+            time = st.time;
+            serial = st.serial;
+            sexType = st.sexType;
+            remarks = st.remarks;
+            mailCheckBox.CheckedChanged += new EventHandler(mailCheckBox_CheckedChanged);
+            tempCheckBox.CheckedChanged += new EventHandler(tempCheckBox_CheckedChanged);
+            maskCheckBox.CheckedChanged += new EventHandler(maskCheckBox_CheckedChanged);
+            admissionCheckBox.CheckedChanged += new EventHandler(admissionCheckBox_CheckedChanged);
+            mailCheckBox_CheckedChanged(mailCheckBox, EventArgs.Empty);
+
+            // 勤怠CSV
+            setWorkAttendance();
+
+            // プリント
+            rdobtn_PrintTrue.Checked = st.print_exec;
+            rdobtn_printFalse.Checked = !st.print_exec;
+            txt_PrintMsgAdmission.Text = st.printAdmission;
+            txt_PrintMsgNotAdmission.Text = st.printNotAdmission;
+            txt_printFilePath.Text = st.print_directry;
+            chkBox_printGateAll.Checked = st.print_All;
+            chkBox_printGateOpen.Checked = st.print_GateOpen;
+            chkBox_printGateClose.Checked = st.print_GateClose;
+
+            // 警告灯
+            txt_lightIPAddrr.Text = st.light_IPAddr;
+            chkBox_buzzerGateOpen.Checked = st.light_buzzerGateOpen;
+            chkBox_buzzerGateClose.Checked = st.light_buzzerGateClose;
+            chkBox_buzzerStranger.Checked = st.light_buzzerStranger;
+            chkBox_buzzerNoMask.Checked = st.light_buzzerNoMask;
+            chkBox_buzzerFever.Checked = st.light_buzzerFever;
+            chkBox_buzzerBlackList.Checked = st.light_buzzerBlackList;
+            chkBox_voiceGateOpen.Checked = st.light_voiceGateOpen;
+            chkBox_voiceGateClose.Checked = st.light_voiceGateClose;
+            chkBox_voiceStranger.Checked = st.light_voiceStranger;
+            chkBox_voiceNoMask.Checked = st.light_voiceNoMask;
+            chkBox_voiceFever.Checked = st.light_voiceFever;
+            chkBox_voiceBlackList.Checked = st.light_voiceBlackList;
+            txt_buzzerGateOpen.Text = st.lightCmd_buzzerGateOpen;
+            txt_buzzerGateClose.Text = st.lightCmd_buzzerGateClose;
+            txt_buzzerStranger.Text = st.lightCmd_buzzerStranger;
+            txt_buzzerNoMask.Text = st.lightCmd_buzzerNoMask;
+            txt_buzzerFever.Text = st.lightCmd_buzzerFever;
+            txt_buzzerBlackList.Text = st.lightCmd_buzzerBlackList;
+            txt_voiceGateOpen.Text = st.lightCmd_voiceGateOpen;
+            txt_voiceGateClose.Text = st.lightCmd_voiceGateClose;
+            txt_voiceStranger.Text = st.lightCmd_voiceStranger;
+            txt_voiceNoMask.Text = st.lightCmd_voiceNoMask;
+            txt_voiceFever.Text = st.lightCmd_voiceFever;
+            txt_voiceBlackList.Text = st.lightCmd_voiceBlackList;
+            txt_alertOrder.Text = st.lightAlert_order;
+            chkBox_light.Checked = st.light_use;
+            chkBox_light_CheckedChanged(chkBox_light, EventArgs.Empty);
+
+            // ログ出力
+            dateTimePicker_outputTime.Value = DateTime.Today.AddHours(st.log_outputHour).AddMinutes(st.log_outputMin);
+            radioBtn_yesterdayLog.Checked = (st.log_outputDate == 1);
+            radioBtn_todayLog.Checked = (st.log_outputDate != 1);
+            chkBox_addPhoto.Checked = st.log_outputPhoto;
+            txt_logExportDirectry.Text = st.log_exportDirectry;
+
+            tabpageVisible();
         }
 
-        private void btnLogoReset_Click(object sender, EventArgs e)
+        /// <summary>
+        /// ログイン状態（失敗時はエラー内容）
+        /// </summary>
+        private void showLoginStatus(bool login)
         {
+            login_Status.Text = login ? "ログイン中：" + Properties.Settings.Default.IPaddr + ":" + Properties.Settings.Default.Port
+                : NetHandle.GetErrInfo(NetClient.Net_LastError());
+            login_Status.BackColor = login ? Color.LightGreen : Color.LightPink;
         }
 
-        private void btnLogoUpdate_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 基本設定を保存してログインし直す
+        /// </summary>
+        private void btn_UPdateBasic_Click(object sender, EventArgs e)
         {
+            Properties.Settings.Default.IPaddr = txt_IPaddr.Text;
+            Properties.Settings.Default.Port = num_Port.Value;
+            Properties.Settings.Default.httpPort = num_HTTPport.Value;
+            Properties.Settings.Default.User = txt_User.Text;
+            Properties.Settings.Default.Passwd = txt_Passwd.Text;
+            Properties.Settings.Default.Save();
+
+            showLoginStatus(m_FaceMainForm.ReLoginDevice());
         }
 
-        private void btn_AbnormalTempTrial_Click(object sender, EventArgs e)
+        /// <summary>
+        /// ダッシュボードの表示設定を保存
+        /// </summary>
+        private void btn_SaveDashboard_Click(object sender, EventArgs e)
         {
+            Properties.Settings.Default.dspRecog_UserName = dspOnRecog_UserName.Checked;
+            Properties.Settings.Default.dspRecog_Temp = dspOnRecog_Temp.Checked;
+            Properties.Settings.Default.dspRecog_Mask = dspOnRecog_Mask.Checked;
+            Properties.Settings.Default.dspRecog_Gate = dspOnRecog_Gate.Checked;
+            Properties.Settings.Default.dspRecog_Date = dspOnRecog_Date.Checked;
+            Properties.Settings.Default.dspRecog_Group = dspOnRecog_Group.Checked;
+            Properties.Settings.Default.dspAlert_Mask = dspOnAlert_Mask.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// デバイスの体温検知設定を表示
+        /// </summary>
+        private void showTempDetect(NetHandle.fr_STU_DOOR_CFG_TEMPERATURE_DETECT cfg)
+        {
+            if (cfg == null)
+            {
+                return;
+            }
+            use_TempDetect.Checked = cfg.bEnable;
+            radio_RecogOnly.Checked = (cfg.nDetectMode == 0);
+            radio_DenyAbNorm.Checked = (cfg.nDetectMode == 1);
+            setNumValue(temp_NormLow, cfg.fNormalMinimum);
+            setNumValue(temp_NormHigh, cfg.fNormalMaximum);
+            setNumValue(tempCompensation, cfg.fCorrection);
+            chk_useNormalDisp.Checked = cfg.stNormalTips.bShowEnable;
+            text_NormalDisp.Text = cfg.stNormalTips.szShowTips;
+            chk_useNormalSpeak.Checked = cfg.stNormalTips.bVoiceEnable;
+            text_NormalSpeak.Text = cfg.stNormalTips.szVoiceTips;
+            chk_AbNormDisp.Checked = cfg.stAbnormalTips.bShowEnable;
+            text_AbNormDisp.Text = cfg.stAbnormalTips.szShowTips;
+            chk_useAbNormSpeak.Checked = cfg.stAbnormalTips.bVoiceEnable;
+            text_AbNormSpeak.Text = cfg.stAbnormalTips.szVoiceTips;
+        }
+
+        /// <summary>
+        /// デバイスの値を入力欄の範囲に収めて表示
+        /// </summary>
+        private static void setNumValue(NumericUpDown num, float value)
+        {
+            num.Value = Math.Min(num.Maximum, Math.Max(num.Minimum, Math.Round((decimal)value, 1)));
+        }
+
+        /// <summary>
+        /// 体温検知設定をデバイスへ書き込む
+        /// </summary>
+        private void btn_UpdateBodyTemp_Click(object sender, EventArgs e)
+        {
+            if (temp_NormLow.Value > temp_NormHigh.Value)
+            {
+                MessageBox.Show("測定基準値の下限が上限を超えています", Properties.Settings.Default.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            NetHandle.fr_STU_DOOR_CFG_TEMPERATURE_DETECT cfg = m_FaceMainForm.m_netHandle.config_GetDoorTemperatureDetect();
+            if (cfg != null)
+            {
+                cfg.bEnable = use_TempDetect.Checked;
+                cfg.nDetectMode = radio_DenyAbNorm.Checked ? 1 : 0;
+                cfg.fNormalMinimum = (float)temp_NormLow.Value;
+                cfg.fNormalMaximum = (float)temp_NormHigh.Value;
+                cfg.fCorrection = (float)tempCompensation.Value;
+                cfg.stNormalTips.bShowEnable = chk_useNormalDisp.Checked;
+                cfg.stNormalTips.szShowTips = text_NormalDisp.Text;
+                cfg.stNormalTips.bVoiceEnable = chk_useNormalSpeak.Checked;
+                cfg.stNormalTips.szVoiceTips = text_NormalSpeak.Text;
+                cfg.stAbnormalTips.bShowEnable = chk_AbNormDisp.Checked;
+                cfg.stAbnormalTips.szShowTips = text_AbNormDisp.Text;
+                cfg.stAbnormalTips.bVoiceEnable = chk_useAbNormSpeak.Checked;
+                cfg.stAbnormalTips.szVoiceTips = text_AbNormSpeak.Text;
+            }
+            if (cfg == null || !m_FaceMainForm.m_netHandle.config_SetDoorTemperatureDetect(cfg))
+            {
+                MessageBox.Show("設定を変更できませんでした。" + NetHandle.GetErrInfo(NetClient.Net_LastError()), Properties.Settings.Default.AppTitle);
+                return;
+            }
+            m_FaceMainForm.m_DevCfg.door_cfg_temperature_detect = cfg;
         }
 
         private void btn_NormalTempTrial_Click(object sender, EventArgs e)
         {
+            speak(text_NormalSpeak.Text);
         }
 
-        private void btn_RestoreAudioGuide_Click(object sender, EventArgs e)
+        private void btn_AbnormalTempTrial_Click(object sender, EventArgs e)
         {
+            speak(text_AbNormSpeak.Text);
         }
 
-        private void btn_SaveDashboard_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 読み上げ
+        /// </summary>
+        private void speak(string text)
         {
+            m_speech.SpeakAsync(text);
         }
 
+        /// <summary>
+        /// デバイスの現在のロゴを表示（ロゴなしは空）
+        /// </summary>
+        private void showLogo()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                imgLogo.Image = new CDoorPersonOperate(m_FaceMainForm.m_netHandle).GetLogo(ref file) ? m_FaceMainForm.GetCutImage(file) : null;
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// 選んだ画像をデバイスのロゴにする
+        /// </summary>
+        private void btnLogoUpdate_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                ofd.Title = "ロゴの画像を選択してください";
+                ofd.Filter = "画像ファイル|*.png;*.jpg;*.jpeg;*.bmp";
+                if (ofd.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                afterLogo.Image = m_FaceMainForm.GetCutImage(ofd.FileName);
+                if (!new CDoorPersonOperate(m_FaceMainForm.m_netHandle).SetLogo(ofd.FileName))
+                {
+                    MessageBox.Show("ロゴを変更できませんでした。" + NetHandle.GetErrInfo(NetClient.Net_LastError()), Properties.Settings.Default.AppTitle);
+                    return;
+                }
+                showLogo();
+            }
+        }
+
+        /// <summary>
+        /// デバイスのロゴを消してデフォルトに戻す
+        /// </summary>
+        private void btnLogoReset_Click(object sender, EventArgs e)
+        {
+            if (!new CDoorPersonOperate(m_FaceMainForm.m_netHandle).ClearLogo())
+            {
+                MessageBox.Show("ロゴを戻せませんでした。" + NetHandle.GetErrInfo(NetClient.Net_LastError()), Properties.Settings.Default.AppTitle);
+                return;
+            }
+            afterLogo.Image = null;
+            showLogo();
+        }
+
+        /// <summary>
+        /// 識別結果ごとの音声ガイド（既定値はダッシュボードの表示文言、保存した値で上書き）
+        /// </summary>
+        private Speaking[] getSpeakings()
+        {
+            string[,] defs = {
+                { "Pass", "認証成功", "入場" },
+                { "PassAlways", "常時開放", "常時開放" },
+                { "FailOffHour", "通行時間外", "時間外" },
+                { "FailNoAuthority", "期間外", "期間外" },
+                { "FailOutOfTerm", "権限無し", "権限無し" },
+                { "FailAlways", "常時閉鎖", "常時閉鎖" },
+                { "FailBlackList", "ブラックリスト", "ブラックリスト" },
+                { "FailAuthenticate", "認証方式エラー", "認証方式エラー" },
+                { "FailStranger", "未登録者", "未登録" },
+                { "FailFever", "温度異常", "温度異常" },
+                { "FailNoMask", "マスク未着用", "マスクを確認できませんでした" },
+            };
+            Speaking[] list = new Speaking[defs.GetLength(0)];
+            for (int i = 0; i < list.Length; i++)
+            {
+                list[i].name = defs[i, 0];
+                list[i].guide = defs[i, 1];
+                list[i].def = list[i].value = defs[i, 2];
+                list[i].act = true;
+            }
+
+            // 保存形式：1行に「名称<TAB>使用(1/0)<TAB>メッセージ」
+            foreach (string line in Properties.Settings.Default.speechMsgList.Split('\n'))
+            {
+                string[] items = line.Split(new char[] { '\t' }, 3);
+                int idx = Array.FindIndex(list, sp => sp.name == items[0]);
+                if (items.Length == 3 && idx >= 0)
+                {
+                    list[idx].act = (items[1] == "1");
+                    list[idx].value = items[2];
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 音声ガイドを保存
+        /// </summary>
         private void btn_UPdateAudioGuide_Click(object sender, EventArgs e)
         {
+            dgv_SpeechMsgList.EndEdit();
+            string lines = "";
+            foreach (DataGridViewRow row in dgv_SpeechMsgList.Rows)
+            {
+                lines += row.Cells["name"].Value + "\t" + (true.Equals(row.Cells["use"].Value) ? "1" : "0") + "\t" + row.Cells["value"].Value + "\n";
+            }
+            Properties.Settings.Default.speechMsgList = lines;
+            Properties.Settings.Default.speechUse = chkSpeech.Checked;
+            Properties.Settings.Default.Save();
         }
 
-        private void btn_UPdateBasic_Click(object sender, EventArgs e)
+        /// <summary>
+        /// メッセージを既定値に戻す（保存は変更するボタン）
+        /// </summary>
+        private void btn_RestoreAudioGuide_Click(object sender, EventArgs e)
         {
+            foreach (DataGridViewRow row in dgv_SpeechMsgList.Rows)
+            {
+                row.Cells["value"].Value = row.Cells["def"].Value;
+            }
         }
 
-        private void btn_UpdateBodyTemp_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 識別結果の音声ガイドを読み上げる（音声ガイドを使うとき、使用する結果のみ）
+        /// </summary>
+        public void speakGuide(NetHandle.DOOR_ACCESS gateCtrl)
         {
+            if (!Properties.Settings.Default.speechUse)
+            {
+                return;
+            }
+            foreach (Speaking sp in getSpeakings())
+            {
+                if (sp.name == gateCtrl.ToString() && sp.act)
+                {
+                    speak(sp.value);
+                }
+            }
         }
 
+        /// <summary>
+        /// ファイルのドロップを受け付ける
+        /// </summary>
+        private void tabPage2_DragEnter(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                e.Effect = DragDropEffects.Copy;
+            }
+        }
+
+        /// <summary>
+        /// ドロップしたファームウェアのパスを表示
+        /// </summary>
+        private void tabPage2_DragDrop(object sender, DragEventArgs e)
+        {
+            textBox1.Text = ((string[])e.Data.GetData(DataFormats.FileDrop))[0];
+        }
+
+        /// <summary>
+        /// ファームウェアのアップグレードを始める（進行はtimerUpgrade_Tick）
+        /// </summary>
+        private void doUpgrade_Click(object sender, EventArgs e)
+        {
+            if (!File.Exists(textBox1.Text))
+            {
+                MessageBox.Show("ファームウェアのファイルが見つかりません", Properties.Settings.Default.AppTitle);
+                return;
+            }
+            upgradeData = File.ReadAllBytes(textBox1.Text);
+            upgradeSent = 0;
+            upgradeHandle = NetClient.Net_StartUpgrade(m_FaceMainForm.m_netHandle.LoginID, (uint)upgradeData.Length);
+            if (upgradeHandle == 0)
+            {
+                label_upgradeState.Text = NetHandle.GetErrInfo(NetClient.Net_LastError());
+                return;
+            }
+            upgradeStep = Upgrades.TIMER_ID_UPGRADE_SENDING_FILE_DATA;
+            doUpgrade.Enabled = false;
+            timerUpgrade = new Timer();
+            timerUpgrade.Interval = 100;
+            timerUpgrade.Tick += new EventHandler(timerUpgrade_Tick);
+            timerUpgrade.Start();
+        }
+
+        /// <summary>
+        /// アップグレードの進行：ファイルを送り、続いてデバイスの更新の進み具合を見る
+        /// </summary>
+        private void timerUpgrade_Tick(object sender, EventArgs e)
+        {
+            bool ok;
+            bool done = false;
+            int progress = 0;
+            if (upgradeStep == Upgrades.TIMER_ID_UPGRADE_SENDING_FILE_DATA)
+            {
+                byte[] packet = new byte[Math.Min(64 * 1024, upgradeData.Length - upgradeSent)];
+                Array.Copy(upgradeData, upgradeSent, packet, 0, packet.Length);
+                ok = NetClient.Net_SendUpgradeData(upgradeHandle, packet, packet.Length);
+                upgradeSent += packet.Length;
+                progress = (int)((long)upgradeSent * 100 / upgradeData.Length);
+                label_upgradeState.Text = "ファイル送信中 " + progress + "%";
+                if (upgradeSent == upgradeData.Length)
+                {
+                    upgradeStep = Upgrades.TIMER_ID_UPGRADE_GET_DEV_UPGRADE_PROG;
+                }
+            }
+            else
+            {
+                ok = NetClient.Net_GetUpgradeProgress(upgradeHandle, ref progress);
+                label_upgradeState.Text = "アップグレード中 " + progress + "%";
+                done = (progress == 100);
+            }
+
+            if (ok)
+            {
+                progressBar_upGrade.Value = progress;
+            }
+            if (!ok || done)
+            {
+                timerUpgrade.Dispose();
+                label_upgradeState.Text = ok ? "アップグレード完了" : NetHandle.GetErrInfo(NetClient.Net_LastError());
+                NetClient.Net_StopUpgrade(upgradeHandle);
+                doUpgrade.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// 4文字入力したら次の欄へ
+        /// </summary>
+        private void input_licenseBox1_TextChanged(object sender, EventArgs e)
+        {
+            if (input_licenseBox1.TextLength == 4)
+            {
+                input_licenseBox2.Focus();
+            }
+        }
+
+        private void input_licenseBox2_TextChanged(object sender, EventArgs e)
+        {
+            if (input_licenseBox2.TextLength == 4)
+            {
+                input_licenseBox3.Focus();
+            }
+        }
+
+        private void input_licenseBox3_TextChanged(object sender, EventArgs e)
+        {
+            if (input_licenseBox3.TextLength == 4)
+            {
+                input_licenseBox4.Focus();
+            }
+        }
+
+        private void input_licenseBox4_TextChanged(object sender, EventArgs e)
+        {
+            if (input_licenseBox4.TextLength == 4)
+            {
+                input_licenseBox5.Focus();
+            }
+        }
+
+        private void input_licenseBox5_TextChanged(object sender, EventArgs e)
+        {
+            if (input_licenseBox5.TextLength == 4)
+            {
+                btn_licenseOK.Focus();
+            }
+        }
+
+        /// <summary>
+        /// ライセンスキーの確認
+        /// </summary>
         private void btn_licenseOK_Click(object sender, EventArgs e)
         {
+            string key = input_licenseBox1.Text + "-" + input_licenseBox2.Text + "-" + input_licenseBox3.Text + "-"
+                + input_licenseBox4.Text + "-" + input_licenseBox5.Text;
+            string message;
+            if (LicenseClient.Activate(key, out message))
+            {
+                MessageBox.Show("ライセンスキーを変更しました", Properties.Settings.Default.AppTitle);
+            }
+            else
+            {
+                MessageBox.Show("ライセンスキーが認証されませんでした。" + message, Properties.Settings.Default.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void chkSpeech_CheckedChanged(object sender, EventArgs e)
@@ -1381,30 +1883,6 @@ namespace facet
         {
         }
 
-        private void doUpgrade_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void input_licenseBox1_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void input_licenseBox2_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void input_licenseBox3_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void input_licenseBox4_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void input_licenseBox5_TextChanged(object sender, EventArgs e)
-        {
-        }
-
         private void num_HTTPport_ValueChanged(object sender, EventArgs e)
         {
         }
@@ -1422,14 +1900,6 @@ namespace facet
         }
 
         private void radio_RecogOnly_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void tabPage2_DragDrop(object sender, DragEventArgs e)
-        {
-        }
-
-        private void tabPage2_DragEnter(object sender, DragEventArgs e)
         {
         }
 

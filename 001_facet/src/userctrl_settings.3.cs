@@ -1,3 +1,4 @@
+using System.Speech.Synthesis;
 using System.Windows.Forms;
 
 namespace facet
@@ -27,6 +28,16 @@ namespace facet
         private string remarks;
         private string mailId;
         private string mailName;
+
+        // 音声ガイド・試聴の読み上げ
+        private SpeechSynthesizer m_speech = new SpeechSynthesizer();
+
+        // ファームウェアアップグレード（Upgradesの段階で進む）
+        private Timer timerUpgrade;
+        private Upgrades upgradeStep;
+        private uint upgradeHandle;
+        private byte[] upgradeData;
+        private int upgradeSent;
 
         public UserCtrl_Settings(FaceMainForm faceMain)
         {

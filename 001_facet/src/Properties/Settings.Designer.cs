@@ -1086,5 +1086,29 @@ namespace facet.Properties {
                 this["log_exportDirectry"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool speechUse {
+            get {
+                return ((bool)(this["speechUse"]));
+            }
+            set {
+                this["speechUse"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string speechMsgList {
+            get {
+                return ((string)(this["speechMsgList"]));
+            }
+            set {
+                this["speechMsgList"] = value;
+            }
+        }
     }
 }
