@@ -37,8 +37,8 @@ namespace facet.Tests
             File.Copy(Path.Combine(bin, "DEP.csv"), Path.Combine(WorkDir, "DEP.csv"));
             File.Copy(Path.Combine(bin, "kintai.txt"), Path.Combine(WorkDir, "kintai.txt"));
             Environment.CurrentDirectory = WorkDir;
-            // The program's user settings go to this run's own folder; its registry goes to the
-            // home that facet.runsettings gives the test host.
+            // The program's user settings go to this run's own folder; so does its registry, since
+            // facet.runsettings gives the test host the home "." and this is the current folder.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(WorkDir, "home"));
             Environment.SetEnvironmentVariable("FACET_CAMERA_DIR", Path.Combine(WorkDir, "camera"));
             EventHandler cleanUp = (s, e) =>
