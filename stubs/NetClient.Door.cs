@@ -458,7 +458,7 @@ namespace sdk.cs.netmanager
                 }
                 STU_DOOR_CFG_GROUPS_GET_OUT_PARAM result = new STU_DOOR_CFG_GROUPS_GET_OUT_PARAM();
                 result.stuGroupArr = new STU_DOOR_CFG_GROUP[MaxGroups];
-                foreach (string name in StandInDevice.DoorGroups)
+                foreach (string name in StandInDevice.DoorGroups.Where(g => !query.bCondition || string.IsNullOrEmpty(query.szName) || g == query.szName))
                 {
                     result.stuGroupArr[result.nCount++].szName = Fit(name, 64);
                 }

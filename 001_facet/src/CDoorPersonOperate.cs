@@ -44,8 +44,8 @@ namespace facet
         {
             //输入
             STU_DOOR_CFG_GROUPS_GET_IN_PARAM objIn = new STU_DOOR_CFG_GROUPS_GET_IN_PARAM();
-            // The name and condition parameters are not copied into objIn, so this request always
-            // goes out with default input fields.
+            objIn.bCondition = condition;
+            objIn.szName = name;
             Type tyIn = typeof(STU_DOOR_CFG_GROUPS_GET_IN_PARAM);
             IntPtr intptrIn = IntPtr.Zero;
             int sizeIn = Marshal.SizeOf(tyIn);

@@ -23,7 +23,7 @@ namespace facet
 
             // Blocking read on channel 0 with a 10000 ms limit. Failure frees both buffers and
             // returns without changing v.
-            if (GetDeviceCfg(96, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg(99, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);

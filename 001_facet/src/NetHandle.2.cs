@@ -589,10 +589,10 @@ namespace facet
             StopRecord();
 
             //如果正在预览，则关闭预览
-            StopRealPlay(PlayPort);
+            StopRealPlay(ref playPort_realplay);
             // Both previews are stopped, but realplayID is a single field, so only the first call
             // finds a live handle to stop.
-            StopRealPlay(ptzPlayPort);
+            StopRealPlay(ref ptzPlayPort);
 
             //关闭数据分析订阅
             StopRealLoad();
@@ -626,7 +626,7 @@ namespace facet
             // started.
             if (0 < playPort)
             {
-                if (!StopRealPlay(playPort))
+                if (!StopRealPlay(ref playPort))
                 {
                     return false;
                 }
@@ -652,7 +652,7 @@ namespace facet
             {
                 // If the network stream fails to start, the decoder that was just opened is
                 // released.
-                StopRealPlay(playPort);
+                StopRealPlay(ref playPort);
                 return false;
             }
             
@@ -718,7 +718,7 @@ namespace facet
             {
                 return false;
             }
-            if (0 > TalkBackID)
+            if (0 == TalkBackID)
             {
                 return false;
             }
@@ -803,7 +803,7 @@ namespace facet
         /// </summary>
         /// <param name="playPort">解码端口</param>
         /// <returns></returns>
-        public bool StopRealPlay(Int32 playPort)
+        public bool StopRealPlay(ref Int32 playPort)
         {
             if (0 < playPort)
             {

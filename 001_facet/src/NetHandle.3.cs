@@ -550,9 +550,8 @@ namespace facet
         // 停止下载
         public bool StopDownloadMultiFiles()
         {
-            // This checks for a negative loginID, not zero, unlike the other methods.
             // downloadHandle is not cleared after a successful stop.
-            if (0 > this.loginID ||
+            if (0 == this.loginID ||
                 0 >= downloadHandle)
             {
                 return false;
@@ -739,11 +738,9 @@ namespace facet
                 return "";
             }
 
-            // The first label's value comes from szDeviceClass's neighbour, szDeviceType, and the
-            // second from szDeviceClass, in that argument order. Only szLanguages has its trailing
-            // NUL characters trimmed.
+            // Only szLanguages has its trailing NUL characters trimmed.
             string csInfo = String.Format("Languages: {0}\r\nDevice Catogery: {1}\r\nDevice Type: {2}\r\nSerial Number: {3}\r\nSoftware Version: {4}\r\nBuild Date: {5}\r\nHardware Version: {6}\r\n", stuSysInfo.szLanguages.Trim('\0'),
-                stuSysInfo.stuDeviceInfo.szDeviceType, stuSysInfo.stuDeviceInfo.szDeviceClass, stuSysInfo.stuDeviceInfo.szSerialNumber, stuSysInfo.stuSoftWareVer.szVersion,
+                stuSysInfo.stuDeviceInfo.szDeviceClass, stuSysInfo.stuDeviceInfo.szDeviceType, stuSysInfo.stuDeviceInfo.szSerialNumber, stuSysInfo.stuSoftWareVer.szVersion,
                 stuSysInfo.stuSoftWareVer.szBuildDate, stuSysInfo.stuHardWareVer.szVersion);
 
             return csInfo;

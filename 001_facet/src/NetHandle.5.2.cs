@@ -18,7 +18,7 @@ namespace facet
 
             // Blocking read on channel 0 with a 10000 ms limit. A false result frees both buffers
             // and leaves v unchanged.
-            if (GetDeviceCfg(96, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg(104, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);

@@ -25,8 +25,8 @@ namespace facet {
         /// ports, logs out, and then calls Net_Exit last, after every other SDK call.
         /// </summary>
         ~NetHandle() {
-            StopRealPlay(this.PlayPort);
-            StopRealPlay(ptzPlayPort);
+            StopRealPlay(ref this.playPort_realplay);
+            StopRealPlay(ref ptzPlayPort);
             Logout();
             NetClient.Net_Exit();
         }

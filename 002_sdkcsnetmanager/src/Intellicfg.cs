@@ -224,6 +224,9 @@ namespace sdk.cs.netmanager
     // 获取门禁组 入参
     public struct STU_DOOR_CFG_GROUPS_GET_IN_PARAM
     {
+        public bool bCondition;             // 查询条件有效
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
+        public string szName;               // 门禁组名称
     };
 
     // 获取门禁组 出参
