@@ -142,7 +142,7 @@ namespace facet {
                 if (Path.GetExtension(imgPath).ToLower() != ".jpg") {
                     try {
                         System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(imgPath);
-                        tempFilePath = Path.GetDirectoryName(imgPath) + "\\" + Path.GetFileNameWithoutExtension(imgPath) + ".jpg";
+                        tempFilePath = Path.Combine(Path.GetDirectoryName(imgPath), Path.GetFileNameWithoutExtension(imgPath) + ".jpg");
 
                         if (File.Exists(tempFilePath)) {
                             File.Delete(tempFilePath);
@@ -349,7 +349,7 @@ namespace facet {
         /// <summary>
         /// Stores the three group choices for this user in the local database, keyed by the device
         /// serial number. The serial is empty when the device config cannot be read. The user ID
-        /// comes from textBox_code, not from m_RegId.
+        /// is m_RegId, the code AddPerson registered.
         /// </summary>
         public void addPersonDEP() {
             List<SQLiteParameter> param = new List<SQLiteParameter>();
@@ -360,17 +360,17 @@ namespace facet {
                 m_devSerialNo = "";
             }
             param.Add(new SQLiteParameter("@SERIALNO", m_devSerialNo));
-            param.Add(new SQLiteParameter("@USER_ID", textBox_code.Text));
+            param.Add(new SQLiteParameter("@USER_ID", m_RegId));
             param.Add(new SQLiteParameter("@DEP_NAME1", m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(this.DEPcomboBox1)));
             param.Add(new SQLiteParameter("@DEP_NAME2", m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(this.DEPcomboBox2)));
             param.Add(new SQLiteParameter("@DEP_NAME3", m_FaceMainForm.m_ctrlRegist.getSelectedDEPNo(this.DEPcomboBox3)));
-            m_FaceMainForm.m_ctrlRegist.registUserDEP(textBox_code.Text, param);
+            m_FaceMainForm.m_ctrlRegist.registUserDEP(m_RegId, param);
         }
 
         private void button_ok_Click(object sender, EventArgs e) {
             // A face image is required before anything is sent.
             if (m_imgPath == null) {
-                MessageBox.Show(String.Format("顔の画像を指定してください。", "人を追加する"));
+                MessageBox.Show("顔の画像を指定してください。", "人を追加する");
                 return;
             }
 

@@ -239,7 +239,7 @@ namespace facet
 				list.Add(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME1"].ToString()));
 				list.Add(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME2"].ToString()));
 				list.Add(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME3"].ToString()));
-				dgvUsers.Rows.Add(list.ToArray());
+				dgvUsers.Rows.Insert(i, list.ToArray());
 			}
 			Cursor.Current = current;
 			// When LoginID is 0, the list and every editing and CSV control are disabled.
@@ -617,7 +617,7 @@ namespace facet
 			list.Add(new SQLiteParameter("@DEP_NAME1", text));
 			list.Add(new SQLiteParameter("@DEP_NAME2", text2));
 			list.Add(new SQLiteParameter("@DEP_NAME3", text3));
-			registUserDEP(textBoxID.Text, list);
+			registUserDEP(dgvUsers.SelectedRows[0].Cells["ID"].Value.ToString(), list);
 		}
 
 		private void modify_Click(object sender, EventArgs e)
@@ -990,7 +990,7 @@ namespace facet
 					// The photo is saved next to the CSV as <ID>.jpg, and column 顔写真1 names that
 					// file even when no photo could be fetched. The labels 個人ID, 登録者タイプ, 名前, 性別,
 					// 生年月日 and 顔写真1 are ones regUserByCSV_Click reads.
-					string afile = folderBrowserDialog.SelectedPath + "\\" + text2 + ".jpg";
+					string afile = Path.Combine(folderBrowserDialog.SelectedPath, text2 + ".jpg");
 					Image faceImage = GetFaceImage(text2, afile);
 					if (faceImage != null)
 					{
@@ -1212,7 +1212,7 @@ namespace facet
 						else
 						{
 							formAddPerson.setProgress(num3, num2, num4, sGroupNO, emPersonType, sUserListName, emSex, dateBirthday, path);
-							flag = formAddPerson.AddPerson(httpClient, sGroupNO, sUserListName, emPersonType, emSex, dateBirthday, Path.GetDirectoryName(text) + "\\" + text3, text3);
+							flag = formAddPerson.AddPerson(httpClient, sGroupNO, sUserListName, emPersonType, emSex, dateBirthday, Path.Combine(Path.GetDirectoryName(text), text3), text3);
 							if (flag)
 							{
 								num2++;
@@ -1552,7 +1552,7 @@ namespace facet
 								regUserByCSVRegistDEP(id, array2, array);
 								num2++;
 							}
-							text = "";
+							text = (flag ? "OK," : "NG,");
 							for (int m = 0; m < array.Length; m++)
 							{
 								if (m < array3.Length)
