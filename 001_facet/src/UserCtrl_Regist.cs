@@ -884,18 +884,18 @@ namespace facet
 			DataGridView dataGridView = (DataGridView)sender;
 			if (dataGridView.Columns[e.ColumnIndex].Name == "ID")
 			{
-				if (Convert.ToString(e.Value).IndexOf("AUTOCODE_") >= 0)
+				if (e.Value.ToString().IndexOf("AUTOCODE_") >= 0)
 				{
 					e.Value = "";
 				}
 			}
 			else if (dataGridView.Columns[e.ColumnIndex].Name == "Gender")
 			{
-				if (Convert.ToString(e.Value) == "male")
+				if (e.Value.ToString() == "male")
 				{
 					e.Value = "男";
 				}
-				else if (Convert.ToString(e.Value) == "female")
+				else if (e.Value.ToString() == "female")
 				{
 					e.Value = "女";
 				}
