@@ -143,36 +143,14 @@ namespace facet.Tests
         {
             Ui.Run(() =>
             {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                HttpListener listener = new HttpListener();
-                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                listener.Start();
-                Task.Run(() =>
+                using (HttpSink light = new HttpSink())
                 {
-                    for (int i = 0; i < 2; i++)
-                    {
-                        HttpListenerContext context = listener.GetContext();
-                        context.Response.StatusCode = context.Request.RawUrl == "/api/control?acop=1" ? 200 : 404;
-                        byte[] body = Encoding.UTF8.GetBytes("OK " + context.Request.RawUrl);
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                });
-                try
-                {
-                    Task<string> ok = new LightAlertHttpClient().htmlGet("http://127.0.0.1:" + port + "/api/control?acop=1");
+                    Task<string> ok = new LightAlertHttpClient().htmlGet("http://" + light.Address + "/api/control?acop=1");
                     Assert.True(Ui.WaitFor(() => ok.IsCompleted));
-                    Assert.Equal("OK /api/control?acop=1", ok.Result);
-                    Task<string> missing = new LightAlertHttpClient().htmlGet("http://127.0.0.1:" + port + "/other");
+                    Assert.Equal("Success.", ok.Result);
+                    Task<string> missing = new LightAlertHttpClient().htmlGet("http://" + light.Address + "/other");
                     Assert.True(Ui.WaitFor(() => missing.IsCompleted));
                     Assert.Null(missing.Result);
-                }
-                finally
-                {
-                    listener.Close();
                 }
             });
         }
@@ -182,77 +160,25 @@ namespace facet.Tests
         {
             Ui.Run(() =>
             {
-                TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                Task<string> server = Task.Run(() => Smtp(listener));
-                Task<string> sent = new mail_Setting().sendMail(null, true, false, false, "", "38.1", "SN1", "山田", "ID7", "総務", "", "",
-                    sdk.cs.netmanager.EM_SEX_TYPE.MALE, "Not Registered", "from@example.com", "to@example.com", "user", "pass",
-                    "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
-                Assert.True(Ui.WaitFor(() => sent.IsCompleted && server.IsCompleted, 20000));
-                listener.Stop();
-                Assert.Equal("テスト成功", sent.Result);
-                MimeMessage mail = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(server.Result)));
-                Assert.Equal("[GALRALIX-facet] 異常が検知されました。", mail.Subject);
-                Assert.Equal("to@example.com", mail.To.Mailboxes.Single().Address);
-                string body = mail.TextBody;
-                Assert.Contains("入場可否：×", body);
-                Assert.Contains("発熱有無：○", body);
-                Assert.Contains("測定値：38.1", body);
-                Assert.Contains("ID：ID7", body);
-                Assert.Contains("氏名：山田", body);
-                Assert.Contains("備考：未登録", body);
-            });
-        }
-
-        /// <summary>A plain SMTP server for one mail; returns the DATA it got.</summary>
-        static string Smtp(TcpListener listener)
-        {
-            using (TcpClient client = listener.AcceptTcpClient())
-            using (NetworkStream stream = client.GetStream())
-            {
-                StreamReader reader = new StreamReader(stream, new UTF8Encoding(false));
-                StreamWriter writer = new StreamWriter(stream, new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\r\n" };
-                StringBuilder data = new StringBuilder();
-                writer.WriteLine("220 localhost ESMTP");
-                string line;
-                while ((line = reader.ReadLine()) != null)
+                using (SmtpSink smtp = new SmtpSink())
                 {
-                    string command = line.ToUpperInvariant();
-                    if (command.StartsWith("EHLO"))
-                    {
-                        writer.WriteLine("250-localhost");
-                        writer.WriteLine("250 AUTH PLAIN");
-                    }
-                    else if (command.StartsWith("AUTH"))
-                    {
-                        if (line.Split(' ').Length < 3)
-                        {
-                            writer.WriteLine("334 ");
-                            reader.ReadLine();
-                        }
-                        writer.WriteLine("235 2.7.0 Authenticated");
-                    }
-                    else if (command == "DATA")
-                    {
-                        writer.WriteLine("354 End with .");
-                        while ((line = reader.ReadLine()) != ".")
-                        {
-                            data.AppendLine(line.StartsWith("..") ? line.Substring(1) : line);
-                        }
-                        writer.WriteLine("250 OK");
-                    }
-                    else if (command.StartsWith("QUIT"))
-                    {
-                        writer.WriteLine("221 Bye");
-                        break;
-                    }
-                    else
-                    {
-                        writer.WriteLine("250 OK");
-                    }
+                    Task<string> sent = new mail_Setting().sendMail(null, true, false, false, "", "38.1", "SN1", "山田", "ID7", "総務", "", "",
+                        sdk.cs.netmanager.EM_SEX_TYPE.MALE, "Not Registered", "from@example.com", "to@example.com", "user", "pass",
+                        "127.0.0.1", smtp.Port.ToString());
+                    Assert.True(Ui.WaitFor(() => sent.IsCompleted && smtp.Messages.Count > 0, 20000));
+                    Assert.Equal("テスト成功", sent.Result);
+                    MimeMessage mail = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(smtp.Messages[0])));
+                    Assert.Equal("[GALRALIX-facet] 異常が検知されました。", mail.Subject);
+                    Assert.Equal("to@example.com", mail.To.Mailboxes.Single().Address);
+                    string body = mail.TextBody;
+                    Assert.Contains("入場可否：×", body);
+                    Assert.Contains("発熱有無：○", body);
+                    Assert.Contains("測定値：38.1", body);
+                    Assert.Contains("ID：ID7", body);
+                    Assert.Contains("氏名：山田", body);
+                    Assert.Contains("備考：未登録", body);
                 }
-                return data.ToString();
-            }
+            });
         }
 
         [Fact]

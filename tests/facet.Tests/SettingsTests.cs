@@ -293,29 +293,16 @@ namespace facet.Tests
         [Fact]
         public void WarningLightTestShowsOkAndItsSettingsAreShownBack()
         {
-            int port = FreePort();
-            using (HttpListener light = new HttpListener())
+            using (HttpSink light = new HttpSink())
             {
-                light.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                light.Start();
-                string asked = null;
-                light.BeginGetContext(ar =>
-                {
-                    HttpListenerContext context = light.EndGetContext(ar);
-                    asked = context.Request.Url.AbsolutePath;
-                    byte[] body = Encoding.ASCII.GetBytes("Success.");
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }, null);
-
                 Run(form =>
                 {
                     UserCtrl_Settings s = form.m_ctrlSettings;
                     Ctl<CheckBox>(s, "chkBox_light").Checked = true;
-                    Ctl<TextBox>(s, "txt_lightIPAddrr").Text = "127.0.0.1:" + port;
+                    Ctl<TextBox>(s, "txt_lightIPAddrr").Text = light.Address;
                     Press(s, "btn_connectLight");
                     Assert.True(Ui.WaitFor(() => Ctl<Label>(s, "label_testResult").Text == "OK"));
-                    Assert.Equal("/api/control", asked);
+                    Assert.StartsWith("/api/control?", light.Urls[0]);
 
                     Ctl<CheckBox>(s, "chkBox_buzzerFever").Checked = true;
                     Ctl<TextBox>(s, "txt_alertOrder").Text = "";
@@ -323,7 +310,7 @@ namespace facet.Tests
                     UserCtrl_Settings again = Reopen(form);
                     Assert.True(Ctl<CheckBox>(again, "chkBox_light").Checked);
                     Assert.True(Ctl<CheckBox>(again, "chkBox_buzzerFever").Checked);
-                    Assert.Equal("127.0.0.1:" + port, Ctl<TextBox>(again, "txt_lightIPAddrr").Text);
+                    Assert.Equal(light.Address, Ctl<TextBox>(again, "txt_lightIPAddrr").Text);
                 });
             }
         }
@@ -331,12 +318,7 @@ namespace facet.Tests
         [Fact]
         public void TestMailReachesTheServerAndMailSettingsAreShownBack()
         {
-            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
-            server.Start();
-            List<string> heard = new List<string>();
-            Thread smtp = new Thread(() => Smtp(server, heard)) { IsBackground = true };
-            smtp.Start();
-            try
+            using (SmtpSink smtp = new SmtpSink())
             {
                 Run(form =>
                 {
@@ -346,17 +328,17 @@ namespace facet.Tests
                     Ctl<TextBox>(s, "userBox").Text = "terminal";
                     Ctl<TextBox>(s, "userPassBox").Text = "secret";
                     Ctl<TextBox>(s, "smtpBox").Text = "127.0.0.1";
-                    Ctl<TextBox>(s, "portBox").Text = ((IPEndPoint)server.LocalEndpoint).Port.ToString();
+                    Ctl<TextBox>(s, "portBox").Text = smtp.Port.ToString();
                     List<string> shown = Answering(() =>
                     {
                         Press(s, "testSendMailButton");
                         Ui.WaitFor(() => Application.OpenForms.Count > 1);
                     });
                     Assert.Equal(new[] { "テスト成功" }, shown);
-                    lock (heard)
+                    lock (smtp.Lines)
                     {
-                        Assert.Contains("RCPT TO:<guard@example.com>", heard);
-                        Assert.Contains(heard, line => line.StartsWith("AUTH"));
+                        Assert.Contains("RCPT TO:<guard@example.com>", smtp.Lines);
+                        Assert.Contains(smtp.Lines, line => line.StartsWith("AUTH"));
                     }
 
                     Answering(() => Press(s, "saveMailSetting"));
@@ -364,10 +346,6 @@ namespace facet.Tests
                     Assert.Equal("guard@example.com", Ctl<TextBox>(again, "toMailAddress").Text);
                     Assert.Equal("127.0.0.1", Ctl<TextBox>(again, "smtpBox").Text);
                 });
-            }
-            finally
-            {
-                server.Stop();
             }
         }
 
@@ -590,66 +568,6 @@ namespace facet.Tests
                 string part = file + ".part";
                 face.Save(part, ImageFormat.Png);
                 File.Move(part, file);
-            }
-        }
-
-        static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        /// <summary>A mail server for one session: accepts any login and message, and notes the commands.</summary>
-        static void Smtp(TcpListener server, List<string> heard)
-        {
-            using (TcpClient client = server.AcceptTcpClient())
-            using (NetworkStream stream = client.GetStream())
-            using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
-            using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
-            {
-                writer.WriteLine("220 127.0.0.1 ready");
-                string line;
-                while ((line = reader.ReadLine()) != null)
-                {
-                    lock (heard)
-                    {
-                        heard.Add(line);
-                    }
-                    string command = line.Split(' ')[0].ToUpperInvariant();
-                    if (command == "EHLO")
-                    {
-                        writer.WriteLine("250-127.0.0.1\r\n250 AUTH PLAIN");
-                    }
-                    else if (command == "AUTH")
-                    {
-                        if (line.Split(' ').Length == 2)
-                        {
-                            writer.WriteLine("334 ");
-                            reader.ReadLine();
-                        }
-                        writer.WriteLine("235 accepted");
-                    }
-                    else if (command == "DATA")
-                    {
-                        writer.WriteLine("354 go on");
-                        while (reader.ReadLine() != ".")
-                        {
-                        }
-                        writer.WriteLine("250 queued");
-                    }
-                    else if (command == "QUIT")
-                    {
-                        writer.WriteLine("221 bye");
-                        return;
-                    }
-                    else
-                    {
-                        writer.WriteLine("250 ok");
-                    }
-                }
             }
         }
     }

@@ -86,10 +86,11 @@ namespace facet.Tests
         }
     }
 
-    /// <summary>An SMTP server on 127.0.0.1 that takes any login and keeps each message's text.</summary>
+    /// <summary>An SMTP server on 127.0.0.1 that takes any login and keeps every line it hears and each message.</summary>
     public class SmtpSink : IDisposable
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly List<string> Lines = new List<string>();
         public readonly List<string> Messages = new List<string>();
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
 
@@ -106,23 +107,32 @@ namespace facet.Tests
                 while (true)
                 {
                     using (TcpClient client = listener.AcceptTcpClient())
-                    using (StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII))
-                    using (StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
+                    using (StreamReader reader = new StreamReader(client.GetStream(), new UTF8Encoding(false)))
+                    using (StreamWriter writer = new StreamWriter(client.GetStream(), new UTF8Encoding(false)) { NewLine = "\r\n", AutoFlush = true })
                     {
                         writer.WriteLine("220 localhost");
                         string line;
                         while ((line = reader.ReadLine()) != null)
                         {
+                            lock (Lines) Lines.Add(line);
                             string verb = line.Split(' ')[0].ToUpperInvariant();
                             if (verb == "EHLO") writer.WriteLine("250-localhost\r\n250 AUTH PLAIN");
-                            else if (verb == "AUTH") writer.WriteLine("235 ok");
+                            else if (verb == "AUTH")
+                            {
+                                if (line.Split(' ').Length < 3)
+                                {
+                                    writer.WriteLine("334 ");
+                                    reader.ReadLine();
+                                }
+                                writer.WriteLine("235 ok");
+                            }
                             else if (verb == "DATA")
                             {
                                 writer.WriteLine("354 go");
                                 StringBuilder text = new StringBuilder();
                                 while ((line = reader.ReadLine()) != null && line != ".")
                                 {
-                                    text.AppendLine(line);
+                                    text.AppendLine(line.StartsWith("..") ? line.Substring(1) : line);
                                 }
                                 lock (Messages) Messages.Add(text.ToString());
                                 writer.WriteLine("250 ok");
@@ -145,7 +155,10 @@ namespace facet.Tests
         }
     }
 
-    /// <summary>An HTTP server on 127.0.0.1 that answers "Success." and keeps each request's URL.</summary>
+    /// <summary>
+    /// A warning light's HTTP API on 127.0.0.1: "Success." for /api/control, 404 elsewhere; keeps
+    /// each request's path and query.
+    /// </summary>
     public class HttpSink : IDisposable
     {
         readonly HttpListener listener = new HttpListener();
@@ -168,6 +181,7 @@ namespace facet.Tests
                 {
                     HttpListenerContext ctx = listener.GetContext();
                     lock (Urls) Urls.Add(ctx.Request.Url.PathAndQuery);
+                    ctx.Response.StatusCode = ctx.Request.Url.AbsolutePath == "/api/control" ? 200 : 404;
                     byte[] body = Encoding.ASCII.GetBytes("Success.");
                     ctx.Response.OutputStream.Write(body, 0, body.Length);
                     ctx.Response.Close();
