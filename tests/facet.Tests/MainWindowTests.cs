@@ -75,6 +75,40 @@ namespace facet.Tests
         }
 
         [Fact]
+        public void DetailPanelAndPictureOverlaysFollowTheirOwnSwitches()
+        {
+            Ui.Run(() =>
+            {
+                Properties.Settings st = Properties.Settings.Default;
+                try
+                {
+                    st.dspRecog_UserName = false;
+                    st.dspRecog_Temp = true;
+                    st.dspRecog_Group = false;
+                    string code = NewCode();
+                    byte[] face = Kit.Face(seed++);
+                    Kit.AddPerson(code, "表示確認", face);
+                    FaceMainForm form = Open();
+                    Label group1 = Kit.Get<Label>(form.m_ctrlDashBoard, "label_group1");
+                    group1.Text = "前の人のグループ";
+                    Kit.Drop(face, "36.3", true);
+                    DataGridView grid = Grid(form);
+                    Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "表示確認".Equals(grid["ColumnName", 0].Value)));
+                    UserInfo info = Kit.Get<UserInfo>(form.m_ctrlDashBoard, "userInfo1");
+                    Assert.True(Kit.Get<PictureBox>(info, "pictureBoxFaceMark").Visible);
+                    Assert.Equal(32, Kit.Get<PictureBox>(info, "pictureBoxGate").Image.Width);
+                    Assert.Equal(32, Kit.Get<PictureBox>(info, "pictureBoxMask").Image.Width);
+                    Assert.Equal("", group1.Text);
+                    form.Close();
+                }
+                finally
+                {
+                    st.Reload();
+                }
+            });
+        }
+
+        [Fact]
         public void CalendarDayListsThatDaysDetectionsAndBoldsIt()
         {
             Ui.Run(() =>

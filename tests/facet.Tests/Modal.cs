@@ -89,11 +89,31 @@ namespace facet.Tests
         /// <summary>The file dialog, answered with the file as a user types it.</summary>
         public static Func<Form, Action> File(string path)
         {
-            return form => Owner(form) is FileDialog dialog ? () =>
+            return form => Owner(form) is FileDialog dialog ? () => Pick(form, dialog, path) : (Action)null;
+        }
+
+        /// <summary>
+        /// Mono's file dialog makes thumbnails on a thread that, holding its lock, waits for this
+        /// thread: the file is chosen while holding that lock, else tried again from the message loop.
+        /// </summary>
+        static void Pick(Form form, FileDialog dialog, string path)
+        {
+            object creator = Field<object>(Field<object>(dialog, "mwfFileView"), "thumbCreator");
+            object busy = creator == null ? new object() : Field<object>(creator, "lockobject");
+            if (!System.Threading.Monitor.TryEnter(busy))
+            {
+                form.BeginInvoke((Action)(() => Pick(form, dialog, path)));
+                return;
+            }
+            try
             {
                 Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
                 Field<Button>(dialog, "openSaveButton").PerformClick();
-            } : (Action)null;
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(busy);
+            }
         }
 
         /// <summary>A window of type T, answered by the action.</summary>

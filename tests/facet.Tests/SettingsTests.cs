@@ -332,7 +332,7 @@ namespace facet.Tests
                     List<string> shown = Answering(() =>
                     {
                         Press(s, "testSendMailButton");
-                        Ui.WaitFor(() => Application.OpenForms.Count > 1);
+                        Ui.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Modal));
                     });
                     Assert.Equal(new[] { "テスト成功" }, shown);
                     lock (smtp.Lines)
@@ -502,37 +502,8 @@ namespace facet.Tests
         /// <summary>Runs the action choosing the file in the file dialog it opens.</summary>
         static void Picking(string file, Action action)
         {
-            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
-            // The dialog opens on the desktop and refuses any file while that folder is missing.
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-            using (System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer { Interval = 50 })
+            using (new Modal(Modal.File(file)))
             {
-                pick.Tick += (sender, e) =>
-                {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
-                    {
-                        object owner = dialog.GetType().GetField("owner", own).GetValue(dialog);
-                        // Mono's dialog makes thumbnails on a thread that, holding its lock, waits for
-                        // this thread; holding that lock here keeps it out while the dialog closes.
-                        object view = typeof(FileDialog).GetField("mwfFileView", own).GetValue(owner);
-                        object creator = view.GetType().GetField("thumbCreator", own).GetValue(view);
-                        object busy = creator == null ? new object() : creator.GetType().GetField("lockobject", own).GetValue(creator);
-                        if (!Monitor.TryEnter(busy))
-                        {
-                            return;
-                        }
-                        try
-                        {
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", own).GetValue(owner)).Text = file;
-                            ((Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(owner)).PerformClick();
-                        }
-                        finally
-                        {
-                            Monitor.Exit(busy);
-                        }
-                    }
-                };
-                pick.Start();
                 action();
             }
         }

@@ -47,7 +47,9 @@ namespace facet.Tests
         /// <summary>Registers a person with a face on the device through its HTTP client.</summary>
         public static void AddPerson(string code, string name, byte[] face)
         {
-            string file = Path.Combine(Ui.WorkDir, code + ".jpg");
+            // Not in the working folder, where the file dialogs of other tests open.
+            string file = Path.Combine(Ui.WorkDir, "faces", code + ".jpg");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllBytes(file, face);
             MyHttpClient client = new MyHttpClient();
             client.TryDigest("127.0.0.1", 80, "admin", "admin123", "s");
