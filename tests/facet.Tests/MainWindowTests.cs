@@ -52,6 +52,25 @@ namespace facet.Tests
         }
 
         [Fact]
+        public void RowOfAUserWithAGeneratedIdShowsTheUsersGroups()
+        {
+            Ui.Run(() =>
+            {
+                string code = "AUTOCODE_" + NewCode();
+                byte[] face = Kit.Face(seed++);
+                Kit.AddPerson(code, "自動採番", face);
+                FaceMainForm form = Open();
+                Kit.Scalar(form, "insert into USER_DEP(SERIALNO,USER_ID,DEP_NAME1) values('x',@p0,'1')", code);
+                Kit.Drop(face, "36.1", true);
+                DataGridView grid = Grid(form);
+                Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "自動採番".Equals(grid["ColumnName", 0].Value)));
+                Assert.Equal("", grid["ID", 0].Value);
+                Assert.Equal("総務部", grid["DEP1", 0].Value);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void RowClickShowsRecordPictureAndRegisteredPhoto()
         {
             Ui.Run(() =>
