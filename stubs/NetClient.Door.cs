@@ -41,7 +41,7 @@ namespace sdk.cs.netmanager
         public static byte[] DoorLogo;
         public static byte[] DoorVoice;
         public static DoorPrompt LastDoorPrompt;
-        /// <summary>The door stays unlocked until this time.</summary>
+        /// <summary>The door stays unlocked until this time (open once, by either client).</summary>
         public static DateTime DoorOpenUntil;
         internal static int nextPassTimeID;
 
@@ -130,7 +130,7 @@ namespace sdk.cs.netmanager
                 byte[] data;
                 if (!StandInDevice.Configs.TryGetValue(command, out data) && command == (uint)EM_DEVICE_CFG_TYPE.DEVICE_CFG_SYS)
                 {
-                    data = Door.Bytes(Door.SysInfo());
+                    data = StandInDevice.Bytes(Door.SysInfo());
                 }
                 if (data != null && data.Length > outBufferSize)
                 {
@@ -401,33 +401,6 @@ namespace sdk.cs.netmanager
                 return bytes;
             }
 
-            public static byte[] Bytes<T>(T value) where T : struct
-            {
-                byte[] bytes = new byte[Marshal.SizeOf(typeof(T))];
-                IntPtr p = Marshal.AllocHGlobal(bytes.Length);
-                try
-                {
-                    Marshal.StructureToPtr(value, p, false);
-                    Marshal.Copy(p, bytes, 0, bytes.Length);
-                }
-                finally
-                {
-                    Marshal.FreeHGlobal(p);
-                }
-                return bytes;
-            }
-
-            /// <summary>The text shortened to fit a field of size bytes with its terminating zero.</summary>
-            static string Fit(string s, int size)
-            {
-                s = s ?? "";
-                while (Encoding.UTF8.GetByteCount(s) >= size)
-                {
-                    s = s.Substring(0, s.Length - 1);
-                }
-                return s;
-            }
-
             /// <summary>This stand-in device's identity.</summary>
             public static STU_SYS_INFO SysInfo()
             {
@@ -460,7 +433,7 @@ namespace sdk.cs.netmanager
                 result.stuGroupArr = new STU_DOOR_CFG_GROUP[MaxGroups];
                 foreach (string name in StandInDevice.DoorGroups.Where(g => !query.bCondition || string.IsNullOrEmpty(query.szName) || g == query.szName))
                 {
-                    result.stuGroupArr[result.nCount++].szName = Fit(name, 64);
+                    result.stuGroupArr[result.nCount++].szName = StandInDevice.Fit(name, 64);
                 }
                 return Out(outParam, outSize, result);
             }
@@ -595,7 +568,7 @@ namespace sdk.cs.netmanager
                 StandInDevice.DoorPassTimes.Add(new STU_DOOR_CFG_PASS_TIME
                 {
                     nID = StandInDevice.nextPassTimeID++,
-                    szName = Fit(add.szName, 64),
+                    szName = StandInDevice.Fit(add.szName, 64),
                     emType = add.emPassTimeType,
                     nTimeSecCount = add.nTimeSecCount,
                     stuPassTimeSecArr = add.stuPassTimeSecArr,
@@ -622,7 +595,7 @@ namespace sdk.cs.netmanager
                 StandInDevice.DoorPassTimes[index] = new STU_DOOR_CFG_PASS_TIME
                 {
                     nID = update.nID,
-                    szName = Fit(update.szName, 64),
+                    szName = StandInDevice.Fit(update.szName, 64),
                     emType = update.emType,
                     nTimeSecCount = update.nTimeSecCount,
                     stuPassTimeSecArr = update.stuPassTimeSecArr,
@@ -786,10 +759,10 @@ namespace sdk.cs.netmanager
                 foreach (StandInDevice.Person p in found.Skip(query.nOffset).Take((int)Math.Min(query.nCount, MaxPage)))
                 {
                     STU_DOOR_PERSON_INFO info = new STU_DOOR_PERSON_INFO();
-                    info.szCode = Fit(p.Code, 32);
-                    info.szName = Fit(p.Name, 64);
+                    info.szCode = StandInDevice.Fit(p.Code, 64);
+                    info.szName = StandInDevice.Fit(p.Name, 64);
                     info.emType = (EM_DOOR_PERSON_TYPE)p.Type;
-                    info.szGroupName = Fit(p.GroupName, 64);
+                    info.szGroupName = StandInDevice.Fit(p.GroupName, 64);
                     info.stuGuestInfo.bValid = p.Type == (int)EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_GUEST;
                     result.stuPersonArr[result.nPersonCount++] = info;
                 }
@@ -888,9 +861,7 @@ namespace sdk.cs.netmanager
                 {
                     return false;
                 }
-                FaceLib.Remove(p);
-                StandInDevice.DoorCards.RemoveAll(c => c.szPersonCode == p.Code);
-                return true;
+                return FaceLib.Remove(p);
             }
 
             /// <summary>Writes the person's face picture to the path.</summary>
@@ -1049,7 +1020,7 @@ namespace sdk.cs.netmanager
                     STU_DOOR_ACCESS_RECORD_INFO info = new STU_DOOR_ACCESS_RECORD_INFO();
                     info.nID = r.RecNo;
                     info.stuTime = ToTimeEx(r.Time);
-                    info.szPersonCode = Fit(r.Code, 32);
+                    info.szPersonCode = StandInDevice.Fit(r.Code, 64);
                     result.stuRecordArr[result.nRecordCount++] = info;
                 }
                 return Out(outParam, outSize, result);

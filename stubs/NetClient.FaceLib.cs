@@ -821,7 +821,7 @@ namespace sdk.cs.netmanager
         }
 
         /// <summary>State and helpers of the face library; every member is used under StandInDevice.Sync.</summary>
-        static class FaceLib
+        internal static class FaceLib
         {
             // Error codes as NetHandle.GetErrInfo lists them.
             public const uint ErrHandle = 0xec000001;
@@ -933,6 +933,7 @@ namespace sdk.cs.netmanager
                 return true;
             }
 
+            /// <summary>Takes the person off the device, with their group bindings and cards.</summary>
             public static bool Remove(StandInDevice.Person p)
             {
                 if (p == null)
@@ -944,6 +945,7 @@ namespace sdk.cs.netmanager
                 {
                     g.Members.Remove(p.Id);
                 }
+                StandInDevice.DoorCards.RemoveAll(c => c.szPersonCode == p.Code);
                 return true;
             }
 

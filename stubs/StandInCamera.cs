@@ -169,8 +169,8 @@ namespace sdk.cs.netmanager
             cutout.stuTime.minute = (uint)record.Time.Minute;
             cutout.stuTime.second = (uint)record.Time.Second;
             cutout.stuTime.millisecond = (uint)record.Time.Millisecond;
-            cutout.szCode = FitField(record.Code, 64);
-            cutout.szName = FitField(record.Name, 64);
+            cutout.szCode = Fit(record.Code, 64);
+            cutout.szName = Fit(record.Name, 64);
             cutout.emSex = record.Sex == "male" ? EM_SEX_TYPE.MALE : record.Sex == "female" ? EM_SEX_TYPE.FEMALE : EM_SEX_TYPE.UNKNOWN;
             cutout.nPass = record.Pass;
             cutout.fTemperature = record.Temperature;
@@ -203,37 +203,13 @@ namespace sdk.cs.netmanager
             {
                 return 9;       // black list
             }
-            byte[] bytes;
-            int size = Marshal.SizeOf(typeof(STU_DOOR_CFG_TEMPERATURE_DETECT));
-            if (Configs.TryGetValue((uint)EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_TEMPERATURE_DETECT, out bytes) && bytes.Length >= size)
+            STU_DOOR_CFG_TEMPERATURE_DETECT detect = Config<STU_DOOR_CFG_TEMPERATURE_DETECT>((uint)EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_TEMPERATURE_DETECT);
+            if (detect.bEnable && detect.nDetectMode == 1
+                && (temperature < detect.fNormalMinimum || temperature > detect.fNormalMaximum))
             {
-                IntPtr ptr = Marshal.AllocHGlobal(size);
-                try
-                {
-                    Marshal.Copy(bytes, 0, ptr, size);
-                    STU_DOOR_CFG_TEMPERATURE_DETECT detect = (STU_DOOR_CFG_TEMPERATURE_DETECT)Marshal.PtrToStructure(ptr, typeof(STU_DOOR_CFG_TEMPERATURE_DETECT));
-                    if (detect.bEnable && detect.nDetectMode == 1
-                        && (temperature < detect.fNormalMinimum || temperature > detect.fNormalMaximum))
-                    {
-                        return 20;  // fever, in deny mode
-                    }
-                }
-                finally
-                {
-                    Marshal.FreeHGlobal(ptr);
-                }
+                return 20;  // fever, in deny mode
             }
             return 1;           // pass
-        }
-
-        /// <summary>Shortens text to fit a NUL-terminated byte field of that size.</summary>
-        static string FitField(string text, int size)
-        {
-            while (Encoding.UTF8.GetByteCount(text) >= size)
-            {
-                text = text.Substring(0, text.Length - 1);
-            }
-            return text;
         }
 
         /// <summary>Calls a subscriber's fAnalyzeDataCallBack with the event and the picture.</summary>

@@ -3,6 +3,8 @@
 // MyHttpClient (the HTTP JSON-RPC client) both act on it, so what one writes the other reads.
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Text;
 
 namespace sdk.cs.netmanager
 {
@@ -70,6 +72,55 @@ namespace sdk.cs.netmanager
             p.Id = nextPersonId++;
             Persons.Add(p);
             return p;
+        }
+
+        /// <summary>The configuration stored under the command code as its struct, zeroed when never set; the caller holds Sync.</summary>
+        internal static T Config<T>(uint code) where T : struct
+        {
+            int size = Marshal.SizeOf(typeof(T));
+            byte[] bytes;
+            if (!Configs.TryGetValue(code, out bytes) || bytes.Length < size)
+            {
+                bytes = new byte[size];
+            }
+            IntPtr p = Marshal.AllocHGlobal(size);
+            try
+            {
+                Marshal.Copy(bytes, 0, p, size);
+                return (T)Marshal.PtrToStructure(p, typeof(T));
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(p);
+            }
+        }
+
+        /// <summary>A struct's bytes as the SDK marshals it.</summary>
+        internal static byte[] Bytes<T>(T value) where T : struct
+        {
+            byte[] bytes = new byte[Marshal.SizeOf(typeof(T))];
+            IntPtr p = Marshal.AllocHGlobal(bytes.Length);
+            try
+            {
+                Marshal.StructureToPtr(value, p, false);
+                Marshal.Copy(p, bytes, 0, bytes.Length);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(p);
+            }
+            return bytes;
+        }
+
+        /// <summary>The text shortened to fit a field of size bytes with its terminating zero.</summary>
+        internal static string Fit(string s, int size)
+        {
+            s = s ?? "";
+            while (Encoding.UTF8.GetByteCount(s) >= size)
+            {
+                s = s.Substring(0, s.Length - 1);
+            }
+            return s;
         }
 
         /// <summary>Stores a record under the next record number; the caller holds Sync.</summary>

@@ -16,9 +16,6 @@ namespace sdk.cs.netmanager
 {
     public static partial class StandInDevice
     {
-        /// <summary>The one door (channel 0) stays unlocked until this time (devDoor.openOnce).</summary>
-        public static DateTime DoorUnlockedUntil;
-
         /// <summary>
         /// Serves one JSON-RPC request and returns the reply text. Only the first complete JSON
         /// object of the request is read; text after it is ignored.
@@ -204,7 +201,7 @@ namespace sdk.cs.netmanager
             {
                 if (name == "TempDetectConfig")
                 {
-                    STU_DOOR_CFG_TEMPERATURE_DETECT cfg = ReadTemperatureDetect();
+                    STU_DOOR_CFG_TEMPERATURE_DETECT cfg = Config<STU_DOOR_CFG_TEMPERATURE_DETECT>(TemperatureDetectCfg);
                     return new JObject { ["Enable"] = cfg.bEnable, ["DetectMode"] = cfg.nDetectMode };
                 }
                 if (name == "Locales")
@@ -225,7 +222,7 @@ namespace sdk.cs.netmanager
             {
                 if (name == "TempDetectConfig")
                 {
-                    STU_DOOR_CFG_TEMPERATURE_DETECT cfg = ReadTemperatureDetect();
+                    STU_DOOR_CFG_TEMPERATURE_DETECT cfg = Config<STU_DOOR_CFG_TEMPERATURE_DETECT>(TemperatureDetectCfg);
                     int? mode = Get<int?>(content, "DetectMode", false);
                     bool? enable = Get<bool?>(content, "Enable", false);
                     if (mode != null && mode != 0 && mode != 1)
@@ -234,7 +231,7 @@ namespace sdk.cs.netmanager
                     }
                     cfg.nDetectMode = mode ?? cfg.nDetectMode;
                     cfg.bEnable = enable ?? cfg.bEnable;
-                    WriteTemperatureDetect(cfg);
+                    Configs[TemperatureDetectCfg] = Bytes(cfg);
                     return;
                 }
                 JToken old;
@@ -249,50 +246,13 @@ namespace sdk.cs.netmanager
                 configs[name] = content.DeepClone();
             }
 
-            static STU_DOOR_CFG_TEMPERATURE_DETECT ReadTemperatureDetect()
-            {
-                int size = Marshal.SizeOf(typeof(STU_DOOR_CFG_TEMPERATURE_DETECT));
-                byte[] bytes;
-                if (!Configs.TryGetValue(TemperatureDetectCfg, out bytes) || bytes.Length < size)
-                {
-                    bytes = new byte[size];
-                }
-                IntPtr ptr = Marshal.AllocHGlobal(size);
-                try
-                {
-                    Marshal.Copy(bytes, 0, ptr, size);
-                    return (STU_DOOR_CFG_TEMPERATURE_DETECT)Marshal.PtrToStructure(ptr, typeof(STU_DOOR_CFG_TEMPERATURE_DETECT));
-                }
-                finally
-                {
-                    Marshal.FreeHGlobal(ptr);
-                }
-            }
-
-            static void WriteTemperatureDetect(STU_DOOR_CFG_TEMPERATURE_DETECT cfg)
-            {
-                int size = Marshal.SizeOf(typeof(STU_DOOR_CFG_TEMPERATURE_DETECT));
-                byte[] bytes = new byte[size];
-                IntPtr ptr = Marshal.AllocHGlobal(size);
-                try
-                {
-                    Marshal.StructureToPtr(cfg, ptr, false);
-                    Marshal.Copy(ptr, bytes, 0, size);
-                }
-                finally
-                {
-                    Marshal.FreeHGlobal(ptr);
-                }
-                Configs[TemperatureDetectCfg] = bytes;
-            }
-
             static void OpenOnce(int channel, int seconds)
             {
                 if (channel != 0 || seconds <= 0)
                 {
                     throw new Fault(ErrIllegalParam, "the device has one door (channel 0); time is seconds > 0");
                 }
-                DoorUnlockedUntil = DateTime.Now.AddSeconds(seconds);
+                DoorOpenUntil = DateTime.Now.AddSeconds(seconds);
             }
 
             /// <summary>
@@ -405,7 +365,7 @@ namespace sdk.cs.netmanager
                 {
                     throw new Fault(ErrPersonRemove, "no person with this code");
                 }
-                Persons.Remove(person);
+                NetClient.FaceLib.Remove(person);
             }
 
             /// <summary>

@@ -284,7 +284,7 @@ namespace sdk.cs.netmanager
     // 门禁人员信息
     public struct STU_DOOR_PERSON_INFO
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szCode;               // 编号
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szName;               // 姓名
@@ -310,7 +310,7 @@ namespace sdk.cs.netmanager
         public bool bCondition;             // 查询条件有效
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szGroupName;          // 门禁组名称
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szCodeLike;           // 编号(模糊)
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szNameLike;           // 姓名(模糊)
@@ -351,7 +351,7 @@ namespace sdk.cs.netmanager
     // 修改人员类型 入参
     public struct STU_DOOR_CFG_PERSON_TYPE_SET_IN_PARAM
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szCode;               // 编号
         public EM_DOOR_PERSON_TYPE emType;  // 人员类型
     };
@@ -364,7 +364,7 @@ namespace sdk.cs.netmanager
     // 删除门禁人员 入参
     public struct STU_DOOR_CFG_PERSON_REMOVE_IN_PARAM
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szCode;               // 编号
     };
 
@@ -376,7 +376,7 @@ namespace sdk.cs.netmanager
     // 获取人员照片 入参
     public struct STU_DOOR_CFG_PERSON_IMAGE_GET_IN_PARAM
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szCode;               // 编号
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         public string szImagePath;          // 图片保存路径
@@ -523,7 +523,7 @@ namespace sdk.cs.netmanager
     {
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
         public string szCardID;             // 卡号
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szPersonCode;         // 人员编号
     };
 
@@ -533,7 +533,7 @@ namespace sdk.cs.netmanager
         public int nOffset;                 // 偏移
         public uint nCount;                 // 最大数量
         public bool bCondition;             // 查询条件有效
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szPersonCode;         // 人员编号
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
         public string szCardID;             // 卡号
@@ -586,7 +586,7 @@ namespace sdk.cs.netmanager
     {
         public uint nID;                    // 记录编号
         public STU_TIME_EX stuTime;         // 时间
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szPersonCode;         // 人员编号
     };
 
@@ -595,7 +595,7 @@ namespace sdk.cs.netmanager
     {
         public int nOffset;                 // 偏移
         public int nCount;                  // 最大数量
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szPersonCode;         // 人员编号
         public EM_DOOR_ACCESS_TYPE emType;  // 开锁方式
         public STU_TIME_EX stuStartTime;    // 开始时间
@@ -613,7 +613,7 @@ namespace sdk.cs.netmanager
     // 删除开门记录 入参
     public struct STU_DOOR_ACCESS_RECORDS_REMOVE_IN_PARAM
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string szPersonCode;         // 人员编号(空为所有人)
         public EM_DOOR_ACCESS_TYPE emAccessType;    // 开锁方式
         public STU_TIME_EX stuStartTime;    // 开始时间

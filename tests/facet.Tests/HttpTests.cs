@@ -33,7 +33,7 @@ namespace facet.Tests
         {
             SDK.Test test = Helper(null);
             Assert.True(test.DoorOpenOnce());
-            Assert.True(StandInDevice.DoorUnlockedUntil > DateTime.Now);
+            Assert.True(StandInDevice.DoorOpenUntil > DateTime.Now);
             string zone;
             DateTime time = DateTime.ParseExact(test.GetDeviceTime(out zone), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             Assert.True(Math.Abs((time - DateTime.Now).TotalMinutes) < 1);
