@@ -25,7 +25,7 @@ namespace facet.Tests
 
         static DataGridView Grid(FaceMainForm form)
         {
-            return Kit.Get<DataGridView>(form.m_ctrlDashBoard, "dgvGateReal");
+            return Modal.Field<DataGridView>(form.m_ctrlDashBoard, "dgvGateReal");
         }
 
         static string NewCode()
@@ -82,13 +82,13 @@ namespace facet.Tests
                 Kit.Drop(face, "36.2", false);
                 DataGridView grid = Grid(form);
                 Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "鈴木花子".Equals(grid["ColumnName", 0].Value)));
-                PictureBox userFace = Kit.Get<PictureBox>(form.m_ctrlDashBoard, "pictureBox_UserFace");
+                PictureBox userFace = Modal.Field<PictureBox>(form.m_ctrlDashBoard, "pictureBox_UserFace");
                 userFace.Image = null;
                 Thread.Sleep(600);
                 Kit.Call(form.m_ctrlDashBoard, "dgvGateReal_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
                 Assert.Equal(32, userFace.Image.Width);
-                UserInfo info = Kit.Get<UserInfo>(form.m_ctrlDashBoard, "userInfo1");
-                Assert.Equal(32, Kit.Get<PictureBox>(info, "pictureBoxReal").Image.Width);
+                UserInfo info = Modal.Field<UserInfo>(form.m_ctrlDashBoard, "userInfo1");
+                Assert.Equal(32, Modal.Field<PictureBox>(info, "pictureBoxReal").Image.Width);
                 form.Close();
             });
         }
@@ -108,15 +108,15 @@ namespace facet.Tests
                     byte[] face = Kit.Face(seed++);
                     Kit.AddPerson(code, "表示確認", face);
                     FaceMainForm form = Open();
-                    Label group1 = Kit.Get<Label>(form.m_ctrlDashBoard, "label_group1");
+                    Label group1 = Modal.Field<Label>(form.m_ctrlDashBoard, "label_group1");
                     group1.Text = "前の人のグループ";
                     Kit.Drop(face, "36.3", true);
                     DataGridView grid = Grid(form);
                     Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "表示確認".Equals(grid["ColumnName", 0].Value)));
-                    UserInfo info = Kit.Get<UserInfo>(form.m_ctrlDashBoard, "userInfo1");
-                    Assert.True(Kit.Get<PictureBox>(info, "pictureBoxFaceMark").Visible);
-                    Assert.Equal(32, Kit.Get<PictureBox>(info, "pictureBoxGate").Image.Width);
-                    Assert.Equal(32, Kit.Get<PictureBox>(info, "pictureBoxMask").Image.Width);
+                    UserInfo info = Modal.Field<UserInfo>(form.m_ctrlDashBoard, "userInfo1");
+                    Assert.True(Modal.Field<PictureBox>(info, "pictureBoxFaceMark").Visible);
+                    Assert.Equal(32, Modal.Field<PictureBox>(info, "pictureBoxGate").Image.Width);
+                    Assert.Equal(32, Modal.Field<PictureBox>(info, "pictureBoxMask").Image.Width);
                     Assert.Equal("", group1.Text);
                     form.Close();
                 }
@@ -137,8 +137,8 @@ namespace facet.Tests
                 DateTime day = DateTime.Today.AddDays(-3);
                 Kit.Scalar(form, "insert into DETECTION(ENTRY,SERIALNO,ID,NAME,PASS,RECORDID) values(@p0,'x',@p1,'昨日の人',1,-1)",
                     day.ToString("yyyy/MM/dd 10:00:00"), code);
-                MonthCalendar calendar = Kit.Get<MonthCalendar>(form.m_ctrlDashBoard, "monthCalendar1");
-                Assert.True(Ui.WaitFor(() => Kit.Get<bool>(form.m_ctrlDashBoard, "m_realPlayStarted")));
+                MonthCalendar calendar = Modal.Field<MonthCalendar>(form.m_ctrlDashBoard, "monthCalendar1");
+                Assert.True(Ui.WaitFor(() => Modal.Field<bool>(form.m_ctrlDashBoard, "m_realPlayStarted")));
                 calendar.SetDate(day);
                 DataGridView grid = Grid(form);
                 Assert.Equal(1, grid.Rows.Count);
@@ -154,9 +154,9 @@ namespace facet.Tests
             Ui.Run(() =>
             {
                 FaceMainForm form = Open();
-                Assert.True(Ui.WaitFor(() => Kit.Get<bool>(form.m_ctrlDashBoard, "m_realPlayStarted")));
+                Assert.True(Ui.WaitFor(() => Modal.Field<bool>(form.m_ctrlDashBoard, "m_realPlayStarted")));
                 Assert.True(form.m_netHandle.playPort_realplay > 0);
-                Label clock = Kit.Get<Label>(form.m_ctrlDashBoard, "lbl_LiveDateTime");
+                Label clock = Modal.Field<Label>(form.m_ctrlDashBoard, "lbl_LiveDateTime");
                 Assert.True(Ui.WaitFor(() => clock.Text == "LIVE  " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), 3000));
                 form.Close();
             });
@@ -205,39 +205,18 @@ namespace facet.Tests
             });
         }
 
-        /// <summary>Shows the main window, typing the password into its prompt and closing any message.</summary>
+        /// <summary>Shows the main window, typing the password into its prompt and answering a message.</summary>
         static FaceMainForm ShowAnswering(string password)
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f is FaceMainForm)
-                    {
-                        continue;
-                    }
-                    TextBox box = f.Controls.OfType<TextBox>().FirstOrDefault();
-                    if (box != null && box.UseSystemPasswordChar)
-                    {
-                        box.Text = password;
-                        ((Button)f.AcceptButton).PerformClick();
-                    }
-                    else
-                    {
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
             FaceMainForm form = new FaceMainForm();
-            try
+            Func<Form, Action> prompt = f => f.Controls.OfType<TextBox>().Any(b => b.UseSystemPasswordChar) ? () =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = password;
+                ((Button)f.AcceptButton).PerformClick();
+            } : (Action)null;
+            using (new Modal(prompt, Modal.Message))
             {
                 form.Show();
-            }
-            finally
-            {
-                timer.Stop();
             }
             return form;
         }
