@@ -71,6 +71,23 @@ namespace facet.Tests
         }
 
         [Fact]
+        public void SavingOneTabKeepsEveryOtherSettingAfterAReload()
+        {
+            Run(form =>
+            {
+                Properties.Settings st = Properties.Settings.Default;
+                st.Reload();
+                Dictionary<string, object> before = st.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => st[p.Name]);
+                Press(form.m_ctrlSettings, "btn_SaveDashboard");
+                st.Reload();
+                foreach (KeyValuePair<string, object> setting in before)
+                {
+                    Assert.Equal(setting.Value, st[setting.Key]);
+                }
+            });
+        }
+
+        [Fact]
         public void TemperatureSettingsRoundTripThroughTheDeviceAndTheTipIsSpoken()
         {
             Run(form =>
