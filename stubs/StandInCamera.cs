@@ -147,7 +147,7 @@ namespace sdk.cs.netmanager
                 Person person = Persons.Find(p => p.Face != null && p.Face.SequenceEqual(picture));
                 record = AddRecord(new AccessRecord
                 {
-                    Time = DateTime.Now,
+                    Time = new DateTime(DateTime.Now.Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond, DateTimeKind.Local),    // whole seconds, as the device reports them
                     Code = person == null ? "" : person.Code,
                     Name = person == null ? "" : person.Name,
                     Sex = person == null ? "" : person.Sex,

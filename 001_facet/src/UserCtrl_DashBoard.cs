@@ -2050,11 +2050,11 @@ namespace facet
 			this.tableLayoutPanel13.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
 			this.tableLayoutPanel13.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 66.66667F));
 			this.tableLayoutPanel13.Controls.Add(this.label_groupNAME3, 0, 5);
-			this.tableLayoutPanel13.Controls.Add(this.label_group3, 0, 5);
+			this.tableLayoutPanel13.Controls.Add(this.label_group3, 1, 5);
 			this.tableLayoutPanel13.Controls.Add(this.label_groupNAME2, 0, 4);
-			this.tableLayoutPanel13.Controls.Add(this.label_group2, 0, 4);
+			this.tableLayoutPanel13.Controls.Add(this.label_group2, 1, 4);
 			this.tableLayoutPanel13.Controls.Add(this.label_groupNAME1, 0, 3);
-			this.tableLayoutPanel13.Controls.Add(this.label_group1, 0, 3);
+			this.tableLayoutPanel13.Controls.Add(this.label_group1, 1, 3);
 			this.tableLayoutPanel13.Controls.Add(this.label7, 0, 2);
 			this.tableLayoutPanel13.Controls.Add(this.label5, 0, 1);
 			this.tableLayoutPanel13.Controls.Add(this.label4, 0, 0);

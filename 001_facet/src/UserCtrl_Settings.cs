@@ -1557,6 +1557,7 @@ namespace facet
                 return;
             }
             m_FaceMainForm.m_DevCfg.door_cfg_temperature_detect = cfg;
+            m_FaceMainForm.m_ctrlDashBoard.InitView();
         }
 
         private void btn_NormalTempTrial_Click(object sender, EventArgs e)

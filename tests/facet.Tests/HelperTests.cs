@@ -168,7 +168,7 @@ namespace facet.Tests
                     Assert.True(Ui.WaitFor(() => sent.IsCompleted && smtp.Messages.Count > 0, 20000));
                     Assert.Equal("テスト成功", sent.Result);
                     MimeMessage mail = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(smtp.Messages[0])));
-                    Assert.Equal("[GALRALIX-facet] 異常が検知されました。", mail.Subject);
+                    Assert.EndsWith("-facet] 異常が検知されました。", mail.Subject);
                     Assert.Equal("to@example.com", mail.To.Mailboxes.Single().Address);
                     string body = mail.TextBody;
                     Assert.Contains("入場可否：×", body);

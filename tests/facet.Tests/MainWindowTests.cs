@@ -71,6 +71,31 @@ namespace facet.Tests
         }
 
         [Fact]
+        public void DetailPanelShowsEachGroupBesideItsCaption()
+        {
+            Ui.Run(() =>
+            {
+                string code = NewCode();
+                byte[] face = Kit.Face(seed++);
+                Kit.AddPerson(code, "三部署", face);
+                FaceMainForm form = Open();
+                Kit.Scalar(form, "insert into USER_DEP(SERIALNO,USER_ID,DEP_NAME1,DEP_NAME2,DEP_NAME3) values('x',@p0,'1','2','3')", code);
+                Kit.Drop(face, "36.4", true);
+                DataGridView grid = Grid(form);
+                Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "三部署".Equals(grid["ColumnName", 0].Value)));
+                TableLayoutPanel panel = Modal.Field<TableLayoutPanel>(form.m_ctrlDashBoard, "tableLayoutPanel13");
+                string[] captions = { "グループ①", "グループ②", "グループ③" };
+                for (int i = 0; i < 3; i++)
+                {
+                    Control caption = panel.Controls.Cast<Control>().Single(c => c.Text == captions[i]);
+                    Control value = panel.GetControlFromPosition(1, panel.GetPositionFromControl(caption).Row);
+                    Assert.Equal(((DEPMasterVo)form.DEPMaster[(i + 1).ToString()]).name, value.Text);
+                }
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void RowClickShowsRecordPictureAndRegisteredPhoto()
         {
             Ui.Run(() =>

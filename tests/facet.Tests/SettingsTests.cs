@@ -118,6 +118,7 @@ namespace facet.Tests
                     Assert.True(device.stAbnormalTips.bVoiceEnable);
                     Assert.Equal("fever now", device.stAbnormalTips.szVoiceTips);
                     Assert.Equal(37.6f, form.m_DevCfg.door_cfg_temperature_detect.fNormalMaximum);
+                    Assert.Equal("適正値：35.2℃～37.6℃", Modal.Field<Label>(form.m_ctrlDashBoard, "label_tempRange").Text);
 
                     UserCtrl_Settings again = Reopen(form);
                     Assert.True(Ctl<RadioButton>(again, "radio_DenyAbNorm").Checked);
