@@ -62,7 +62,7 @@ namespace facet
 			//待機画面にロゴを表示する
 			userInfo1.SetLogoImageIfIdle("image\\logo.png", true);
 			SetLogoImageIfIdle("image\\logo.png", true);
-			SetUserImage("image\\logo.png");
+			SetUserImage("image/logo.png");
 
             //画像設定
 			SetImageFaceMark(NetHandle.TEMP_ALARM.Unknown);
@@ -98,7 +98,7 @@ namespace facet
 			{
 				userInfo1.SetLogoImageIfIdle("image\\logo.png", true);
 				SetLogoImageIfIdle("image\\logo.png", true);
-				SetUserImage("image\\logo.png");
+				SetUserImage("image/logo.png");
 				SetImageFaceMark(NetHandle.TEMP_ALARM.Unknown);
 				SetTempreture(0.0);
 				SetImageMask(NetHandle.WEAR_STATUS.Unknown);
@@ -464,7 +464,7 @@ namespace facet
 				//待機画面にロゴを表示する
 				userInfo1.SetLogoImageIfIdle("image\\logo.png", true);
 				SetLogoImageIfIdle("image\\logo.png", true);
-				SetUserImage("image\\logo.png");
+				SetUserImage("image/logo.png");
 
 				SetImageFaceMark(NetHandle.TEMP_ALARM.Unknown);
 				SetTempreture(0.0);
@@ -976,7 +976,7 @@ namespace facet
 			{
 				userInfo1.SetLogoImageIfIdle("image\\logo.png", true);
 				SetLogoImageIfIdle("image\\logo.png", true);
-				SetUserImage("image\\logo.png");
+				SetUserImage("image/logo.png");
 				SetImageFaceMark(NetHandle.TEMP_ALARM.Unknown);
 				SetTempreture(0.0);
 				SetImageMask(NetHandle.WEAR_STATUS.Unknown);

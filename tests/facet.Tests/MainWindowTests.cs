@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -169,6 +170,28 @@ namespace facet.Tests
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("昨日の人", grid["ColumnName", 0].Value);
                 Assert.Contains(calendar.BoldedDates, d => d.Date == day);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void DayWithoutRecordsShowsTheLogoInsteadOfTheLastFace()
+        {
+            Ui.Run(() =>
+            {
+                string code = NewCode();
+                byte[] face = Kit.Face(seed++);
+                Kit.AddPerson(code, "待機確認", face);
+                FaceMainForm form = Open();
+                Kit.Drop(face, "36.2", true);
+                DataGridView grid = Grid(form);
+                Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "待機確認".Equals(grid["ColumnName", 0].Value)));
+                PictureBox userFace = Modal.Field<PictureBox>(form.m_ctrlDashBoard, "pictureBox_UserFace");
+                Assert.True(Ui.WaitFor(() => userFace.Image != null && ((Bitmap)userFace.Image).GetPixel(0, 0).A == 255));
+                Assert.True(Ui.WaitFor(() => Modal.Field<bool>(form.m_ctrlDashBoard, "m_realPlayStarted")));
+                Modal.Field<MonthCalendar>(form.m_ctrlDashBoard, "monthCalendar1").SetDate(DateTime.Today.AddYears(-5));
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal(0, ((Bitmap)userFace.Image).GetPixel(0, 0).A);
                 form.Close();
             });
         }
