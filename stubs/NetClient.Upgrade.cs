@@ -1,7 +1,10 @@
 // Stand-in for the device SDK's firmware upgrade calls (NetClient). A client opens an upgrade for a
 // firmware file of a given size, sends the file in packets, then polls the device's progress in
 // writing it. The in-memory StandInDevice keeps the last firmware received whole; writing it takes
-// the device one second plus one millisecond per kilobyte, counted from the last packet.
+// the device one second plus one millisecond per kilobyte, counted from the last packet. The device
+// raises its states as alarms (ALARM_EVENT_SYSTEM_UPGARDE): pre-upgrade when an upgrade opens, success
+// at the first progress poll that finds the firmware written, failure when the upgrade is stopped
+// before the firmware was received whole.
 using System;
 using System.Collections.Generic;
 
@@ -15,6 +18,7 @@ namespace sdk.cs.netmanager
             public byte[] Data;
             public int Received;
             public DateTime Complete;
+            public bool Written;
         }
 
         /// <summary>The last firmware the device received whole.</summary>
@@ -27,6 +31,7 @@ namespace sdk.cs.netmanager
         /// <summary>Opens an upgrade for a firmware of totalSize bytes; 0 with LastError on failure.</summary>
         public static uint Net_StartUpgrade(uint loginID, uint totalSize)
         {
+            uint handle;
             lock (StandInDevice.Sync)
             {
                 if (!StandInDevice.IsLoggedIn(loginID))
@@ -38,10 +43,11 @@ namespace sdk.cs.netmanager
                     StandInDevice.LastError = 0xec000009;   // illegal parameter
                     return 0;
                 }
-                uint handle = StandInDevice.OpenDeviceHandle(loginID, 0, "upgrade", null, IntPtr.Zero);
+                handle = StandInDevice.OpenDeviceHandle(loginID, 0, "upgrade", null, IntPtr.Zero);
                 StandInDevice.upgrades[handle] = new StandInDevice.Upgrade { Data = new byte[totalSize] };
-                return handle;
             }
+            UpgradeAlarm(EM_SYS_UPGRADE_STATUS.PRE);
+            return handle;
         }
 
         /// <summary>Sends the next size bytes of the firmware; more than the announced size is refused.</summary>
@@ -73,6 +79,7 @@ namespace sdk.cs.netmanager
         /// <summary>The device's progress in writing the firmware, 0 to 100; 0 until all of it is received.</summary>
         public static bool Net_GetUpgradeProgress(uint upgradeHandle, ref int progress)
         {
+            bool written;
             lock (StandInDevice.Sync)
             {
                 StandInDevice.Upgrade upgrade = FindUpgrade(upgradeHandle);
@@ -86,17 +93,41 @@ namespace sdk.cs.netmanager
                     double writeMs = 1000 + upgrade.Data.Length / 1024;
                     progress = (int)Math.Min(100, (DateTime.Now - upgrade.Complete).TotalMilliseconds * 100 / writeMs);
                 }
-                return true;
+                written = progress == 100 && !upgrade.Written;
+                upgrade.Written = progress == 100;
             }
+            if (written)
+            {
+                UpgradeAlarm(EM_SYS_UPGRADE_STATUS.SUCCESS);
+            }
+            return true;
         }
 
         public static bool Net_StopUpgrade(uint upgradeHandle)
         {
+            StandInDevice.Upgrade upgrade;
             lock (StandInDevice.Sync)
             {
+                upgrade = FindUpgrade(upgradeHandle);
                 StandInDevice.upgrades.Remove(upgradeHandle);
-                return StandInDevice.CloseDeviceHandle(upgradeHandle, "upgrade");
+                StandInDevice.CloseDeviceHandle(upgradeHandle, "upgrade");
             }
+            if (upgrade != null && upgrade.Received < upgrade.Data.Length)
+            {
+                UpgradeAlarm(EM_SYS_UPGRADE_STATUS.FAIL);
+            }
+            return upgrade != null;
+        }
+
+        /// <summary>Raises the upgrade's state to the alarm subscriptions; the caller does not hold Sync.</summary>
+        static void UpgradeAlarm(EM_SYS_UPGRADE_STATUS state)
+        {
+            StandInDevice.RaiseAlarm(EM_ALARM_EVENT_TYPE.ALARM_EVENT_SYSTEM_UPGARDE, new STU_ALARM_EVENT_SYSTEM_UPGRADE
+            {
+                stuTime = FaceLib.ToStuTime(DateTime.Now),
+                szEvent = "系统更新",
+                emState = state,
+            });
         }
 
         /// <summary>The open upgrade, else null and LastError; the caller holds Sync.</summary>

@@ -5,7 +5,8 @@
 // Net_LastError). This file: init and login, the handles the calls open, the JSON-RPC pass-through,
 // live view, talk-back, file find, playback, downloads, picture loads and alarm subscription.
 // The stand-in camera (StandInCamera.cs) has no video, audio or recordings: streams deliver no
-// data, finds find nothing, and no alarm ever occurs.
+// data and finds find nothing. Alarms are the device's own events (a black-list person at the
+// camera, a firmware upgrade's states), raised to every alarm subscription (RaiseAlarm).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -73,6 +74,39 @@ namespace sdk.cs.netmanager
                 return null;
             }
             return found;
+        }
+
+        /// <summary>
+        /// Calls every alarm subscription's fAlarmInfoCallBack with the event's STU_ALARM_EVENT_*
+        /// structure; the caller does not hold Sync, as the program's handler runs in the call.
+        /// </summary>
+        internal static void RaiseAlarm(EM_ALARM_EVENT_TYPE type, object info)
+        {
+            List<KeyValuePair<uint, DeviceHandle>> alarms = new List<KeyValuePair<uint, DeviceHandle>>();
+            lock (Sync)
+            {
+                foreach (KeyValuePair<uint, DeviceHandle> entry in deviceHandles)
+                {
+                    if (entry.Value.Kind == "alarm")
+                    {
+                        alarms.Add(entry);
+                    }
+                }
+            }
+            int size = Marshal.SizeOf(info);
+            IntPtr buffer = Marshal.AllocHGlobal(size);
+            try
+            {
+                Marshal.StructureToPtr(info, buffer, false);
+                foreach (KeyValuePair<uint, DeviceHandle> alarm in alarms)
+                {
+                    ((fAlarmInfoCallBack)alarm.Value.Callback)(alarm.Key, (uint)type, buffer, (uint)size, alarm.Value.User);
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buffer);
+            }
         }
 
         /// <summary>Closes an open handle of one of the kinds; the caller holds Sync.</summary>

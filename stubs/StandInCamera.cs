@@ -4,7 +4,8 @@
 // e.g. visit_36.5_mask.jpg. It recognises the person whose registered face picture has the same
 // bytes (similarity 100; anyone else is a stranger, similarity 0), decides the pass from its own
 // state (stranger, black list, temperature-detection config), stores the access record, reports
-// it to every real-load subscriber (Net_RealLoadPicture) and deletes the file. The folder is
+// it to every real-load subscriber (Net_RealLoadPicture), raises a black-list person as an alarm
+// (ALARM_EVENT_DOOR_BLACK_LIST) to every alarm subscription and deletes the file. The folder is
 // polled on a background thread while there are subscribers; a file is taken once its size has
 // stayed the same over a poll and its picture is complete. The callbacks run on that thread.
 using System;
@@ -142,6 +143,7 @@ namespace sdk.cs.netmanager
 
             AccessRecord record;
             List<KeyValuePair<uint, DeviceHandle>> loads;
+            object blackList = null;
             lock (Sync)
             {
                 Person person = Persons.Find(p => p.Face != null && p.Face.SequenceEqual(picture));
@@ -158,6 +160,24 @@ namespace sdk.cs.netmanager
                     Picture = picture,
                 });
                 loads = deviceHandles.Where(h => h.Value.Kind == "realload").ToList();
+                if (person != null && person.Type == (int)EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_BLACK_LIST)
+                {
+                    blackList = new STU_ALARM_EVENT_DOOR_BLACK_LIST
+                    {
+                        stuTime = NetClient.FaceLib.ToStuTime(record.Time),
+                        szEvent = "黑名单解锁事件",
+                        nChannel = 0,
+                        emAccessType = EM_DOOR_ACCESS_TYPE.DOOR_ACCESS_TYPE_FACE,
+                        stuPerson = new STU_ALARM_PERSON_INFO
+                        {
+                            szCode = Fit(person.Code, 32),
+                            szName = Fit(person.Name, 64),
+                            szGroupName = Fit(person.GroupName, 64),
+                            emType = (EM_DOOR_PERSON_TYPE)person.Type,
+                            emSex = NetClient.FaceLib.Sex(person.Sex),
+                        },
+                    };
+                }
             }
 
             STU_EVENT_FACE_RECOGNIZE_CUTOUT cutout = new STU_EVENT_FACE_RECOGNIZE_CUTOUT();
@@ -180,6 +200,10 @@ namespace sdk.cs.netmanager
             {
                 Report(load.Key, load.Value, EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE, new STU_EVENT_FACE_RECOGNIZE_WHOLE(), picture);
                 Report(load.Key, load.Value, EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART, cutout, picture);
+            }
+            if (blackList != null)
+            {
+                RaiseAlarm(EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_BLACK_LIST, blackList);
             }
 
             try

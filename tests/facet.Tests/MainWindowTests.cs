@@ -299,6 +299,32 @@ namespace facet.Tests
         }
 
         [Fact]
+        public void BlackListPersonAtTheCameraRaisesAnAlarm()
+        {
+            Ui.Run(() =>
+            {
+                TextWriter console = Console.Out;
+                StringWriter log = new StringWriter();
+                try
+                {
+                    string code = NewCode();
+                    byte[] face = Kit.Face(seed++);
+                    Kit.AddPerson(code, "黒田次郎", face, 3);
+                    FaceMainForm form = Open();
+                    Console.SetOut(TextWriter.Synchronized(log));
+                    Kit.Drop(face, "36.4", true);
+                    Assert.True(Ui.WaitFor(() => log.ToString().Contains("人员姓名:黒田次郎 证件编号:" + code)));
+                    Assert.Contains("ALARM_EVENT_DOOR_BLACK_LIST", log.ToString());
+                    form.Close();
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+            });
+        }
+
+        [Fact]
         public void AttendanceCsvIsWrittenAtTheSetTime()
         {
             Ui.Run(() =>

@@ -39,8 +39,8 @@ namespace facet.Tests
             }
         }
 
-        /// <summary>Registers a person with a face on the device through its HTTP client.</summary>
-        public static void AddPerson(string code, string name, byte[] face)
+        /// <summary>Registers a person with a face on the device through its HTTP client (type: EM_DOOR_PERSON_TYPE).</summary>
+        public static void AddPerson(string code, string name, byte[] face, int type = 1)
         {
             // Not in the working folder, where the file dialogs of other tests open.
             string file = Path.Combine(Ui.WorkDir, "faces", code + ".jpg");
@@ -48,7 +48,7 @@ namespace facet.Tests
             File.WriteAllBytes(file, face);
             MyHttpClient client = new MyHttpClient();
             client.TryDigest("127.0.0.1", 80, "admin", "admin123", "s");
-            client.SendReq_PersonManager_InsertPerson(code, name, 1, "male", new DateTime(1990, 1, 2), null);
+            client.SendReq_PersonManager_InsertPerson(code, name, type, "male", new DateTime(1990, 1, 2), null);
             client.SendReq_FaceInfoUpdate_AddFace(code, name, "male", new DateTime(1990, 1, 2), code + ".jpg", file, 1);
         }
 
