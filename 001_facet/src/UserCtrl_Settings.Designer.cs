@@ -814,7 +814,6 @@ namespace facet
             this.temp_NormLow.Name = "temp_NormLow";
             this.temp_NormLow.Size = new System.Drawing.Size(55, 19);
             this.temp_NormLow.TabIndex = 0;
-            this.temp_NormLow.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.temp_NormLow.Value = new decimal(new int[] {
             32,
             0,
@@ -844,7 +843,6 @@ namespace facet
             this.temp_NormHigh.Name = "temp_NormHigh";
             this.temp_NormHigh.Size = new System.Drawing.Size(55, 19);
             this.temp_NormHigh.TabIndex = 1;
-            this.temp_NormHigh.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.temp_NormHigh.Value = new decimal(new int[] {
             42,
             0,
@@ -894,7 +892,6 @@ namespace facet
             this.tempCompensation.Name = "tempCompensation";
             this.tempCompensation.Size = new System.Drawing.Size(55, 19);
             this.tempCompensation.TabIndex = 2;
-            this.tempCompensation.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // groupBox5
             // 
