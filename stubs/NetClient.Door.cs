@@ -3,9 +3,9 @@
 // voice and prompt) and its configuration calls (GetDeviceCfg/SetDeviceCfg, system info, config
 // file export/import, config-change and QR-code subscriptions). They act on the in-memory
 // StandInDevice: door persons are StandInDevice.Persons and access records StandInDevice.Records,
-// shared with the other clients; the door's own state is kept below. A configuration is the bytes
-// last set under its command code in StandInDevice.Configs; the system info is this stand-in
-// device's identity. No config change or QR code is ever reported.
+// shared with the other clients; the door's own state is in StandInDevice.State too. A
+// configuration is the bytes last set under its command code in StandInDevice.Configs; the
+// system info is this stand-in device's identity. No config change or QR code is ever reported.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,16 +34,15 @@ namespace sdk.cs.netmanager
             public string VoiceFile;
         }
 
-        public static readonly List<string> DoorGroups = new List<string>();
-        public static readonly List<STU_DOOR_CFG_PASS_TIME> DoorPassTimes = new List<STU_DOOR_CFG_PASS_TIME>();
-        public static readonly List<DoorGroupPassTime> DoorGroupPassTimes = new List<DoorGroupPassTime>();
-        public static readonly List<STU_DOOR_CARD_INFO> DoorCards = new List<STU_DOOR_CARD_INFO>();
-        public static byte[] DoorLogo;
-        public static byte[] DoorVoice;
+        public static List<string> DoorGroups { get { return Stored.DoorGroups; } }
+        public static List<STU_DOOR_CFG_PASS_TIME> DoorPassTimes { get { return Stored.DoorPassTimes; } }
+        public static List<DoorGroupPassTime> DoorGroupPassTimes { get { return Stored.DoorGroupPassTimes; } }
+        public static List<STU_DOOR_CARD_INFO> DoorCards { get { return Stored.DoorCards; } }
+        public static byte[] DoorLogo { get { return Stored.DoorLogo; } set { Stored.DoorLogo = value; } }
+        public static byte[] DoorVoice { get { return Stored.DoorVoice; } set { Stored.DoorVoice = value; } }
         public static DoorPrompt LastDoorPrompt;
         /// <summary>The door stays unlocked until this time (open once, by either client).</summary>
         public static DateTime DoorOpenUntil;
-        internal static int nextPassTimeID;
 
         /// <summary>Config-change and QR-code subscriptions by login handle.</summary>
         internal static readonly Dictionary<uint, fCfgModifyInfoCallBack> cfgModifyLoads = new Dictionary<uint, fCfgModifyInfoCallBack>();
@@ -111,6 +110,14 @@ namespace sdk.cs.netmanager
                     // Text cut inside a character, or a date out of range.
                     return FaceLib.Fail(FaceLib.ErrParam);
                 }
+                finally
+                {
+                    // The reads (..._GET) change nothing; what the others changed is saved.
+                    if (!type.ToString().EndsWith("_GET"))
+                    {
+                        StandInDevice.Save();
+                    }
+                }
             }
         }
 
@@ -163,6 +170,7 @@ namespace sdk.cs.netmanager
                     return FaceLib.Fail(FaceLib.ErrParam);
                 }
                 StandInDevice.Configs[command] = data;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -259,6 +267,7 @@ namespace sdk.cs.netmanager
                 {
                     StandInDevice.Configs[cfg.Key] = cfg.Value;
                 }
+                StandInDevice.Save();
                 size = bytes.Length;
             }
             if (cbLoadPos != null)
@@ -567,7 +576,7 @@ namespace sdk.cs.netmanager
                 }
                 StandInDevice.DoorPassTimes.Add(new STU_DOOR_CFG_PASS_TIME
                 {
-                    nID = StandInDevice.nextPassTimeID++,
+                    nID = StandInDevice.Stored.NextPassTimeID++,
                     szName = StandInDevice.Fit(add.szName, 64),
                     emType = add.emPassTimeType,
                     nTimeSecCount = add.nTimeSecCount,

@@ -1,7 +1,8 @@
 // Stand-in for the device SDK's face-library calls: face groups, persons and their face pictures,
 // the face find chain, static recognition, and the recognition-record search. They act on the
 // in-memory StandInDevice: persons are StandInDevice.Persons (shared with the HTTP client) and
-// recognition records are StandInDevice.Records. Face groups and find sessions are kept here.
+// recognition records are StandInDevice.Records. Face groups are in StandInDevice.State too; find
+// sessions are kept here.
 // Group 1 is the device's own library: it holds every person and cannot be deleted. The device
 // keeps one face picture per person; features are "extracted" at once, so no progress callback
 // is ever raised.
@@ -47,8 +48,9 @@ namespace sdk.cs.netmanager
                 {
                     return FaceLib.Fail(FaceLib.ErrGroupCreate);
                 }
-                outParam.nGroupID = FaceLib.NextGroupID++;
+                outParam.nGroupID = StandInDevice.Stored.NextFaceGroupID++;
                 FaceLib.Groups[outParam.nGroupID] = new FaceLib.Group { Name = inParam.szGroupName };
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -68,6 +70,7 @@ namespace sdk.cs.netmanager
                 }
                 FaceLib.Groups.Remove(inParam.nGroupID);
                 FaceLib.Deleted(inParam.nGroupID, g.Members.Count);
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -85,6 +88,7 @@ namespace sdk.cs.netmanager
                     return FaceLib.Fail(FaceLib.ErrGroupEdit);
                 }
                 FaceLib.Groups[inParam.nGroupID].Name = inParam.szGroupName;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -105,6 +109,7 @@ namespace sdk.cs.netmanager
                     FaceLib.Groups.Remove(id);
                 }
                 FaceLib.Deleted(0, members);
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -127,6 +132,7 @@ namespace sdk.cs.netmanager
                 {
                     g.Members.Add(p.Id);
                 }
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -145,6 +151,7 @@ namespace sdk.cs.netmanager
                 {
                     return FaceLib.Fail(FaceLib.ErrUnbind);
                 }
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -215,6 +222,7 @@ namespace sdk.cs.netmanager
                     return false;
                 }
                 outParam.nPersonID = (uint)p.Id;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -230,6 +238,7 @@ namespace sdk.cs.netmanager
                 }
                 outParam.nPersonID = (uint)p.Id;
                 outParam.szFaceToken = p.FaceToken;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -250,6 +259,7 @@ namespace sdk.cs.netmanager
                     return false;
                 }
                 outParam.nPersonID = (uint)p.Id;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -277,6 +287,7 @@ namespace sdk.cs.netmanager
                 p.Sex = FaceLib.SexText(info.emSex);
                 p.Birthday = birthday;
                 p.Type = (int)info.emType;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -285,11 +296,12 @@ namespace sdk.cs.netmanager
         {
             lock (StandInDevice.Sync)
             {
-                if (!FaceLib.LoggedIn(loginID))
+                if (!FaceLib.LoggedIn(loginID) || !FaceLib.Remove(StandInDevice.FindPerson((int)personID)))
                 {
                     return false;
                 }
-                return FaceLib.Remove(StandInDevice.FindPerson((int)personID));
+                StandInDevice.Save();
+                return true;
             }
         }
 
@@ -298,11 +310,12 @@ namespace sdk.cs.netmanager
         {
             lock (StandInDevice.Sync)
             {
-                if (!FaceLib.LoggedIn(loginID))
+                if (!FaceLib.LoggedIn(loginID) || !FaceLib.Remove(string.IsNullOrEmpty(inParam.szID) ? null : StandInDevice.FindPerson(inParam.szID)))
                 {
                     return false;
                 }
-                return FaceLib.Remove(string.IsNullOrEmpty(inParam.szID) ? null : StandInDevice.FindPerson(inParam.szID));
+                StandInDevice.Save();
+                return true;
             }
         }
 
@@ -328,6 +341,7 @@ namespace sdk.cs.netmanager
                 p.Face = face;
                 p.FaceToken = Guid.NewGuid().ToString("N");
                 outParam.szFaceToken = p.FaceToken;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -347,6 +361,7 @@ namespace sdk.cs.netmanager
                 }
                 p.Face = null;
                 p.FaceToken = null;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -371,6 +386,7 @@ namespace sdk.cs.netmanager
                     return false;
                 }
                 p.Face = face;
+                StandInDevice.Save();
                 return true;
             }
         }
@@ -859,11 +875,7 @@ namespace sdk.cs.netmanager
                 public HashSet<int> Members = new HashSet<int>();  // person ids
             }
 
-            public static readonly Dictionary<uint, Group> Groups = new Dictionary<uint, Group>
-            {
-                { DefaultGroup, new Group { Name = "Default" } },
-            };
-            public static uint NextGroupID = 2;
+            public static Dictionary<uint, Group> Groups { get { return StandInDevice.Stored.FaceGroups; } }
             public static uint NextHandle = 1;
             public static readonly Dictionary<uint, List<StandInDevice.Person>> FaceFinds = new Dictionary<uint, List<StandInDevice.Person>>();
             public static readonly Dictionary<uint, List<StandInDevice.AccessRecord>> RecordFinds = new Dictionary<uint, List<StandInDevice.AccessRecord>>();

@@ -18,7 +18,7 @@ namespace sdk.cs.netmanager
         }
 
         /// <summary>The last firmware the device received whole.</summary>
-        public static byte[] Firmware;
+        public static byte[] Firmware { get { return Stored.Firmware; } set { Stored.Firmware = value; } }
         internal static readonly Dictionary<uint, Upgrade> upgrades = new Dictionary<uint, Upgrade>();
     }
 
@@ -65,6 +65,7 @@ namespace sdk.cs.netmanager
                 {
                     upgrade.Complete = DateTime.Now;
                     StandInDevice.Firmware = upgrade.Data;
+                    StandInDevice.Save();
                 }
                 return true;
             }

@@ -1,10 +1,16 @@
 // Stand-in for the face-recognition / body-temperature access terminal (no device can be had
 // here). It keeps the device's state in memory in this process; NetClient (the binary SDK) and
 // MyHttpClient (the HTTP JSON-RPC client) both act on it, so what one writes the other reads.
+// As the terminal outlives the program, so does its state: it is read from state.json in the
+// device folder (environment variable FACET_DEVICE_DIR, else "device" in the working directory)
+// when the program first reaches the device, and written there whole after each change.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace sdk.cs.netmanager
 {
@@ -47,14 +53,78 @@ namespace sdk.cs.netmanager
             public byte[] Picture;
         }
 
-        public static readonly List<Person> Persons = new List<Person>();
-        public static readonly List<AccessRecord> Records = new List<AccessRecord>();
+        /// <summary>What the device keeps when it is switched off; every field is saved.</summary>
+        internal class State
+        {
+            public List<Person> Persons = new List<Person>();
+            public int NextPersonId = 1;
+            public List<AccessRecord> Records = new List<AccessRecord>();
+            public uint NextRecNo = 1;
+            /// <summary>Configuration bytes per GetDeviceCfg command code.</summary>
+            public Dictionary<uint, byte[]> Configs = new Dictionary<uint, byte[]>();
+            /// <summary>The configs the JSON-RPC endpoint keeps as JSON content, by name.</summary>
+            public Dictionary<string, JToken> RpcConfigs = new Dictionary<string, JToken>
+            {
+                { "SaveMessage", new JObject { ["Message"] = "" } },
+                { "DoorGlobalTime", JToken.Parse("[[{\"PassTimes\":[{\"AccessType\":\"Face\",\"AccessTypeNew\":\"Face\"}]}]]") },
+                { "MaskDetectConfig", new JObject { ["DetectMode"] = 0 } },
+            };
+            public Dictionary<uint, NetClient.FaceLib.Group> FaceGroups = new Dictionary<uint, NetClient.FaceLib.Group>
+            {
+                { NetClient.FaceLib.DefaultGroup, new NetClient.FaceLib.Group { Name = "Default" } },
+            };
+            public uint NextFaceGroupID = 2;
+            public List<string> DoorGroups = new List<string>();
+            public List<STU_DOOR_CFG_PASS_TIME> DoorPassTimes = new List<STU_DOOR_CFG_PASS_TIME>();
+            public int NextPassTimeID;
+            public List<DoorGroupPassTime> DoorGroupPassTimes = new List<DoorGroupPassTime>();
+            public List<STU_DOOR_CARD_INFO> DoorCards = new List<STU_DOOR_CARD_INFO>();
+            public byte[] DoorLogo;
+            public byte[] DoorVoice;
+            public byte[] Firmware;
+        }
 
-        /// <summary>Configuration bytes per GetDeviceCfg command code.</summary>
-        public static readonly Dictionary<uint, byte[]> Configs = new Dictionary<uint, byte[]>();
+        static State state;
 
-        static int nextPersonId = 1;
-        static uint nextRecNo = 1;
+        /// <summary>The device's state, read from its folder when first used; the caller holds Sync.</summary>
+        internal static State Stored
+        {
+            get { return state ?? (state = Load()); }
+        }
+
+        public static List<Person> Persons { get { return Stored.Persons; } }
+        public static List<AccessRecord> Records { get { return Stored.Records; } }
+        public static Dictionary<uint, byte[]> Configs { get { return Stored.Configs; } }
+
+        static string StateFile()
+        {
+            string dir = Environment.GetEnvironmentVariable("FACET_DEVICE_DIR");
+            if (string.IsNullOrEmpty(dir))
+            {
+                dir = Path.Combine(Directory.GetCurrentDirectory(), "device");
+            }
+            return Path.Combine(dir, "state.json");
+        }
+
+        static State Load()
+        {
+            string file = StateFile();
+            return File.Exists(file) ? JsonConvert.DeserializeObject<State>(File.ReadAllText(file)) : new State();
+        }
+
+        /// <summary>Reads the state afresh from the device folder, as a new process does; the caller holds Sync.</summary>
+        internal static void Reload()
+        {
+            state = Load();
+        }
+
+        /// <summary>Writes the whole state to the device folder after a change; the caller holds Sync.</summary>
+        internal static void Save()
+        {
+            string file = StateFile();
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, JsonConvert.SerializeObject(Stored));
+        }
 
         public static Person FindPerson(string code)
         {
@@ -69,7 +139,7 @@ namespace sdk.cs.netmanager
         /// <summary>Adds a person under a new id; the caller holds Sync.</summary>
         public static Person AddPerson(Person p)
         {
-            p.Id = nextPersonId++;
+            p.Id = Stored.NextPersonId++;
             Persons.Add(p);
             return p;
         }
@@ -123,11 +193,12 @@ namespace sdk.cs.netmanager
             return s;
         }
 
-        /// <summary>Stores a record under the next record number; the caller holds Sync.</summary>
+        /// <summary>Stores a record under the next record number and saves the state; the caller holds Sync.</summary>
         public static AccessRecord AddRecord(AccessRecord r)
         {
-            r.RecNo = nextRecNo++;
+            r.RecNo = Stored.NextRecNo++;
             Records.Add(r);
+            Save();
             return r;
         }
     }

@@ -59,12 +59,7 @@ namespace sdk.cs.netmanager
             const uint TemperatureDetectCfg = 0x72;
 
             // The configs kept as JSON content, by name.
-            static readonly Dictionary<string, JToken> configs = new Dictionary<string, JToken>
-            {
-                { "SaveMessage", new JObject { ["Message"] = "" } },
-                { "DoorGlobalTime", JToken.Parse("[[{\"PassTimes\":[{\"AccessType\":\"Face\",\"AccessTypeNew\":\"Face\"}]}]]") },
-                { "MaskDetectConfig", new JObject { ["DetectMode"] = 0 } },
-            };
+            static Dictionary<string, JToken> configs { get { return Stored.RpcConfigs; } }
 
             public class Fault : Exception
             {
@@ -86,6 +81,10 @@ namespace sdk.cs.netmanager
                     if (replyParams != null)
                     {
                         reply["params"] = replyParams;
+                    }
+                    else
+                    {
+                        Save();     // only the methods that write answer without params
                     }
                     reply["result"] = true;
                     reply["session"] = session;

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -9,6 +10,16 @@ using Xunit;
 
 namespace facet.Tests
 {
+    static class RunStart
+    {
+        /// <summary>Sets the run's folders up before any test, one without Ui too, reaches the stand-in device.</summary>
+        [ModuleInitializer]
+        internal static void Start()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(Ui).TypeHandle);
+        }
+    }
+
     /// <summary>
     /// Runs test code on one long-lived UI thread, in a scratch working folder that holds the
     /// program's files, so the program's relative paths, settings and registry stay out of the
@@ -41,6 +52,7 @@ namespace facet.Tests
             // facet.runsettings gives the test host the home "." and this is the current folder.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(WorkDir, "home"));
             Environment.SetEnvironmentVariable("FACET_CAMERA_DIR", Path.Combine(WorkDir, "camera"));
+            Environment.SetEnvironmentVariable("FACET_DEVICE_DIR", Path.Combine(WorkDir, "device"));
             EventHandler cleanUp = (s, e) =>
             {
                 try { Directory.Delete(WorkDir, true); } catch (IOException) { }
@@ -106,5 +118,13 @@ namespace facet.Tests
             }
             return true;
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>Not in .NET Framework; the compiler looks for it by name.</summary>
+    sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }

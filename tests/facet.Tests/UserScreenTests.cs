@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using sdk.cs.http;
+using sdk.cs.netmanager;
 using Xunit;
 
 namespace facet.Tests
@@ -277,6 +278,39 @@ namespace facet.Tests
                 Assert.Equal(new[] { "Result,ID,グループ1,グループ2,グループ3", "OK,groupin1,製造部,総務部,", "NG,nobody,総務部,," },
                     File.ReadAllLines(Path.Combine(Path.GetDirectoryName(file), "groups_Result.csv"), ShiftJis));
                 Assert.Equal(new[] { "製造部", "総務部", "" }, Row(form, "groupin1").Skip(5));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void UsersAndCapturesAreBackWhenTheDeviceLoadsItsFolderAfresh()
+        {
+            Ui.Run(() =>
+            {
+                FaceMainForm form = Open();
+                string photo = Jpeg(14, 18);
+                using (Modal modal = new Modal(Modal.Of<FormAddPerson>(f => FillAndRegister(f, "restart1", "Restart One", "総務部")), Modal.File(photo)))
+                {
+                    Click(form, "addNew");
+                }
+                Kit.Drop(File.ReadAllBytes(photo), "36.4", true);
+                DataGridView records = Field<DataGridView>(form.m_ctrlDashBoard, "dgvGateReal");
+                Assert.True(Ui.WaitFor(() => records.Rows.Count > 0 && "Restart One".Equals(records["ColumnName", 0].Value)));
+                uint recNo = uint.Parse(records["RecordID", 0].Value.ToString());
+                form.Close();
+
+                lock (StandInDevice.Sync)
+                {
+                    StandInDevice.Reload();
+                }
+                form = Open();
+                Assert.Equal(new[] { "restart1", "Restart One", "male", "総務部" }, Row(form, "restart1").Where((c, i) => i == 1 || i == 2 || i == 3 || i == 5));
+                Select(form, "restart1");
+                Assert.Equal(new Size(14, 18), Field<PictureBox>(form.m_ctrlRegist, "pictureBox1").Image.Size);
+                using (Image capture = form.GetCutImage(recNo))
+                {
+                    Assert.Equal(new Size(14, 18), capture.Size);
+                }
                 form.Close();
             });
         }
