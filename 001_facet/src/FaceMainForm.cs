@@ -85,7 +85,8 @@ namespace facet
             this.timerAttendance.Interval = 1000;
             this.timerAttendance.Tick += new EventHandler(this.timerAttendance_Tick);
 
-            this.ClientSize = new Size(1280, 800);
+            this.StartPosition = FormStartPosition.Manual;
+            this.Bounds = Screen.PrimaryScreen.WorkingArea;
             this.Controls.Add(this.tabControl);
             this.Text = Properties.Settings.Default.AppTitle;
             this.Load += new EventHandler(this.FaceMainForm_Load);

@@ -284,6 +284,7 @@ namespace facet
             dgvGateReal["Score", idx].Value = score;
 
             // The grid allows one selected row, so this moves the selection to the row just added.
+            dgvGateReal.ClearSelection();
             dgvGateReal.Rows[0].Selected = true;
 
             addDataRowDEP(idx, serialNo, (string)dgvGateReal["ID", idx].Tag, name, dateTime);

@@ -48,6 +48,15 @@ namespace facet.Tests
                 Assert.True(Ui.WaitFor(() => grid.Rows.Count > 0 && "山田太郎".Equals(grid["ColumnName", 0].Value)));
                 Assert.Equal(1L, Kit.Scalar(form, "select count(*) from DETECTION where ID = @p0 and PASS = 1 and BODYTEMP = 36.5 and MASKDETECT = 1", code));
                 Assert.Equal("○", grid["Gate", 0].Value);
+                string code2 = NewCode();
+                byte[] face2 = Kit.Face(seed++);
+                Kit.AddPerson(code2, "山田次郎", face2);
+                Kit.Drop(face2, "36.6", true);
+                Assert.True(Ui.WaitFor(() => grid.Rows.Count > 1 && "山田次郎".Equals(grid["ColumnName", 0].Value)));
+                PictureBox userFace = Modal.Field<PictureBox>(form.m_ctrlDashBoard, "pictureBox_UserFace");
+                Assert.True(Ui.WaitFor(() => userFace.Image != null && userFace.Image.Width == 32));
+                Assert.True(userFace.Parent.ClientRectangle.Contains(userFace.Bounds), userFace.Bounds + " outside " + userFace.Parent.ClientRectangle);
+                Assert.Equal(new[] { 0 }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => r.Index));
                 form.Close();
             });
         }
