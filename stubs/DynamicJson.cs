@@ -2,7 +2,7 @@
 // not serve. It hands the parsing on to Newtonsoft.Json and gives the result back as a dynamic
 // value: JSON true/false, numbers and strings come back as bool, double and string, null as null,
 // and objects and arrays as a DynamicJson that answers [string] / [int] indexers, member access
-// (x.result) and ToString(). Reading a key or index that is not there throws.
+// (x.result), IsDefined(index) and ToString(). Reading a key or index that is not there throws.
 using System.Dynamic;
 using System.IO;
 using Newtonsoft.Json;
@@ -76,6 +76,12 @@ namespace Codeplex.Data
         public override bool TryGetMember(GetMemberBinder binder, out object result)
         {
             return TryGet(binder.Name, out result);
+        }
+
+        /// <summary>True when this is an array with an element at the index.</summary>
+        public bool IsDefined(int index)
+        {
+            return container is JArray && index >= 0 && index < container.Count;
         }
 
         public override string ToString()

@@ -17,8 +17,8 @@ namespace sdk.cs.netmanager
     public static partial class StandInDevice
     {
         /// <summary>
-        /// Serves one JSON-RPC request and returns the reply text. Only the first complete JSON
-        /// object of the request is read; text after it is ignored.
+        /// Serves one JSON-RPC request and returns the reply text. The request is one JSON object;
+        /// text after it makes the request unreadable, as it does for any JSON parser.
         /// </summary>
         public static string Rpc(string request)
         {
@@ -28,7 +28,11 @@ namespace sdk.cs.netmanager
                 using (JsonTextReader reader = new JsonTextReader(new StringReader(request ?? "")))
                 {
                     reader.DateParseHandling = DateParseHandling.None;
-                    req = JObject.Load(reader);
+                    JObject parsed = JObject.Load(reader);
+                    if (!reader.Read())
+                    {
+                        req = parsed;
+                    }
                 }
             }
             catch (JsonException)

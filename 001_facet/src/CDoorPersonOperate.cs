@@ -1377,6 +1377,7 @@ namespace facet
             //门禁设置Logo
             bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_LOG_SET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
 
+            Marshal.FreeHGlobal(inParam.stuImageData.pBuffer);
             Marshal.FreeHGlobal(ptrIn);
             Marshal.FreeHGlobal(ptrOut);
 
@@ -1446,11 +1447,15 @@ namespace facet
             {
                 // On failure, exist is left unchanged, so callers must check the return value
                 // before reading it.
+                Marshal.FreeHGlobal(ptrIn);
+                Marshal.FreeHGlobal(ptrOut);
                 return false;
             }
 
             //出参结构体转换
             outParam = (STU_DOOR_ACCESS_VIEW_VOICE_INFO_GET_OUT_PARAM)Marshal.PtrToStructure(ptrOut, typeOut);
+            Marshal.FreeHGlobal(ptrIn);
+            Marshal.FreeHGlobal(ptrOut);
 
             // exist is set only after a successful call and read-back.
             exist = outParam.bExist;
@@ -1503,8 +1508,14 @@ namespace facet
             Marshal.StructureToPtr(outParam, ptrOut, true);
             #endregion
 
-            // Returns the SDK result directly. Nothing is read back from the output struct.
-            return NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_VOICE_SET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
+            // Returns the SDK result. Nothing is read back from the output struct.
+            bool bRet = NetClient.Net_DoorOperate(this.netHandle.LoginID, 0, EM_DOOR_CFG_OPT_TYPE.DOOR_CFG_OPT_ACCESS_VIEW_VOICE_SET, ptrIn, sizeIn, ptrOut, sizeOut, IntPtr.Zero);
+
+            Marshal.FreeHGlobal(inParam.pSoundBuf);
+            Marshal.FreeHGlobal(ptrIn);
+            Marshal.FreeHGlobal(ptrOut);
+
+            return bRet;
         }
 
         /// <summary>

@@ -117,10 +117,13 @@ namespace facet
                         {
                             list.Add(this.dgv_DEPMaster[k, j].Value.ToString());
                         }
+                        else
+                        {
+                            // A null cell is written empty, so the fields keep their columns.
+                            list.Add("");
+                        }
                     }
                     string[] array = list.ToArray();
-                    // A null cell is skipped, which shortens the array. The index error is caught,
-                    // so the row is still written with the values it has.
                     try
                     {
                         // A group with an empty name is written with an empty address as well.

@@ -141,15 +141,17 @@ namespace facet {
                 // jpg以外は jpgに変更
                 if (Path.GetExtension(imgPath).ToLower() != ".jpg") {
                     try {
-                        System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(imgPath);
-                        tempFilePath = Path.Combine(Path.GetDirectoryName(imgPath), Path.GetFileNameWithoutExtension(imgPath) + ".jpg");
+                        // The converted copy goes to a new file of its own, so no file of the user's
+                        // is replaced.
+                        tempFilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
 
                         if (File.Exists(tempFilePath)) {
                             File.Delete(tempFilePath);
                         }
 
-                        bitmap.Save(tempFilePath, ImageFormat.Jpeg);
-                        bitmap.Dispose();
+                        using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(imgPath)) {
+                            bitmap.Save(tempFilePath, ImageFormat.Jpeg);
+                        }
 
                         imgPath = tempFilePath;
                         // The new name is derived from imgName, not from the converted path, so
@@ -189,14 +191,13 @@ namespace facet {
                     lastError = (UInt32)result2["error"]["code"]; // http エラー番号
                     // 顔画像の登録に失敗したら、レコードを削除して、登録前の状態に戻す。
                     STU_FACE_INFO_FIND_RESULT_OUT_PARAM outParam = GetPersonID(code);
+                    // GetPersonID finds only a person with a face image, so the face data is
+                    // deleted when found and the record is removed in any case.
                     if (outParam.nPersonFaceInfoArrSize > 0) {
-                        // Rollback runs only when the lookup finds the person. Because GetPersonID
-                        // also returns an empty result for a person with no face image, a failed
-                        // face upload can leave the inserted record in place.
                         client.SendReq_FaceInfoUpdate_deletePerson(outParam.stPersonFaceInfoArr[0].stPersonInfo.nPersonID, 1);
                         NetClient.Net_LastError();
-                        client.SendReq_PersonManager_removePerson(code);
                     }
+                    client.SendReq_PersonManager_removePerson(code);
                     return false;
                 }
 
@@ -436,9 +437,7 @@ namespace facet {
             if (openFile.ShowDialog() == DialogResult.OK) {
                 m_imgPath = openFile.FileName;
                 m_imgName = Path.GetFileName(openFile.FileName);
-                FileStream fs = File.OpenRead(m_imgPath);
-                pictureBox_img.Image = System.Drawing.Image.FromStream(fs);
-                fs.Close();
+                pictureBox_img.Image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(m_imgPath)));
             }
         }
 
@@ -457,9 +456,7 @@ namespace facet {
         /// </summary>
         public void setProgress(int total, int processed, int failed, string id, EM_DOOR_PERSON_TYPE type, string name, EM_SEX_TYPE sex, DateTime birth, string imgPath) {
             if (imgPath != null) {
-                FileStream fs = File.OpenRead(imgPath);
-                pictureBox_img.Image = System.Drawing.Image.FromStream(fs);
-                fs.Close();
+                pictureBox_img.Image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(imgPath)));
             } else {
                 pictureBox_img.Image = null;
             }
@@ -547,12 +544,12 @@ namespace facet {
         public void setFaceImage(String file) {
             m_imgPath = file;
             m_imgName = Path.GetFileName(file);
-            FileStream fs = File.OpenRead(m_imgPath);
-            pictureBox_img.Image = System.Drawing.Image.FromStream(fs);
-            fs.Close();
+            pictureBox_img.Image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(m_imgPath)));
         }
 
         private void FormAddPerson_FormClosed(object sender, FormClosedEventArgs e) {
+            m_netHandle.CloseFindFaceInfo(ref m_faceInfoFindInstance);
+            m_faceInfoFindInstance = 0;
         }
 
         #region Windows フォーム デザイナで生成されたコード

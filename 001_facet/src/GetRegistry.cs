@@ -16,6 +16,7 @@ namespace facet
             if (regkeyExist.GetValue(REGNAME) == null)
             {
                 // 값이 없을 경우 빈 값으로 생성
+                regkeyExist.Close();
                 regkeyExist = Registry.CurrentUser.CreateSubKey(REGPATH);
                 regkeyExist.SetValue(REGNAME, "");
 

@@ -42,6 +42,12 @@ namespace facet
             WriteLog(value);
         }
 
+        // 文字書き込み時の処理
+        public override void Write(char value)
+        {
+            WriteLog(value.ToString());
+        }
+
         // Writer終了時の処理
         public override void Close()
         {

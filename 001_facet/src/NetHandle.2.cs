@@ -590,8 +590,7 @@ namespace facet
 
             //如果正在预览，则关闭预览
             StopRealPlay(ref playPort_realplay);
-            // Both previews are stopped, but realplayID is a single field, so only the first call
-            // finds a live handle to stop.
+            // Each preview stops the network stream of its own port.
             StopRealPlay(ref ptzPlayPort);
 
             //关闭数据分析订阅
@@ -646,9 +645,9 @@ namespace facet
             PlayClient.PlayMS_Play(playPort, handle);
             // The decoder is opened and playing before the network stream starts, so the first
             // data has somewhere to go.
-            realplayID = NetClient.Net_RealPlay(loginID, 0, IntPtr.Zero, emRealStreamType);
+            UInt32 streamID = NetClient.Net_RealPlay(loginID, 0, IntPtr.Zero, emRealStreamType);
             NetClient.Net_LastError();
-            if (0 == realplayID)
+            if (0 == streamID)
             {
                 // If the network stream fails to start, the decoder that was just opened is
                 // released.
@@ -656,15 +655,26 @@ namespace facet
                 return false;
             }
             
+            // The preview on the PTZ port keeps its stream apart from the main one, so
+            // StopRealPlay stops the stream of the port it is given.
+            if (playPort == ptzPlayPort)
+            {
+                ptzRealplayID = streamID;
+            }
+            else
+            {
+                realplayID = streamID;
+            }
+
             // The data callback is chosen by comparing the window handle. Any other window gets no
             // data callback, so its decoder receives nothing.
             if(handle == PlayHwnd)
             {
                 //实时回调函数
-                NetClient.Net_SetRealDataCallBack(realplayID, _realDataCallBack, IntPtr.Zero);
+                NetClient.Net_SetRealDataCallBack(streamID, _realDataCallBack, IntPtr.Zero);
             }else if (handle == PtzPlayHwnd)
             {
-                NetClient.Net_SetRealDataCallBack(realplayID, _realDataCallBackPtz, IntPtr.Zero);
+                NetClient.Net_SetRealDataCallBack(streamID, _realDataCallBackPtz, IntPtr.Zero);
             }
             
             PlayClient.PlayMS_SetDelayTime(playPort, 200, 480);
@@ -706,6 +716,7 @@ namespace facet
             {
                 return false;
             }
+            TalkBackID = 0;
             return true;
         }
         /// <summary>
@@ -805,6 +816,7 @@ namespace facet
         /// <returns></returns>
         public bool StopRealPlay(ref Int32 playPort)
         {
+            bool ptz = 0 < playPort && playPort == ptzPlayPort;
             if (0 < playPort)
             {
                 // The decoder is stopped, then its stream is closed, then its buffer is reset.
@@ -813,17 +825,24 @@ namespace facet
                 PlayClient.PlayMS_ResetSourceBuffer(playPort);
                 playPort = 0;
             }
-            // This network handle is shared by the main and PTZ previews, so stopping either port
-            // stops whichever stream is current.
-            if (0 != realplayID)
+            // The PTZ port stops the PTZ preview's network stream, any other port the main one.
+            UInt32 streamID = ptz ? ptzRealplayID : realplayID;
+            if (0 != streamID)
             {
-                if (!NetClient.Net_StopRealPlay(realplayID))
+                if (!NetClient.Net_StopRealPlay(streamID))
                 {
                     return false;
                 }
                 // The handle is cleared only after a successful stop. A failed stop keeps it, so a
                 // later call can retry.
-                realplayID = 0;
+                if (ptz)
+                {
+                    ptzRealplayID = 0;
+                }
+                else
+                {
+                    realplayID = 0;
+                }
             }
             return true;
         }

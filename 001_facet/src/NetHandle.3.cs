@@ -121,8 +121,8 @@ namespace facet
 
             int size = Marshal.SizeOf(typeof(NetPicParamCV1));
             // This buffer is kept in a field rather than freed here, so it stays valid while the
-            // cloud subscription runs. StopRealLoadCloud frees it, and calling start twice without
-            // a stop replaces the pointer without freeing the first buffer.
+            // cloud subscription runs. StopRealLoadCloud frees it, or a start that fails; calling
+            // start twice without a stop replaces the pointer without freeing the first buffer.
             ptrNetPicParam = Marshal.AllocHGlobal(size);
             Marshal.StructureToPtr(stuNetPicParamCV1, ptrNetPicParam, true);
 
@@ -131,6 +131,8 @@ namespace facet
             NetClient.Net_StartRecvNetPicStreamByCloud(loginID, ptrNetPicParam, Marshal.SizeOf(stuNetPicParamCV1), ref recv_net_pic_stream_handle_bycloud, true);
             if (0 == recv_net_pic_stream_handle_bycloud)
             {
+                Marshal.FreeHGlobal(ptrNetPicParam);
+                ptrNetPicParam = IntPtr.Zero;
                 return false;
             }
             return true;
@@ -241,9 +243,7 @@ namespace facet
         {
             if (0 == loginID)
             {
-                // With no login this returns true, unlike the other query methods, so callers
-                // cannot tell "not logged in" from success.
-                return true;
+                return false;
             }
 
             int size = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_TIME));

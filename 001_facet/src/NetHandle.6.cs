@@ -284,8 +284,8 @@ namespace facet {
 
             // Both bounds are sent as text in this fixed 24-hour layout. For example, 5 March 2021
             // at 14:07:09 becomes "2021-03-05 14:07:09".
-            v.stuSearchCondition.cStartTime = start.ToString(@"yyyy-MM-dd HH:mm:ss");
-            v.stuSearchCondition.cEndTime = end.ToString(@"yyyy-MM-dd HH:mm:ss");
+            v.stuSearchCondition.cStartTime = start.ToString(@"yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            v.stuSearchCondition.cEndTime = end.ToString(@"yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             // Empty main and sub types leave the search unfiltered by type. Only the time range
             // narrows it.
             v.stuSearchCondition.cMainType = "";

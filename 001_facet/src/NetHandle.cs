@@ -63,6 +63,7 @@ namespace facet {
         /// real play
         /// </summary>
         private UInt32 realplayID;
+        private UInt32 ptzRealplayID;                  //real play of the PTZ preview
         public Int32 playPort_realplay;
         private Int32 playPort_localplayback;          //play port for local
         public Int32 ptzPlayPort;
@@ -185,10 +186,10 @@ namespace facet {
             lock (m_Params.face_images) {
                 for (int i = 0; i < m_Params.face_images.Count; i++) {
                     // Reading through a MemoryStream means the file is not locked afterwards.
-                    // Image.FromStream needs its stream open for the image's lifetime, though, and
-                    // this stream is disposed here. The caller owns the returned images.
+                    // Image.FromStream needs its stream open for the image's lifetime, so a copy
+                    // is made before the stream is disposed. The caller owns the returned images.
                     using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(m_Params.face_images[i]))) {
-                        System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
+                        System.Drawing.Image image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
                         listImage.Add(image);
                     }
                 }
@@ -207,7 +208,7 @@ namespace facet {
             // replaced. A later caller therefore locks a different object than an earlier one.
             lock (m_Params.cloud_bk_image) {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path))) {
-                    System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
+                    System.Drawing.Image image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
                     m_Params.cloud_bk_image = image;
                     if (null != m_Params.sl_ShowCloudRealLoadBackgroundImageCb) {
                         m_Params.sl_ShowCloudRealLoadBackgroundImageCb(type, path);
@@ -239,7 +240,7 @@ namespace facet {
         public void ShowRealLoadBackgroundImage(EM_EVENT_SP_TYPE type, String path) {
             lock (m_Params.realLoad_bk_image) {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path))) {
-                    System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
+                    System.Drawing.Image image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
                     m_Params.realLoad_bk_image = image;
                     if (null != m_Params.sl_ShowRealLoadBackgroundImageCb) {
                         m_Params.sl_ShowRealLoadBackgroundImageCb(type, path);
@@ -251,7 +252,7 @@ namespace facet {
         public void ShowOfflineLoadBackgroundImage(EM_EVENT_SP_TYPE type, String path) {
             lock (m_Params.offline_bk_image) {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path))) {
-                    System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
+                    System.Drawing.Image image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
                     m_Params.offline_bk_image = image;
                     if (null != m_Params.sl_ShowOfflineLoadBackgroundImageCb) {
                         m_Params.sl_ShowOfflineLoadBackgroundImageCb(type, path);
@@ -278,7 +279,7 @@ namespace facet {
         public void ShowCloudRealLoadBackgroundImage(String path) {
             lock (m_Params.cloud_bk_image) {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path))) {
-                    System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
+                    System.Drawing.Image image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
                     m_Params.cloud_bk_image = image;
                 }
             }
@@ -292,7 +293,7 @@ namespace facet {
                 for (int i = 0; i < m_Params.face_images_cloud.Capacity; i++) {
                     if (i < m_Params.face_images_cloud.Count) {
                         using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(m_Params.face_images_cloud[i]))) {
-                            System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
+                            System.Drawing.Image image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
                             listImage.Add(image);
                         }
                     }
@@ -468,58 +469,58 @@ namespace facet {
                         System.Threading.Monitor.Wait(this.idCardParamList, 20);
                         continue;
                     }
-                }
-                // This inner loop reads and removes from the ID-card queue outside the lock taken
-                // just above, so producers can add while it runs.
-                while (0 < this.idCardParamList.Count) {
-                    IDCardParam param = this.idCardParamList[0];
-                    if (null != param.buffer) {
-                        String namePart = ToFileNamePart(param.file_name);
-                        String file = (String.Format("{0}\\{1}_snap_{2}.jpg",
-                            m_Params.idCardRealloadDir, DateTime.Now.ToString("yyyyMMddHHmmss"), namePart));
-                        String fileCard = (String.Format("{0}\\{1}_idcard_{2}.jpg",
-                            m_Params.idCardRealloadDir, DateTime.Now.ToString("yyyyMMddHHmmss"), namePart));
+                    // Like the other picture queues, this one is drained under its lock, so adding
+                    // and clearing wait until the worker is done with the queued items.
+                    while (0 < this.idCardParamList.Count) {
+                        IDCardParam param = this.idCardParamList[0];
+                        if (null != param.buffer) {
+                            String namePart = ToFileNamePart(param.file_name);
+                            String file = (String.Format("{0}\\{1}_snap_{2}.jpg",
+                                m_Params.idCardRealloadDir, DateTime.Now.ToString("yyyyMMddHHmmss"), namePart));
+                            String fileCard = (String.Format("{0}\\{1}_idcard_{2}.jpg",
+                                m_Params.idCardRealloadDir, DateTime.Now.ToString("yyyyMMddHHmmss"), namePart));
 
-                        /**
-                         * person info 
-                         */
-                        String personInfo = String.Format(
-                             "姓名: {0}\r\n身份证: {1}\r\n性别: {2}\r\n家庭住址: {3}",
-                             param.name,
-                             param.code, param.sex, param.addr
-                        );
+                            /**
+                             * person info 
+                             */
+                            String personInfo = String.Format(
+                                 "姓名: {0}\r\n身份证: {1}\r\n性别: {2}\r\n家庭住址: {3}",
+                                 param.name,
+                                 param.code, param.sex, param.addr
+                            );
 
-                        /**
-                         *  file snap and thumb 
-                         */
-                        try {
-                            System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                            os.Write(param.buffer, 0, (int)param.size);
-                            os.Close();
-                        }
-                        catch {
-                            file = null;
-                        }
-
-                        /**
-                         * id card image 
-                         */
-                        if (null != param.personPic && 0 < param.personPicSize) {
+                            /**
+                             *  file snap and thumb 
+                             */
                             try {
-                                //BASE64解密
-                                byte[] outputb = Convert.FromBase64String(System.Text.Encoding.Default.GetString(param.personPic));
-                                if (null != outputb) {
-                                    System.IO.FileStream os = System.IO.File.Create(fileCard);
-                                    os.Write(outputb, 0, outputb.Length);
-                                    os.Close();
-                                }
+                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
+                                os.Write(param.buffer, 0, (int)param.size);
+                                os.Close();
                             }
                             catch {
-                                fileCard = null;
+                                file = null;
+                            }
+
+                            /**
+                             * id card image 
+                             */
+                            if (null != param.personPic && 0 < param.personPicSize) {
+                                try {
+                                    //BASE64解密
+                                    byte[] outputb = Convert.FromBase64String(System.Text.Encoding.Default.GetString(param.personPic));
+                                    if (null != outputb) {
+                                        System.IO.FileStream os = System.IO.File.Create(fileCard);
+                                        os.Write(outputb, 0, outputb.Length);
+                                        os.Close();
+                                    }
+                                }
+                                catch {
+                                    fileCard = null;
+                                }
                             }
                         }
+                        this.idCardParamList.Remove(param);
                     }
-                    this.idCardParamList.Remove(param);
                 }
             }
         }

@@ -106,17 +106,19 @@ namespace facet
                         }
                     }
 
-                    // Prints one copy; the document is closed only on this path, not when an
-                    // exception is caught.
+                    // Prints one copy; the document is closed below however printing ends.
                     doc.StartPrint("", PrintOptionConstants.bpoDefault);
                     doc.PrintOut(1, PrintOptionConstants.bpoDefault);
                     doc.EndPrint();
-                    doc.Close();
 
                 }
                 catch (NullReferenceException ex)
                 {
                     Console.WriteLine(ex);
+                }
+                finally
+                {
+                    doc.Close();
                 }
 
             }

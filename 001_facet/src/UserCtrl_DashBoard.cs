@@ -137,10 +137,10 @@ namespace facet
                     cmnt += "[時間外]";
                     break;
                 case NetHandle.DOOR_ACCESS.FailNoAuthority:
-                    cmnt += "[期間外]";
+                    cmnt += "[権限無し]";
                     break;
                 case NetHandle.DOOR_ACCESS.FailOutOfTerm:
-                    cmnt += "[権限無し]";
+                    cmnt += "[期間外]";
                     break;
                 case NetHandle.DOOR_ACCESS.FailBlackList:
                     cmnt += "ブラックリスト";
@@ -895,7 +895,7 @@ namespace facet
             catch (Exception e)
             {
                 string errorCode = NetClient.Net_LastError().ToString();
-                Console.WriteLine("####catch selectEvent 捕獲された異常errorCode " + errorCode);
+                Console.WriteLine("####catch selectEvent 捕獲された異常errorCode " + errorCode + " " + e.Message);
 
                 if (errorCode.Equals("3959424161"))
                 {
@@ -1030,9 +1030,7 @@ namespace facet
 				pictureBoxThroughImage.Visible = false; // スルー画像
 
 				// A file that cannot be read falls back to setting_off.png.
-				FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
-				img = Image.FromStream(fs);
-				fs.Close();
+				img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagePath)));
 			}
 			catch (Exception e)
 			{
@@ -1087,6 +1085,7 @@ namespace facet
 			// while the mark itself is hidden below.
 			if (Properties.Settings.Default.dspRecog_Gate == false)
 				gate = 1;
+			pictureBox_GateOK.Image?.Dispose();
 			switch (gate)
 			{
 				case 0: // ゲートNG
@@ -1133,6 +1132,7 @@ namespace facet
 			// below. With the alert off, a shown mask box stays blank.
 			if (Properties.Settings.Default.dspAlert_Mask == false)
 				maskStyle = NetHandle.WEAR_STATUS.Unknown;
+			pictureBox_MaskOK.Image?.Dispose();
 			switch (maskStyle)
 			{
 				case NetHandle.WEAR_STATUS.Unknown:            // 不明
@@ -1187,6 +1187,7 @@ namespace facet
             if (Properties.Settings.Default.dspRecog_Temp == false)
                 faceMode = NetHandle.TEMP_ALARM.Unknown;
 
+            pictureBox_TempOK.Image?.Dispose();
             switch (faceMode)
             {
                 case NetHandle.TEMP_ALARM.Normal:

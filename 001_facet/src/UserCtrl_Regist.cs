@@ -175,7 +175,8 @@ namespace facet
 					combo.SelectedItem = selectedItem;
 				}
 				// The wheel handler marks wheel events handled, so scrolling over a closed combo
-				// does not change the group. It is attached again on every call.
+				// does not change the group. It is detached first, so each call leaves one.
+				combo.MouseWheel -= combo_MouseWheel;
 				combo.MouseWheel += combo_MouseWheel;
 			};
 			action(m_FaceMainForm.DEPMaster, DEPcomboBox1);
@@ -464,9 +465,7 @@ namespace facet
 						{
 							return null;
 						}
-						FileStream fileStream = new FileStream(pstruOut4.szImageFile, FileMode.Open, FileAccess.Read);
-						result = Image.FromStream(fileStream);
-						fileStream.Close();
+						result = Image.FromStream(new MemoryStream(File.ReadAllBytes(pstruOut4.szImageFile)));
 						// Only a ".jpg" target is written. Other extensions and a null afile write
 						// nothing.
 						switch (Path.GetExtension(afile))
@@ -743,6 +742,10 @@ namespace facet
 			{
 				m_FaceMainForm.m_netHandle.CloseFindFaceInfo(ref pFindInstance);
 				pFindInstance = 0u;
+				if (intPtr != IntPtr.Zero)
+				{
+					Marshal.FreeHGlobal(intPtr);
+				}
 			}
 		}
 
@@ -1046,7 +1049,8 @@ namespace facet
 			int num = -1;
 			StreamReader streamReader = new StreamReader(text, Encoding.GetEncoding("shift_jis"));
 			string text2 = streamReader.ReadLine();
-			string[] array = text2.Split(',');
+			// An empty file has no header line and goes to the message below.
+			string[] array = text2?.Split(',');
 			if (array != null && array.Length != 0)
 			{
 				for (int i = 0; i < array.Length; i++)
@@ -1078,9 +1082,10 @@ namespace facet
 				int num2 = 0;
 				int num3 = 0;
 				int num4 = 0;
+				FormAddPerson formAddPerson = null;
 				try
 				{
-					FormAddPerson formAddPerson = new FormAddPerson(m_FaceMainForm, 1u, m_FaceMainForm.m_netHandle, FormAddPerson.ADD_MODE.ADD_MULTI);
+					formAddPerson = new FormAddPerson(m_FaceMainForm, 1u, m_FaceMainForm.m_netHandle, FormAddPerson.ADD_MODE.ADD_MULTI);
 					// The dialog is shown modeless and serves only as a progress display during
 					// the loop, then it is closed.
 					formAddPerson.Show();
@@ -1254,10 +1259,13 @@ namespace facet
 					// first. File.Delete does nothing when the file is absent.
 					File.Delete(Path.GetDirectoryName(text) + "\\" + fileNameWithoutExtension);
 					File.Move(Path.GetDirectoryName(text) + "\\temp.csv", Path.GetDirectoryName(text) + "\\" + fileNameWithoutExtension);
-					formAddPerson.Close();
 				}
 				finally
 				{
+					// The files and the progress window are closed however the import ends.
+					streamReader.Close();
+					streamWriter.Close();
+					formAddPerson?.Close();
 					Cursor.Current = Cursors.Default;
 				}
 				MessageBox.Show(text + " から " + num2 + " / " + num3 + " 人登録しました。", "一括登録");

@@ -216,8 +216,7 @@ namespace facet
                 // チェックボックス保存
                 Properties.Settings.Default.temp = temp;           // 温度
                 // These values come from class fields, not from controls read in this method, so
-                // they keep whatever was last assigned, including the sample values set by the
-                // test-send button.
+                // they keep the values loaded with the settings.
                 Properties.Settings.Default.measured_value = measured_value;// 測定値
                 Properties.Settings.Default.mask = mask;           // マスク
                 Properties.Settings.Default.date = date;           // 日付
@@ -660,9 +659,9 @@ namespace facet
             settingCsv();
             exportCsv();
 
-            // This message depends only on the text box being empty, not on whether the files were
-            // actually written.
-            if(txt_outputFolder.Text == ""){
+            // Success is shown only when the folder on screen was saved and exists, so the files
+            // went there.
+            if(txt_outputFolder.Text == "" || txt_outputFolder.Text != Properties.Settings.Default.ExcAttend_path || !System.IO.Directory.Exists(txt_outputFolder.Text)){
 
                 MessageBox.Show("出力できませんでした。出力先を確認してください", Properties.Settings.Default.AppTitle);
             }else{
@@ -843,16 +842,16 @@ namespace facet
             string smtpBox = this.smtpBox.Text;
             string port = portBox.Text;
 
-            // The fixed sample values fill the shared fields that saveMailSetting_Click persists,
-            // so saving after a test stores these values instead of the earlier ones.
-            temp = "38.70";
+            // The fixed sample values stay in this test; the fields that saveMailSetting_Click
+            // persists keep their own values.
+            string temp = "38.70";
             measured_value = Properties.Settings.Default.measured_value;
             mask = Properties.Settings.Default.mask;  
-            serial = "--"; 
+            string serial = "--"; 
             mailId = "test";
             mailName = "テスト";
             EM_SEX_TYPE sextype = EM_SEX_TYPE.UNKNOWN;
-            remarks = "メール送信テスト";
+            string remarks = "メール送信テスト";
 
             mail_Setting mySetting = new mail_Setting();
 
@@ -1640,8 +1639,8 @@ namespace facet
                 { "Pass", "認証成功", "入場" },
                 { "PassAlways", "常時開放", "常時開放" },
                 { "FailOffHour", "通行時間外", "時間外" },
-                { "FailNoAuthority", "期間外", "期間外" },
-                { "FailOutOfTerm", "権限無し", "権限無し" },
+                { "FailNoAuthority", "権限無し", "権限無し" },
+                { "FailOutOfTerm", "期間外", "期間外" },
                 { "FailAlways", "常時閉鎖", "常時閉鎖" },
                 { "FailBlackList", "ブラックリスト", "ブラックリスト" },
                 { "FailAuthenticate", "認証方式エラー", "認証方式エラー" },

@@ -35,6 +35,7 @@ namespace facet
 
         public void SetImageFaceMark(TEMP_ALARM faceMode)
         {
+            pictureBoxFaceMark.Image?.Dispose();
             switch (faceMode)
             {
                 case TEMP_ALARM.Normal:  pictureBoxFaceMark.Image = new Bitmap("Image/Temp_OK.png"); break;
@@ -46,6 +47,7 @@ namespace facet
         }
         public void SetImageMask(WEAR_STATUS mask)
         {
+            pictureBoxMask.Image?.Dispose();
             switch (mask)
             {
                 case WEAR_STATUS.Unknown:  pictureBoxMask.Image = new Bitmap(1, 1); break;
@@ -68,13 +70,14 @@ namespace facet
                 default:
                 case DOOR_ACCESS.Unknown:         open = 0; msg += $"[不明({gateCtrl.ToString()})]"; break;
                 case DOOR_ACCESS.FailOffHour:     msg += "[時間外]"; break;
-                case DOOR_ACCESS.FailNoAuthority: msg += "[期間外]"; break;
-                case DOOR_ACCESS.FailOutOfTerm:   msg += "[権限無し]"; break;
+                case DOOR_ACCESS.FailNoAuthority: msg += "[権限無し]"; break;
+                case DOOR_ACCESS.FailOutOfTerm:   msg += "[期間外]"; break;
                 case DOOR_ACCESS.FailBlackList:   msg += "[ブラックリスト]"; break;
                 case DOOR_ACCESS.FailAlways:      msg += "[常時閉鎖]"; break;
                 case DOOR_ACCESS.FailStranger:    msg += "[部外者]"; break;
                 case DOOR_ACCESS.FailFever:       msg += "[発熱あり]"; break;
             }
+            pictureBoxGate.Image?.Dispose();
             switch (open)
             {
                 case -1: pictureBoxGate.Image = new Bitmap("Image/Gate_NG.png"); break;
@@ -100,8 +103,10 @@ namespace facet
             // the icon sits 2 px after the name.
             pictureBoxGender.Left = userName.Right + 2;
 
+            pictureBoxGender.Image?.Dispose();
             switch (sexType)
             {
+                default:
                 case sdk.cs.netmanager.EM_SEX_TYPE.UNKNOWN: pictureBoxGender.Image = new Bitmap(1, 1); break;
                 case sdk.cs.netmanager.EM_SEX_TYPE.MALE: pictureBoxGender.Image = new Bitmap("Image/Male_32.png"); break;
                 case sdk.cs.netmanager.EM_SEX_TYPE.FEMALE: pictureBoxGender.Image = new Bitmap("Image/Female_32.png"); break;
@@ -128,9 +133,9 @@ namespace facet
         /// </summary>
         public void SetImage(Image img, bool idle = false)
         {
+            idling = idle;
             if (idle)
             {
-                idling = idle;
                 pictureBoxReal.Dock = DockStyle.None;
                 pictureBoxReal.SizeMode = PictureBoxSizeMode.CenterImage;
             }
@@ -154,11 +159,8 @@ namespace facet
 
             try
             {
-                //FileStreamを使ってBitmapを作る
-                FileStream fs;
-                fs = new FileStream(imgPath, FileMode.Open, FileAccess.Read);
-                img = Image.FromStream(fs);
-                fs.Close();
+                //ファイルの中身をMemoryStreamに読み込んでBitmapを作る
+                img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgPath)));
             }
             catch (Exception)
             {
@@ -178,10 +180,7 @@ namespace facet
             {
                 if (!string.IsNullOrWhiteSpace(fileName))
                 {
-                    FileStream fs;
-                    fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                    pictureBoxReal.Image = Image.FromStream(fs);
-                    fs.Close();
+                    pictureBoxReal.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName)));
                     pictureBoxReal.SizeMode = PictureBoxSizeMode.Zoom;
                 }
                 else
@@ -233,12 +232,9 @@ namespace facet
 
                 try
                 {
-                    //FileStreamを使ってBitmapを読み込む
-                    FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
-                    //Image.FromStreamメソッドを使用してFileStreamからImageを作成する
-                    img = Image.FromStream(fs);
-                    //FileStreamを閉じる
-                    fs.Close();
+                    //ファイルの中身をMemoryStreamに読み込む
+                    //Image.FromStreamメソッドを使用してMemoryStreamからImageを作成する
+                    img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagePath)));
                 }
                 catch (System.Exception)
                 {

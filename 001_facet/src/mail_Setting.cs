@@ -167,6 +167,10 @@ namespace facet
 
                 return err;
             }
+            finally
+            {
+                smtpClient.Dispose();
+            }
         }
     }
 }

@@ -565,9 +565,8 @@ namespace facet
 
             byte[] readBuffer;
 
-            // The request is marshalled as an ANSI string, but its byte length is passed below as
-            // request.Length, the character count; the two agree only while the request holds
-            // single-byte characters.
+            // The request is marshalled as an ANSI string, and its length is passed below in bytes
+            // of that encoding, so multi-byte characters such as Japanese names are sent whole.
             IntPtr ptrReq = Marshal.StringToHGlobalAnsi(request);
             // The reply buffer is sized by the caller and never grows; a reply longer than
             // replyLength cannot be read in full, and a negative size results if replyLength
@@ -577,7 +576,7 @@ namespace facet
             {
                 // The native call writes the JSON reply into ptrReply; a false return leaves reply
                 // null so callers can tell a failed exchange from an empty answer.
-                if (!sdk.cs.netmanager.NetClient.Net_TransJsonByRpc(loginID, ptrReq, (uint)request.Length, ptrReply, replyLength, System.IntPtr.Zero, timeout))
+                if (!sdk.cs.netmanager.NetClient.Net_TransJsonByRpc(loginID, ptrReq, (uint)System.Text.Encoding.Default.GetByteCount(request), ptrReply, replyLength, System.IntPtr.Zero, timeout))
                 {
                     reply = null;
                     return false;
@@ -614,9 +613,8 @@ namespace facet
 
                 System.Text.Encoding.Unicode.GetChars(utf16Bytes, 0, utf16Bytes.Length, utf16Chars, 0);
                 reply = new string(utf16Chars);
-                // Only NUL characters at the two ends are trimmed; this strips the zero padding
-                // after the JSON but leaves any other uninitialised bytes in place.
-                reply = reply.Trim(new char[] { (char)0 });
+                // The reply ends at its NUL terminator; whatever the buffer held after it is dropped.
+                reply = reply.Split(new char[] { (char)0 }, 2)[0];
             }
             catch
             {

@@ -46,6 +46,12 @@ namespace facet.Tests
                 Assert.Contains("\"Code\":\"" + code + "\"", reply);
                 Assert.False(h.Net_SendAndRevceive(request, out reply, 16));
                 Assert.Null(reply);
+                string rename = "{\"method\":\"personManager.updatePerson\",\"params\":{\"Person\":{\"Code\":\"" + code +
+                    "\",\"Name\":\"山田 花子\",\"Type\":1,\"Sex\":\"female\",\"Birthday\":\"1990-01-02\"}},\"id\":" + Global.GetPacketID() + "}";
+                Assert.True(h.Net_SendAndRevceive(rename, out reply, 4096));
+                Assert.Contains("\"result\":true", reply);
+                Assert.True(h.Net_SendAndRevceive(request, out reply, 4 * 1024 * 1024));
+                Assert.Contains("\"Name\":\"山田 花子\"", reply);
 
                 uint find = 0;
                 Assert.True(h.PreFindFaceInfo(ref find));
@@ -339,6 +345,15 @@ namespace facet.Tests
                 Assert.True(h.StartTalkBack());
                 Assert.True(h.SetTalkBackVolume(50));
                 Assert.True(h.StopTalkBack());
+
+                // The PTZ preview runs beside the main one; each port stops its own stream.
+                uint mainStream = h.RealPlayID;
+                h.PtzPlayHwnd = new IntPtr(1);
+                Assert.True(h.StartRealPlay(h.PtzPlayHwnd, ref h.ptzPlayPort, EM_REALPLAY_STREAM_TYPE.EM_REAL_STREAM_MAIN));
+                Assert.True(h.StopRealPlay(ref h.ptzPlayPort));
+                Assert.Equal(mainStream, h.RealPlayID);
+                Assert.True(h.StopRealPlay(ref h.playPort_realplay));
+                Assert.False(NetClient.Net_StopRealPlay(mainStream));
 
                 STU_TIME from = new STU_TIME { year = 2024, month = 1, day = 1 }, to = new STU_TIME { year = 2024, month = 1, day = 2 };
                 Assert.True(h.StartPreFindFile(EM_DATABASE_TYPE.DB_TYPE_FACE_PICTRUE, from, to, default(EM_VIDEO_STREAM_TYPE), default(EM_ORDER_TYPE)));

@@ -101,6 +101,8 @@ namespace facet.Tests
 
                 SDK.Test test = Helper(null);
                 Assert.Equal(100.0, test.logScore(second, second, 1, entry));
+                // More records asked for than came back, none of them at that time.
+                Assert.Equal(-1.0, test.logScore(second, second, 2, entry.AddSeconds(1)));
                 Assert.Equal(100.0, test.dicScore(second, second, 1)[entry.ToString()]);
                 Assert.Equal(100.0, test.dicScore2(second, second)[entry.ToString()]);
             });

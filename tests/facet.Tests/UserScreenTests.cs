@@ -180,18 +180,24 @@ namespace facet.Tests
                 using (Bitmap png = new Bitmap(10, 8))
                 {
                     png.Save(Path.Combine(dir, "png.png"), ImageFormat.Png);
+                    // A PNG named .jpg, which the device refuses as a face.
+                    png.Save(Path.Combine(dir, "notjpeg.jpg"), ImageFormat.Png);
                 }
+                // The user's own picture beside png.png, which the conversion must leave alone.
+                File.Copy(Jpeg(6, 6), Path.Combine(dir, "png.jpg"));
+                byte[] own = File.ReadAllBytes(Path.Combine(dir, "png.jpg"));
                 File.WriteAllLines(Path.Combine(dir, "staff.csv"), new[]
                 {
                     "個人ID,登録者タイプ,名前,性別,生年月日,顔写真1",
                     "csv1,1,Csv Jpeg,女,2001/02/03,jpeg.jpg",
                     "csv2,1,Csv Png,男,2002/03/04,png.png",
                     "csv3,1,Csv None,男,2003/04/05,none.jpg",
+                    "csv4,1,Csv Refused,男,2004/05/06,notjpeg.jpg",
                 }, ShiftJis);
                 using (Modal modal = new Modal(Modal.Folder(dir), Modal.Message))
                 {
                     Click(form, "regUserByCSV");
-                    Assert.Equal("一括登録: " + Path.Combine(dir, "staff.csv") + " から 2 / 3 人登録しました。", string.Join("\n", modal.Messages));
+                    Assert.Equal("一括登録: " + Path.Combine(dir, "staff.csv") + " から 2 / 4 人登録しました。", string.Join("\n", modal.Messages));
                 }
                 Assert.Equal(new[]
                 {
@@ -199,11 +205,15 @@ namespace facet.Tests
                     "OK,csv1,1,Csv Jpeg,女,2001/02/03,jpeg.jpg",
                     "OK,csv2,1,Csv Png,男,2002/03/04,png.png",
                     "NG,csv3,1,Csv None,男,2003/04/05,none.jpg",
+                    "NG,csv4,1,Csv Refused,男,2004/05/06,notjpeg.jpg",
                 }, File.ReadAllLines(Path.Combine(dir, "staff_Result.csv"), ShiftJis));
+                Assert.Equal(own, File.ReadAllBytes(Path.Combine(dir, "png.jpg")));
                 Assert.Equal(new[] { "csv1", "Csv Jpeg", "female", "2001-02-03" }, Row(form, "csv1").Skip(1).Take(4));
                 Select(form, "csv2");
                 Assert.Equal(new Size(10, 8), Field<PictureBox>(form.m_ctrlRegist, "pictureBox1").Image.Size);
                 Assert.Null(Row(form, "csv3"));
+                // The person whose face the device refused is taken off the device again.
+                Assert.Null(Row(form, "csv4"));
                 form.Close();
             });
         }

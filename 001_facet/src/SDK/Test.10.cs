@@ -22,8 +22,7 @@ namespace facet.SDK
             // The digest handshake runs once here, and all four Rpc calls below reuse this client.
             httpClient.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
 
-            // GetPacketID is called twice per request, so each request takes two packet ids.
-            String post_data = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            String post_data = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "}";
             String res_str = httpClient.Rpc(post_data);
             if (string.IsNullOrEmpty(res_str))
             {
@@ -60,7 +59,7 @@ namespace facet.SDK
 
             //############################################
 
-            post_data = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            post_data = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "}";
             res_str = httpClient.Rpc(post_data);
             if (string.IsNullOrEmpty(res_str))
             {
@@ -90,7 +89,7 @@ namespace facet.SDK
 
             //############################################
 
-            post_data = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"TempDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            post_data = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"TempDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "}";
             res_str = httpClient.Rpc(post_data);
             if (string.IsNullOrEmpty(res_str))
             {
@@ -122,7 +121,7 @@ namespace facet.SDK
 
             //############################################
 
-            post_data = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"MaskDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            post_data = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"MaskDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "}";
             res_str = httpClient.Rpc(post_data);
             if (string.IsNullOrEmpty(res_str))
             {

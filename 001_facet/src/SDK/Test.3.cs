@@ -18,9 +18,7 @@ public string AccessType()
 
             sdk.cs.http.MyHttpClient myHttpClient = new sdk.cs.http.MyHttpClient();
             myHttpClient.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            // Global.GetPacketID() is called twice, so the body carries two separate packet ids;
-            // only the shown string format decides which one the device reads.
-            string body = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            string body = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"DoorGlobalTime\"},\"id\":" + Global.GetPacketID().ToString() + "}";
             string str = myHttpClient.Rpc(body);
             // A null or empty reply means no usable answer, so the caller gets null.
             if (string.IsNullOrEmpty(str))

@@ -18,7 +18,7 @@ namespace facet.SDK
 
             MyHttpClient client = new MyHttpClient();
             client.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            string rpcUrl = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"},""id"":" + Global.GetPacketID() + @"}";
+            string rpcUrl = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
            
             string sxml = client.Rpc(rpcUrl);
             // A null or empty reply from the device gives null, not an empty dictionary, so
@@ -93,7 +93,7 @@ namespace facet.SDK
 
             MyHttpClient client = new MyHttpClient();
             client.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            string rpcUrl = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"},""id"":" + Global.GetPacketID() + @"}";
+            string rpcUrl = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
 
             string sxml = client.Rpc(rpcUrl);
             // A null or empty reply returns null, which getDeviceVersion turns into an empty

@@ -65,9 +65,9 @@ namespace facet.SDK
             if (result &&
                 records != null)
             {
-                // recordCount is used as an index bound without being checked against how many
-                // records came back. The request asks for at most 1000, starting at offset 0.
-                for (int count = 0; count < recordCount; count++)
+                // At most recordCount records are looked at, and no more than came back. The
+                // request asks for at most 1000, starting at offset 0.
+                for (int count = 0; count < recordCount && records.IsDefined(count); count++)
                 {
                     // Each record's Time is read as Unix seconds and turned into local time before
                     // the comparison, so entry must be a local DateTime that is exact to the

@@ -19,7 +19,7 @@ namespace facet.SDK
             // Digest authentication with a new session ID must be set up before Rpc. Each call
             // builds a new client, so no session carries over between calls.
             http.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"MaskDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"MaskDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "}";
 
             string rsp = http.Rpc(req);
             // A null or empty reply returns null before parsing, so DynamicJson never sees empty
@@ -54,7 +54,7 @@ namespace facet.SDK
             Console.WriteLine("参照");
             MyHttpClient http = new MyHttpClient();
             http.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"TempDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "},\"id\":" + Global.GetPacketID().ToString() + "}";
+            string req = "{\"method\":\"configCentre.getConfig\",\"params\":{ \"name\":\"TempDetectConfig\"},\"id\":" + Global.GetPacketID().ToString() + "}";
 
             string rsp = http.Rpc(req);
             if (string.IsNullOrEmpty(rsp))
