@@ -1,5 +1,0 @@
-using sdk.cs.netmanager;
-
-namespace sdk.cs.netmanager
-{
-}

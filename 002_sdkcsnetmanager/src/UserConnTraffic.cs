@@ -1,6 +1,0 @@
-using System.Net.Sockets;
-using sdk.cs.netmanager;
-
-namespace sdk.cs.netmanager
-{
-}
