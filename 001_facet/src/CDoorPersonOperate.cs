@@ -1355,7 +1355,7 @@ namespace facet
             // The image bytes go in a separate unmanaged buffer whose pointer is stored in the
             // struct. Marshalling the struct copies only the pointer, not the data.
             inParam.stuImageData.pBuffer = Marshal.AllocHGlobal(nSize);
-            Marshal.Copy(numArray, 0, inParam.stuImageData.pBuffer, (int)nSize);
+            Marshal.Copy(numArray, 0, inParam.stuImageData.pBuffer, nSize);
             // nBufSize is the byte count of pBuffer. It must equal the number of bytes copied, or
             // the device reads a wrong length.
             inParam.stuImageData.nBufSize = (uint)nSize;
@@ -1489,7 +1489,7 @@ namespace facet
             STU_DOOR_ACCESS_VIEW_VOICE_SET_IN_PARAM inParam = new STU_DOOR_ACCESS_VIEW_VOICE_SET_IN_PARAM();
             //申请空间并存入文件数据
             inParam.pSoundBuf = Marshal.AllocHGlobal(nSize);
-            Marshal.Copy(numArray, 0, inParam.pSoundBuf, (int)nSize);
+            Marshal.Copy(numArray, 0, inParam.pSoundBuf, nSize);
             inParam.nSoundBufSize = (UInt32)nSize;
 
             //入参结构体转换
