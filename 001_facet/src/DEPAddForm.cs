@@ -136,8 +136,7 @@ namespace facet
                     {
                         Console.WriteLine(ex);
                     }
-                    string value = string.Join(",", array);
-                    streamWriter.WriteLine(value);
+                    streamWriter.WriteLine(string.Join(",", array));
                 }
                 streamWriter.Close();
             }

@@ -31,10 +31,8 @@ public string AccessType()
             // A false result leaves txt null, so device errors also return null.
             if ((bool)b["result"])
             {
-                dynamic c = b["params"];
-
                 // Takes AccessType from only the first pass-time entry of the first item.
-                txt = c["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
+                txt = b["params"]["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
             }
             else
             {

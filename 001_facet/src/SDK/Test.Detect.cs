@@ -43,8 +43,7 @@ namespace facet.SDK
                 if (data_json["result"])
                 {//成功
                     // Only the first entry at each level of content and PassTimes is read.
-                    String strData = data_json["params"]["content"][0][0]["PassTimes"][0]["AccessTypeNew"].ToString();
-                    getPermitStranger = strData;
+                    getPermitStranger = data_json["params"]["content"][0][0]["PassTimes"][0]["AccessTypeNew"].ToString();
                 }
                 else
                 {//成功失敗
@@ -72,8 +71,7 @@ namespace facet.SDK
 
                 if (data_json["result"])
                 {//成功
-                    String strData = data_json["params"]["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
-                    getAccessType = strData;
+                    getAccessType = data_json["params"]["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
                 }
                 else
                 {//成功失敗
@@ -104,8 +102,7 @@ namespace facet.SDK
                 {//成功
                     // Here content is read as a single object, not the nested arrays used for
                     // DoorGlobalTime.
-                    String strData = data_json["params"]["content"]["DetectMode"].ToString();
-                    tempDetect = strData;
+                    tempDetect = data_json["params"]["content"]["DetectMode"].ToString();
                 }
                 else
                 {//成功失敗
@@ -134,8 +131,7 @@ namespace facet.SDK
 
                 if (data_json["result"])
                 {//成功
-                    String strData = data_json["params"]["content"]["DetectMode"].ToString();
-                    maskDetect = strData;
+                    maskDetect = data_json["params"]["content"]["DetectMode"].ToString();
                 }
                 else
                 {//成功失敗

@@ -78,9 +78,7 @@ namespace facet.SDK
                         try
                         {
 
-                            int nTemp = (int)result["params"]["Records"][i]["Time"];
-                            DateTime dateTime = DateTimeOffset.FromUnixTimeSeconds(nTemp).LocalDateTime;
-                            string compareTime = dateTime.ToString();
+                            string compareTime = DateTimeOffset.FromUnixTimeSeconds((int)result["params"]["Records"][i]["Time"]).LocalDateTime.ToString();
                             double searchScore = (double)result["params"]["Records"][i]["SearchScore"];
                             // Keys are local times formatted to whole seconds, so a second record
                             // in the same second keeps the first record's score and is dropped.

@@ -41,10 +41,9 @@ namespace facet.SDK
                         string list = respond["params"]["content"]["Message"].ToString();
                         if (!string.IsNullOrWhiteSpace(list))
                         {
-                            string temp = list.Trim();
                             // Each entry splits on '=', so "a=1,b=2" gives {a:1, b:2}. A repeated
                             // key makes Add throw, which lands in the catch below and yields null.
-                            foreach (string str in temp.Split(',')) {
+                            foreach (string str in list.Trim().Split(',')) {
                             string[] add = str.Trim().Split('=');
                                 // An entry without exactly one '=' maps its first part to itself,
                                 // so "flag" gives {flag:flag} and "a=b=c" gives {a:a}.
@@ -116,8 +115,7 @@ namespace facet.SDK
                     string list = respond["params"]["content"]["Message"].ToString();
                     if (!string.IsNullOrWhiteSpace(list))
                     {
-                        string temp = list.Trim();
-                        foreach (string str in temp.Split(','))
+                        foreach (string str in list.Trim().Split(','))
                         {
                             string[] add = str.Trim().Split('=');
                             if (add.Length != 2)

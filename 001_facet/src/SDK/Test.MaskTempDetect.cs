@@ -34,10 +34,8 @@ namespace facet.SDK
             // stays null.
             if (json["result"])
             {
-                dynamic resultContent = json["params"]["content"];
-                dynamic mode = resultContent["DetectMode"];
                 // DetectMode becomes text whatever its JSON type.
-                res = mode.ToString();
+                res = json["params"]["content"]["DetectMode"].ToString();
             }
             else 
             {
@@ -65,9 +63,7 @@ namespace facet.SDK
             dynamic json = DynamicJson.Parse(rsp);
             if (json["result"])
             {
-                dynamic resultContent = json["params"]["content"];
-                dynamic mode = resultContent["DetectMode"];
-                res = mode.ToString();
+                res = json["params"]["content"]["DetectMode"].ToString();
             }
             else
             {
