@@ -26,17 +26,17 @@ public string AccessType()
                 return null;
             }
             string txt = null;
-            dynamic b = DynamicJson.Parse(str);
+            dynamic json = DynamicJson.Parse(str);
 
             // A false result leaves txt null, so device errors also return null.
-            if ((bool)b["result"])
+            if ((bool)json["result"])
             {
                 // Takes AccessType from only the first pass-time entry of the first item.
-                txt = b["params"]["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
+                txt = json["params"]["content"][0][0]["PassTimes"][0]["AccessType"].ToString();
             }
             else
             {
-                string code = b["error"]["code"];
+                string code = json["error"]["code"];
             }
             return txt;
         }

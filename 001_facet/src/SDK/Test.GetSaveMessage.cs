@@ -18,12 +18,12 @@ namespace facet.SDK
 
             MyHttpClient client = new MyHttpClient();
             client.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            string rpcUrl = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
+            string request = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
            
-            string sxml = client.Rpc(rpcUrl);
+            string response = client.Rpc(request);
             // A null or empty reply from the device gives null, not an empty dictionary, so
             // callers must check for null.
-            if (string.IsNullOrEmpty(sxml))
+            if (string.IsNullOrEmpty(response))
             {
                 return null;
             }
@@ -32,13 +32,13 @@ namespace facet.SDK
           
                 Dictionary<string, string> di = new Dictionary<string, string>();
 
-                dynamic respond = DynamicJson.Parse(sxml);
-                Console.WriteLine("" + respond);
-                if (respond["result"])
+                dynamic json = DynamicJson.Parse(response);
+                Console.WriteLine("" + json);
+                if (json["result"])
                 {
                     try
                     {
-                        string list = respond["params"]["content"]["Message"].ToString();
+                        string list = json["params"]["content"]["Message"].ToString();
                         if (!string.IsNullOrWhiteSpace(list))
                         {
                             // Each entry splits on '=', so "a=1,b=2" gives {a:1, b:2}. A repeated
@@ -72,14 +72,14 @@ namespace facet.SDK
                     {
                         // Reading error.code here only decides which branch runs; if the lookup
                         // throws, the catch below handles it.
-                        string take = respond["error"]["code"];
+                        string errorCode = json["error"]["code"];
                     }
                     catch (Exception)
                     {
-                         Dictionary<string, string> did = new Dictionary<string, string>();
-                        did.Clear();
-                        did.Add("999", "ds-S-versionErr");
-                        return did;
+                         Dictionary<string, string> versionError = new Dictionary<string, string>();
+                        versionError.Clear();
+                        versionError.Add("999", "ds-S-versionErr");
+                        return versionError;
                     }
 
                 }
@@ -92,12 +92,12 @@ namespace facet.SDK
 
             MyHttpClient client = new MyHttpClient();
             client.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            string rpcUrl = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
+            string request = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
 
-            string sxml = client.Rpc(rpcUrl);
+            string response = client.Rpc(request);
             // A null or empty reply returns null, which getDeviceVersion turns into an empty
             // string.
-            if (string.IsNullOrEmpty(sxml))
+            if (string.IsNullOrEmpty(response))
             {
                 return null;
             }
@@ -106,13 +106,13 @@ namespace facet.SDK
 
             Dictionary<string, string> di = new Dictionary<string, string>();
 
-            dynamic respond = DynamicJson.Parse(sxml);
-            Console.WriteLine("" + respond);
-            if (respond["result"])
+            dynamic json = DynamicJson.Parse(response);
+            Console.WriteLine("" + json);
+            if (json["result"])
             {
                 try
                 {
-                    string list = respond["params"]["content"]["Message"].ToString();
+                    string list = json["params"]["content"]["Message"].ToString();
                     if (!string.IsNullOrWhiteSpace(list))
                     {
                         foreach (string str in list.Trim().Split(','))
@@ -147,7 +147,7 @@ namespace facet.SDK
                 {
                     // If error.code cannot be read, the device is reported as the wrong version; a
                     // readable code falls through to the empty-string return.
-                    string take = respond["error"]["code"];
+                    string errorCode = json["error"]["code"];
                 }
                 catch (Exception e)
                 {

@@ -44,10 +44,10 @@ namespace facet.SDK
             STU_DOOR_CFG_GLOBAL_SETTING stuDoorCfgGlobalSetting = new STU_DOOR_CFG_GLOBAL_SETTING();
             m_netHandle.config_doorGlobalSettingCfg(ref stuDoorCfgGlobalSetting);
 
-            var a = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[0].szName);
-            var b = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[0].szWelcomeString);
-            var c = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[1].szName);
-            var d = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[1].szWelcomeString);
+            var doorName0 = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[0].szName);
+            var welcome0 = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[0].szWelcomeString);
+            var doorName1 = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[1].szName);
+            var welcome1 = Encoding.GetEncoding("shift_jis").GetString(stuDoorCfgGlobalSetting.stDetails[1].szWelcomeString);
 
 
 
