@@ -32,12 +32,12 @@ namespace facet
         }
         private string CreateSalt(string Pwd)
         {
-            byte[] passwordSalt;
-            passwordSalt = System.Text.Encoding.ASCII.GetBytes(Pwd);
+            byte[] passwordBytes;
+            passwordBytes = System.Text.Encoding.ASCII.GetBytes(Pwd);
 
             SHA256CryptoServiceProvider SHA256Context = new SHA256CryptoServiceProvider();
 
-            byte[] byHash = SHA256Context.ComputeHash(passwordSalt);
+            byte[] byHash = SHA256Context.ComputeHash(passwordBytes);
             string strHash = "";
             for (int i = 0; i < byHash.Length; i++)
             {
