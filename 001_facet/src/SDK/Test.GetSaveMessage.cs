@@ -18,12 +18,12 @@ namespace facet.SDK
 
             MyHttpClient client = new MyHttpClient();
             client.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            string rpcUrl = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
+            string request = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
            
-            string sxml = client.Rpc(rpcUrl);
+            string response = client.Rpc(request);
             // A null or empty reply from the device gives null, not an empty dictionary, so
             // callers must check for null.
-            if (string.IsNullOrEmpty(sxml))
+            if (string.IsNullOrEmpty(response))
             {
                 return null;
             }
@@ -32,19 +32,18 @@ namespace facet.SDK
           
                 Dictionary<string, string> di = new Dictionary<string, string>();
 
-                dynamic respond = DynamicJson.Parse(sxml);
-                Console.WriteLine("" + respond);
-                if (respond["result"])
+                dynamic json = DynamicJson.Parse(response);
+                Console.WriteLine("" + json);
+                if (json["result"])
                 {
                     try
                     {
-                        string list = respond["params"]["content"]["Message"].ToString();
+                        string list = json["params"]["content"]["Message"].ToString();
                         if (!string.IsNullOrWhiteSpace(list))
                         {
-                            string temp = list.Trim();
                             // Each entry splits on '=', so "a=1,b=2" gives {a:1, b:2}. A repeated
                             // key makes Add throw, which lands in the catch below and yields null.
-                            foreach (string str in temp.Split(',')) {
+                            foreach (string str in list.Trim().Split(',')) {
                             string[] add = str.Trim().Split('=');
                                 // An entry without exactly one '=' maps its first part to itself,
                                 // so "flag" gives {flag:flag} and "a=b=c" gives {a:a}.
@@ -73,14 +72,14 @@ namespace facet.SDK
                     {
                         // Reading error.code here only decides which branch runs; if the lookup
                         // throws, the catch below handles it.
-                        string take = respond["error"]["code"];
+                        string errorCode = json["error"]["code"];
                     }
                     catch (Exception)
                     {
-                         Dictionary<string, string> did = new Dictionary<string, string>();
-                        did.Clear();
-                        did.Add("999", "ds-S-versionErr");
-                        return did;
+                         Dictionary<string, string> versionError = new Dictionary<string, string>();
+                        versionError.Clear();
+                        versionError.Add("999", "ds-S-versionErr");
+                        return versionError;
                     }
 
                 }
@@ -93,12 +92,12 @@ namespace facet.SDK
 
             MyHttpClient client = new MyHttpClient();
             client.TryDigest(m_ip, m_httpPort, m_userName, m_password, getNewSessionID());
-            string rpcUrl = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
+            string request = @"{""method"":""configCentre.getConfig"",""params"":{ ""name"":""SaveMessage""},""id"":" + Global.GetPacketID() + @"}";
 
-            string sxml = client.Rpc(rpcUrl);
+            string response = client.Rpc(request);
             // A null or empty reply returns null, which getDeviceVersion turns into an empty
             // string.
-            if (string.IsNullOrEmpty(sxml))
+            if (string.IsNullOrEmpty(response))
             {
                 return null;
             }
@@ -107,17 +106,16 @@ namespace facet.SDK
 
             Dictionary<string, string> di = new Dictionary<string, string>();
 
-            dynamic respond = DynamicJson.Parse(sxml);
-            Console.WriteLine("" + respond);
-            if (respond["result"])
+            dynamic json = DynamicJson.Parse(response);
+            Console.WriteLine("" + json);
+            if (json["result"])
             {
                 try
                 {
-                    string list = respond["params"]["content"]["Message"].ToString();
+                    string list = json["params"]["content"]["Message"].ToString();
                     if (!string.IsNullOrWhiteSpace(list))
                     {
-                        string temp = list.Trim();
-                        foreach (string str in temp.Split(','))
+                        foreach (string str in list.Trim().Split(','))
                         {
                             string[] add = str.Trim().Split('=');
                             if (add.Length != 2)
@@ -149,7 +147,7 @@ namespace facet.SDK
                 {
                     // If error.code cannot be read, the device is reported as the wrong version; a
                     // readable code falls through to the empty-string return.
-                    string take = respond["error"]["code"];
+                    string errorCode = json["error"]["code"];
                 }
                 catch (Exception e)
                 {
