@@ -416,8 +416,8 @@ namespace facet
             int pass = (gateCtrl == NetHandle.DOOR_ACCESS.Pass || gateCtrl == NetHandle.DOOR_ACCESS.PassAlways) ? 1 : 0;
             double temp = Math.Round(cutout.fTemperature, 1);
             NetHandle.TEMP_ALARM faceMode = GetTempAlarm(gateCtrl, temp);
-            NetHandle.WEAR_STATUS mask = (cutout.nMask == 1) ? NetHandle.WEAR_STATUS.Wear
-                : (cutout.nMask == 2) ? NetHandle.WEAR_STATUS.TakeOff : NetHandle.WEAR_STATUS.Unknown;
+            NetHandle.WEAR_STATUS mask = (cutout.nMask == (int)NetHandle.WEAR_STATUS.Wear) ? NetHandle.WEAR_STATUS.Wear
+                : (cutout.nMask == (int)NetHandle.WEAR_STATUS.TakeOff) ? NetHandle.WEAR_STATUS.TakeOff : NetHandle.WEAR_STATUS.Unknown;
             DateTime time = new DateTime((int)cutout.stuTime.year, (int)cutout.stuTime.month, (int)cutout.stuTime.day,
                 (int)cutout.stuTime.hour, (int)cutout.stuTime.minute, (int)cutout.stuTime.second);
             string id = cutout.szCode ?? "";

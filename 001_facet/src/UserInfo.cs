@@ -267,7 +267,7 @@ namespace facet
                     SetTempreture(0);
                     SetImageMask(WEAR_STATUS.Unknown);
                     SetImageGate(DOOR_ACCESS.Unknown);
-                    SetImageNameAndGender("", (sdk.cs.netmanager.EM_SEX_TYPE)(-1));
+                    SetImageNameAndGender("", sdk.cs.netmanager.EM_SEX_TYPE.UNKNOWN);
                     SetDateAndTime("");
 
                 }
