@@ -456,8 +456,7 @@ namespace facet
 
             // 画面表示
             m_ctrlDashBoard.RecognizeOne(file, pass, gateCtrl, faceMode, temp, mask, time, id, name, cutout.emSex, "", GetUserImage(id));
-            UserCtrl_DashBoard.AddDataRowCB addDataRow = new UserCtrl_DashBoard.AddDataRowCB(m_ctrlDashBoard.AddDataRow);
-            addDataRow(pass, gateCtrl, faceMode, temp, mask, time, serialNo, id, name, cutout.emSex, (int)cutout.nRecNo, file, "", score);
+            m_ctrlDashBoard.AddDataRow(pass, gateCtrl, faceMode, temp, mask, time, serialNo, id, name, cutout.emSex, (int)cutout.nRecNo, file, "", score);
             m_ctrlDashBoard.SetCalMarkBolded();
 
             // 通知

@@ -56,8 +56,7 @@ namespace facet
 			pictureBoxLogo.Visible = true;					// ロゴ表示
 			pictureBoxThroughImage.Visible = false;         // スルー画像
 
-			var now = DateTime.Now;
-			lbl_LiveDateTime.Text = "LIVE  " + now.ToString("yyyy/MM/dd HH:mm:ss");
+			lbl_LiveDateTime.Text = "LIVE  " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
 
 			//待機画面にロゴを表示する
 			userInfo1.SetLogoImageIfIdle("image\\logo.png", true);
@@ -374,8 +373,7 @@ namespace facet
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
 		{
-			var now = DateTime.Now;
-			lbl_LiveDateTime.Text = "LIVE  " + now.ToString("yyyy/MM/dd HH:mm:ss");
+			lbl_LiveDateTime.Text = "LIVE  " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
 		}
 
 
@@ -924,7 +922,6 @@ namespace facet
 				// dropped.
 				if (lastTime.Ticks > DateTime.MinValue.Ticks)
 				{
-					nowTime = new DateTime();
 					nowTime = DateTime.Now;
 					TimeSpan sub = new TimeSpan(nowTime.Ticks - lastTime.Ticks);
 					if ((long)Math.Ceiling(sub.TotalMilliseconds) > 500)
@@ -964,8 +961,6 @@ namespace facet
 			{
 				return;
 			}
-
-			MonthCalendar c = (MonthCalendar)sender;
 
 			GetLog();
 

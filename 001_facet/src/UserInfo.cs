@@ -114,11 +114,7 @@ namespace facet
         }
         public void SetTempreture(double temp)
         {
-            bool visible = true;
-            if (visible == true)
-            {
-                visible = Properties.Settings.Default.dspRecog_Temp;
-            }
+            bool visible = Properties.Settings.Default.dspRecog_Temp;
 
             // Readings under 30.0 count as no measurement and clear the text. The idle reset
             // passes 0 to reach this branch.
