@@ -337,9 +337,9 @@ namespace facet
 
                 // These stay null when USER_DEP has no row for the id or the query throws, which
                 // leaves the group cells empty without stopping the row insert.
-                string testGroupName1 = null;
-                string testGroupName2 = null;
-                string testGroupName3 = null;
+                string groupName1 = null;
+                string groupName2 = null;
+                string groupName3 = null;
 
                 dbCommand = m_FaceMainForm.m_Sql.m_SqlConn.CreateCommand();
 
@@ -352,9 +352,9 @@ namespace facet
                     {
                         if (reader.Read())
                         {
-                            testGroupName1 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME1"].ToString());
-                            testGroupName2 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME2"].ToString());
-                            testGroupName3 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME3"].ToString());
+                            groupName1 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME1"].ToString());
+                            groupName2 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME2"].ToString());
+                            groupName3 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME3"].ToString());
                         }
                     }
                     reader.Close();
@@ -362,9 +362,9 @@ namespace facet
                 catch (Exception e)
                 {
                 }
-				dgvGateReal["DEP1", rowIndex].Value = testGroupName1;
-				dgvGateReal["DEP2", rowIndex].Value = testGroupName2;
-				dgvGateReal["DEP3", rowIndex].Value = testGroupName3;
+				dgvGateReal["DEP1", rowIndex].Value = groupName1;
+				dgvGateReal["DEP2", rowIndex].Value = groupName2;
+				dgvGateReal["DEP3", rowIndex].Value = groupName3;
             }
         }
 
@@ -485,7 +485,7 @@ namespace facet
 		/// <summary>
 		/// Shows one live recognition result in the detail area; it does not add a grid row.
 		/// </summary>
-		public void RecognizeOne(string file, int pass, NetHandle.DOOR_ACCESS gateCtrl, NetHandle.TEMP_ALARM faceMode, double temp, NetHandle.WEAR_STATUS maskStyle, DateTime dateTime, string id, string name, EM_SEX_TYPE sexType, string cmnt, Image useImg)
+		public void RecognizeOne(string file, int pass, NetHandle.DOOR_ACCESS gateCtrl, NetHandle.TEMP_ALARM faceMode, double temp, NetHandle.WEAR_STATUS maskStyle, DateTime dateTime, string id, string name, EM_SEX_TYPE sexType, string cmnt, Image userImg)
         {
             // 画面出力
             userInfo1.SetImage(file);
@@ -494,14 +494,14 @@ namespace facet
             SetImageMask(maskStyle);
             SetImageGate(pass);
             SetImageNameAndGender(name, sexType);
-            SetUserImage(useImg);
+            SetUserImage(userImg);
             SetDateAndTime(dateTime.ToString("yyyy/MM/dd HH:mm:ss"));
             userInfo1.SetImageFaceMark(faceMode);
             userInfo1.SetTempreture(temp);
             userInfo1.SetImageMask(maskStyle);
             userInfo1.SetImageGate(gateCtrl);
             userInfo1.SetImageNameAndGender(name, sexType);
-            userInfo1.SetUserImage(useImg);
+            userInfo1.SetUserImage(userImg);
             userInfo1.SetDateAndTime(dateTime.ToString("yyyy/MM/dd HH:mm:ss"));
 
             recogUserId = id;
@@ -517,9 +517,9 @@ namespace facet
 				// is returned when that fails.
 				return this.pictureBoxThroughImage.Handle;
 			}
-			catch (Exception e_1)
+			catch (Exception e)
 			{
-				Console.WriteLine("%%%% catch された異常　GetRealPlayHandle()　Exception = " + e_1);
+				Console.WriteLine("%%%% catch された異常　GetRealPlayHandle()　Exception = " + e);
 
 			}
 			return IntPtr.Zero;
