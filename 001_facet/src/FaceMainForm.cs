@@ -214,7 +214,7 @@ namespace facet
                 Properties.Settings.Default.User, Properties.Settings.Default.Passwd);
             if (!m_devConnected)
             {
-                m_ctrlDashBoard.SetLogImageDisconnected("image\\setting_off.png");
+                m_ctrlDashBoard.SetLogoImageDisconnected("image\\setting_off.png");
                 return false;
             }
 
@@ -597,7 +597,7 @@ namespace facet
             BeginInvoke((Action)(() =>
             {
                 m_devConnected = false;
-                m_ctrlDashBoard.SetLogImageDisconnected("image\\setting_off.png");
+                m_ctrlDashBoard.SetLogoImageDisconnected("image\\setting_off.png");
             }));
         }
 

@@ -1016,7 +1016,7 @@ namespace facet
 
 		///切断のとき画像反映
 		///
-		public void SetLogImageDisconnected(string imagePath)
+		public void SetLogoImageDisconnected(string imagePath)
 		{
 			Image img;
 			try
@@ -1030,7 +1030,7 @@ namespace facet
 			catch (Exception e)
 			{
 				Console.WriteLine(e.Message + "\r\n" + e.StackTrace);
-				Console.WriteLine("%%%%catch  された異常1 SetLogImageDisconnected() ");
+				Console.WriteLine("%%%%catch  された異常1 SetLogoImageDisconnected() ");
 				img = new Bitmap("image/setting_off.png");
 			}
 
@@ -1056,7 +1056,7 @@ namespace facet
 			}
 			catch (Exception e)
 			{
-				Console.WriteLine("%%%%catch  された異常2 SetLogImageDisconnected() ");
+				Console.WriteLine("%%%%catch  された異常2 SetLogoImageDisconnected() ");
 				Console.WriteLine(e.Message + "\r\n" + e.StackTrace);
 			}
 		}
