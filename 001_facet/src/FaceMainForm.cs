@@ -214,7 +214,7 @@ namespace facet
                 Properties.Settings.Default.User, Properties.Settings.Default.Passwd);
             if (!m_devConnected)
             {
-                m_ctrlDashBoard.SetLogImageDisconnected("image\\setting_off.png");
+                m_ctrlDashBoard.SetLogoImageDisconnected("image\\setting_off.png");
                 return false;
             }
 
@@ -416,8 +416,8 @@ namespace facet
             int pass = (gateCtrl == NetHandle.DOOR_ACCESS.Pass || gateCtrl == NetHandle.DOOR_ACCESS.PassAlways) ? 1 : 0;
             double temp = Math.Round(cutout.fTemperature, 1);
             NetHandle.TEMP_ALARM faceMode = GetTempAlarm(gateCtrl, temp);
-            NetHandle.WEAR_STATUS mask = (cutout.nMask == 1) ? NetHandle.WEAR_STATUS.Wear
-                : (cutout.nMask == 2) ? NetHandle.WEAR_STATUS.TakeOff : NetHandle.WEAR_STATUS.Unknown;
+            NetHandle.WEAR_STATUS mask = (cutout.nMask == (int)NetHandle.WEAR_STATUS.Wear) ? NetHandle.WEAR_STATUS.Wear
+                : (cutout.nMask == (int)NetHandle.WEAR_STATUS.TakeOff) ? NetHandle.WEAR_STATUS.TakeOff : NetHandle.WEAR_STATUS.Unknown;
             DateTime time = new DateTime((int)cutout.stuTime.year, (int)cutout.stuTime.month, (int)cutout.stuTime.day,
                 (int)cutout.stuTime.hour, (int)cutout.stuTime.minute, (int)cutout.stuTime.second);
             string id = cutout.szCode ?? "";
@@ -456,8 +456,7 @@ namespace facet
 
             // 画面表示
             m_ctrlDashBoard.RecognizeOne(file, pass, gateCtrl, faceMode, temp, mask, time, id, name, cutout.emSex, "", GetUserImage(id));
-            UserCtrl_DashBoard.AddDataRowCB addDataRow = new UserCtrl_DashBoard.AddDataRowCB(m_ctrlDashBoard.AddDataRow);
-            addDataRow(pass, gateCtrl, faceMode, temp, mask, time, serialNo, id, name, cutout.emSex, (int)cutout.nRecNo, file, "", score);
+            m_ctrlDashBoard.AddDataRow(pass, gateCtrl, faceMode, temp, mask, time, serialNo, id, name, cutout.emSex, (int)cutout.nRecNo, file, "", score);
             m_ctrlDashBoard.SetCalMarkBolded();
 
             // 通知
@@ -598,7 +597,7 @@ namespace facet
             BeginInvoke((Action)(() =>
             {
                 m_devConnected = false;
-                m_ctrlDashBoard.SetLogImageDisconnected("image\\setting_off.png");
+                m_ctrlDashBoard.SetLogoImageDisconnected("image\\setting_off.png");
             }));
         }
 

@@ -56,8 +56,7 @@ namespace facet
 			pictureBoxLogo.Visible = true;					// ロゴ表示
 			pictureBoxThroughImage.Visible = false;         // スルー画像
 
-			var now = DateTime.Now;
-			lbl_LiveDateTime.Text = "LIVE  " + now.ToString("yyyy/MM/dd HH:mm:ss");
+			lbl_LiveDateTime.Text = "LIVE  " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
 
 			//待機画面にロゴを表示する
 			userInfo1.SetLogoImageIfIdle("image\\logo.png", true);
@@ -338,9 +337,9 @@ namespace facet
 
                 // These stay null when USER_DEP has no row for the id or the query throws, which
                 // leaves the group cells empty without stopping the row insert.
-                string testGroupName1 = null;
-                string testGroupName2 = null;
-                string testGroupName3 = null;
+                string groupName1 = null;
+                string groupName2 = null;
+                string groupName3 = null;
 
                 dbCommand = m_FaceMainForm.m_Sql.m_SqlConn.CreateCommand();
 
@@ -353,9 +352,9 @@ namespace facet
                     {
                         if (reader.Read())
                         {
-                            testGroupName1 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME1"].ToString());
-                            testGroupName2 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME2"].ToString());
-                            testGroupName3 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME3"].ToString());
+                            groupName1 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME1"].ToString());
+                            groupName2 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME2"].ToString());
+                            groupName3 = getDepName(m_FaceMainForm.DEPMaster, reader["DEP_NAME3"].ToString());
                         }
                     }
                     reader.Close();
@@ -363,9 +362,9 @@ namespace facet
                 catch (Exception e)
                 {
                 }
-				dgvGateReal["DEP1", rowIndex].Value = testGroupName1;
-				dgvGateReal["DEP2", rowIndex].Value = testGroupName2;
-				dgvGateReal["DEP3", rowIndex].Value = testGroupName3;
+				dgvGateReal["DEP1", rowIndex].Value = groupName1;
+				dgvGateReal["DEP2", rowIndex].Value = groupName2;
+				dgvGateReal["DEP3", rowIndex].Value = groupName3;
             }
         }
 
@@ -374,8 +373,7 @@ namespace facet
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
 		{
-			var now = DateTime.Now;
-			lbl_LiveDateTime.Text = "LIVE  " + now.ToString("yyyy/MM/dd HH:mm:ss");
+			lbl_LiveDateTime.Text = "LIVE  " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
 		}
 
 
@@ -487,7 +485,7 @@ namespace facet
 		/// <summary>
 		/// Shows one live recognition result in the detail area; it does not add a grid row.
 		/// </summary>
-		public void RecognizeOne(string file, int pass, NetHandle.DOOR_ACCESS gateCtrl, NetHandle.TEMP_ALARM faceMode, double temp, NetHandle.WEAR_STATUS maskStyle, DateTime dateTime, string id, string name, EM_SEX_TYPE sexType, string cmnt, Image useImg)
+		public void RecognizeOne(string file, int pass, NetHandle.DOOR_ACCESS gateCtrl, NetHandle.TEMP_ALARM faceMode, double temp, NetHandle.WEAR_STATUS maskStyle, DateTime dateTime, string id, string name, EM_SEX_TYPE sexType, string cmnt, Image userImg)
         {
             // 画面出力
             userInfo1.SetImage(file);
@@ -496,14 +494,14 @@ namespace facet
             SetImageMask(maskStyle);
             SetImageGate(pass);
             SetImageNameAndGender(name, sexType);
-            SetUserImage(useImg);
+            SetUserImage(userImg);
             SetDateAndTime(dateTime.ToString("yyyy/MM/dd HH:mm:ss"));
             userInfo1.SetImageFaceMark(faceMode);
             userInfo1.SetTempreture(temp);
             userInfo1.SetImageMask(maskStyle);
             userInfo1.SetImageGate(gateCtrl);
             userInfo1.SetImageNameAndGender(name, sexType);
-            userInfo1.SetUserImage(useImg);
+            userInfo1.SetUserImage(userImg);
             userInfo1.SetDateAndTime(dateTime.ToString("yyyy/MM/dd HH:mm:ss"));
 
             recogUserId = id;
@@ -519,9 +517,9 @@ namespace facet
 				// is returned when that fails.
 				return this.pictureBoxThroughImage.Handle;
 			}
-			catch (Exception e_1)
+			catch (Exception e)
 			{
-				Console.WriteLine("%%%% catch された異常　GetRealPlayHandle()　Exception = " + e_1);
+				Console.WriteLine("%%%% catch された異常　GetRealPlayHandle()　Exception = " + e);
 
 			}
 			return IntPtr.Zero;
@@ -924,7 +922,6 @@ namespace facet
 				// dropped.
 				if (lastTime.Ticks > DateTime.MinValue.Ticks)
 				{
-					nowTime = new DateTime();
 					nowTime = DateTime.Now;
 					TimeSpan sub = new TimeSpan(nowTime.Ticks - lastTime.Ticks);
 					if ((long)Math.Ceiling(sub.TotalMilliseconds) > 500)
@@ -964,8 +961,6 @@ namespace facet
 			{
 				return;
 			}
-
-			MonthCalendar c = (MonthCalendar)sender;
 
 			GetLog();
 
@@ -1021,7 +1016,7 @@ namespace facet
 
 		///切断のとき画像反映
 		///
-		public void SetLogImageDisconnected(string imagePath)
+		public void SetLogoImageDisconnected(string imagePath)
 		{
 			Image img;
 			try
@@ -1035,7 +1030,7 @@ namespace facet
 			catch (Exception e)
 			{
 				Console.WriteLine(e.Message + "\r\n" + e.StackTrace);
-				Console.WriteLine("%%%%catch  された異常1 SetLogImageDisconnected() ");
+				Console.WriteLine("%%%%catch  された異常1 SetLogoImageDisconnected() ");
 				img = new Bitmap("image/setting_off.png");
 			}
 
@@ -1061,7 +1056,7 @@ namespace facet
 			}
 			catch (Exception e)
 			{
-				Console.WriteLine("%%%%catch  された異常2 SetLogImageDisconnected() ");
+				Console.WriteLine("%%%%catch  された異常2 SetLogoImageDisconnected() ");
 				Console.WriteLine(e.Message + "\r\n" + e.StackTrace);
 			}
 		}
