@@ -455,8 +455,7 @@ namespace facet
 						pstruIn4.szFaceToken = szFaceToken;
 						// This is a fixed path relative to the working directory, and every call
 						// overwrites the same file.
-						string szImageFile = (pstruIn4.szImageFile = "Picture\\Real\\temp.png");
-						pstruIn4.szImageFile = szImageFile;
+						pstruIn4.szImageFile = "Picture\\Real\\temp.png";
 						if (!m_FaceMainForm.m_netHandle.GetFaceImage(ref pstruIn4, ref pstruOut4))
 						{
 							return null;
@@ -582,8 +581,7 @@ namespace facet
 				{
 					using (SQLiteTransaction sQLiteTransaction = sQLiteConnection.BeginTransaction())
 					{
-						string commandText = ((num != 0) ? "\r\n\t\t\t\t\t\t\t\tupdate \r\n\t\t\t\t\t\t\t\t\tUSER_DEP\r\n\t\t\t\t\t\t\t\tset \r\n\t\t\t\t\t\t\t\t\tSERIALNO = @SERIALNO\r\n\t\t\t\t\t\t\t\t\t, USER_ID = @USER_ID\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME1 = @DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME2 = @DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME3 = @DEP_NAME3\r\n\t\t\t\t\t\t\t\twhere\r\n\t\t\t\t\t\t\t\t\tUSER_ID = @USER_ID \r\n\t\t\t\t\t\t\t\tand\r\n\t\t\t\t\t\t\t\t\tSERIALNO = @SERIALNO\r\n\t\t\t\t\t\t\t" : "\r\n\t\t\t\t\t\t\t\tinsert into USER_DEP (\r\n\t\t\t\t\t\t\t\t\tSERIALNO\r\n\t\t\t\t\t\t\t\t\t, USER_ID\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME3\r\n\t\t\t\t\t\t\t\t) values (\r\n\t\t\t\t\t\t\t\t\t@SERIALNO\r\n\t\t\t\t\t\t\t\t\t, @USER_ID\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME3\r\n\t\t\t\t\t\t\t\t)\r\n\t\t\t\t\t\t\t");
-						sQLiteCommand2.CommandText = commandText;
+						sQLiteCommand2.CommandText = ((num != 0) ? "\r\n\t\t\t\t\t\t\t\tupdate \r\n\t\t\t\t\t\t\t\t\tUSER_DEP\r\n\t\t\t\t\t\t\t\tset \r\n\t\t\t\t\t\t\t\t\tSERIALNO = @SERIALNO\r\n\t\t\t\t\t\t\t\t\t, USER_ID = @USER_ID\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME1 = @DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME2 = @DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME3 = @DEP_NAME3\r\n\t\t\t\t\t\t\t\twhere\r\n\t\t\t\t\t\t\t\t\tUSER_ID = @USER_ID \r\n\t\t\t\t\t\t\t\tand\r\n\t\t\t\t\t\t\t\t\tSERIALNO = @SERIALNO\r\n\t\t\t\t\t\t\t" : "\r\n\t\t\t\t\t\t\t\tinsert into USER_DEP (\r\n\t\t\t\t\t\t\t\t\tSERIALNO\r\n\t\t\t\t\t\t\t\t\t, USER_ID\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME3\r\n\t\t\t\t\t\t\t\t) values (\r\n\t\t\t\t\t\t\t\t\t@SERIALNO\r\n\t\t\t\t\t\t\t\t\t, @USER_ID\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME3\r\n\t\t\t\t\t\t\t\t)\r\n\t\t\t\t\t\t\t");
 						sQLiteCommand2.Parameters.Add(new SQLiteParameter("@SERIALNO", szSerialNumber));
 						sQLiteCommand2.Parameters.Add(new SQLiteParameter("@USER_ID", id));
 						foreach (SQLiteParameter parameter in parameters)
@@ -643,8 +641,7 @@ namespace facet
 				EM_SEX_TYPE em_SEX_TYPE = ((comboBoxGender.SelectedIndex == 0) ? EM_SEX_TYPE.MALE : EM_SEX_TYPE.FEMALE);
 				if (!formAddPerson.ModPerson(dataGridViewRow.Cells["ID"].Value.ToString(), textBoxName.Text, EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_GUEST, em_SEX_TYPE, dateTimePickerBirth.Value))
 				{
-					uint errorCode = NetClient.Net_LastError();
-					MessageBox.Show("ユーザ情報の更新に失敗しました！ Error:" + NetHandle.GetErrInfo(errorCode));
+					MessageBox.Show("ユーザ情報の更新に失敗しました！ Error:" + NetHandle.GetErrInfo(NetClient.Net_LastError()));
 					return;
 				}
 				// Groups are saved only after the device update succeeded. A failed update leaves
@@ -766,8 +763,7 @@ namespace facet
 				{
 					using (SQLiteTransaction sQLiteTransaction = sQLiteConnection.BeginTransaction())
 					{
-						string commandText = "delete from USER_DEP where USER_ID = @USER_ID";
-						sQLiteCommand.CommandText = commandText;
+						sQLiteCommand.CommandText = "delete from USER_DEP where USER_ID = @USER_ID";
 						sQLiteCommand.Parameters.Add(new SQLiteParameter("@USER_ID", id));
 						sQLiteCommand.ExecuteNonQuery();
 						sQLiteTransaction.Commit();
@@ -980,8 +976,7 @@ namespace facet
 					stringBuilder2.Append(",");
 					stringBuilder2.Append(dataTable.Rows[i]["TYPE"].ToString() + ",");
 					stringBuilder2.Append(dataTable.Rows[i]["NAME"].ToString() + ",");
-					string value = (dataTable.Rows[i]["SEX"].ToString() + ",");
-					stringBuilder2.Append(value);
+					stringBuilder2.Append(dataTable.Rows[i]["SEX"].ToString() + ",");
 					stringBuilder2.Append(dataTable.Rows[i]["BIRTHDAY"].ToString() + ",");
 					stringBuilder2.Append("undefined,");
 					stringBuilder2.Append(",");
@@ -1336,14 +1331,10 @@ namespace facet
 					StringBuilder stringBuilder2 = new StringBuilder();
 					string text2 = dataTable.Rows[i]["ID"].ToString();
 					stringBuilder2.Append(text2 + ",");
-					string value = (dataTable.Rows[i]["NAME"].ToString() + ",");
-					stringBuilder2.Append(value);
-					string value2 = (confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME1"].ToString())) + ",");
-					stringBuilder2.Append(value2);
-					string value3 = (confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME2"].ToString())) + ",");
-					stringBuilder2.Append(value3);
-					string value4 = (confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME3"].ToString())) + ",");
-					stringBuilder2.Append(value4);
+					stringBuilder2.Append(dataTable.Rows[i]["NAME"].ToString() + ",");
+					stringBuilder2.Append(confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME1"].ToString())) + ",");
+					stringBuilder2.Append(confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME2"].ToString())) + ",");
+					stringBuilder2.Append(confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME3"].ToString())) + ",");
 					// Each row ends with a trailing comma, giving six fields under the five-column
 					// header.
 					streamWriter.Write(stringBuilder2.ToString());
@@ -1651,8 +1642,7 @@ namespace facet
 							value.name,
 							value.address
 						}.ToArray();
-						string value3 = string.Join(",", value2);
-						streamWriter.WriteLine(value3);
+						streamWriter.WriteLine(string.Join(",", value2));
 					}
 					streamWriter.Close();
 				}
