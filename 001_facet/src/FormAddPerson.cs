@@ -134,7 +134,7 @@ namespace facet {
             }
 
             // Enum value 0 is sent as "male" and any other value as "female".
-            string sex = _sex == 0 ? "male" : "female";
+            string sex = _sex == EM_SEX_TYPE.MALE ? "male" : "female";
             string tempFilePath = null;
 
             try {
@@ -240,7 +240,7 @@ namespace facet {
                 inParam.condition.szID = id;
                 inParam.condition.bEnable = true;
                 inParam.condition.nPersonID = UInt32.MaxValue;
-                inParam.condition.emSexType = unchecked((EM_SEX_TYPE)(-1));
+                inParam.condition.emSexType = EM_SEX_TYPE.UNKNOWN;
 
 
                 if (!m_FaceMainForm.m_netHandle.StartFindFaceInfo(ref inParam, ref outParamTemp)) {
@@ -338,7 +338,7 @@ namespace facet {
             MyHttpClient client = new MyHttpClient();
             client.TryDigest(IPaddr, httpPort, User, Passwd, Test.getNewSessionID());
 
-            string sex = _sex == 0 ? "male" : "female";
+            string sex = _sex == EM_SEX_TYPE.MALE ? "male" : "female";
 
             // レコードを修正する
             if (client.SendReq_PersonManager_UpdatePerson(code, name, (int)type, sex, birth, null) != 0) {

@@ -386,7 +386,7 @@ namespace facet
 					pstruIn.condition.szID = id;
 					pstruIn.condition.bEnable = true;
 					pstruIn.condition.nPersonID = uint.MaxValue;
-					pstruIn.condition.emSexType = (EM_SEX_TYPE)(-1);
+					pstruIn.condition.emSexType = EM_SEX_TYPE.UNKNOWN;
 					if (m_FaceMainForm.m_netHandle.StartFindFaceInfo(ref pstruIn, ref pstruOut))
 					{
 						uint iCount = 0u;
@@ -682,7 +682,7 @@ namespace facet
 				pstruIn.condition.szID = id;
 				pstruIn.condition.bEnable = true;
 				pstruIn.condition.nPersonID = uint.MaxValue;
-				pstruIn.condition.emSexType = (EM_SEX_TYPE)(-1);
+				pstruIn.condition.emSexType = EM_SEX_TYPE.UNKNOWN;
 				if (!m_FaceMainForm.m_netHandle.StartFindFaceInfo(ref pstruIn, ref pstruOut))
 				{
 					return result;
@@ -1099,9 +1099,9 @@ namespace facet
 						string text3 = null;
 						string sGroupNO = null;
 						string sUserListName = null;
-						EM_SEX_TYPE emSex = (EM_SEX_TYPE)(-1);
+						EM_SEX_TYPE emSex = EM_SEX_TYPE.UNKNOWN;
 						DateTime dateBirthday = DateTime.Now;
-						EM_DOOR_PERSON_TYPE emPersonType = (EM_DOOR_PERSON_TYPE)(-1);
+						EM_DOOR_PERSON_TYPE emPersonType = EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_UNKNOWN;
 						text2 = streamReader.ReadLine();
 						string[] array2 = text2.Split(',');
 						for (int j = 0; j < array2.Length; j++)
@@ -1176,7 +1176,7 @@ namespace facet
 									emSex = EM_SEX_TYPE.FEMALE;
 									break;
 								default:
-									emSex = (EM_SEX_TYPE)(-1);
+									emSex = EM_SEX_TYPE.UNKNOWN;
 									break;
 								}
 								break;
