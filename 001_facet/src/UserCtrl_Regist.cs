@@ -1097,7 +1097,7 @@ namespace facet
 					while (!streamReader.EndOfStream)
 					{
 						string text3 = null;
-						string sGroupNO = null;
+						string sUserID = null;
 						string sUserListName = null;
 						EM_SEX_TYPE emSex = EM_SEX_TYPE.UNKNOWN;
 						DateTime dateBirthday = DateTime.Now;
@@ -1134,7 +1134,7 @@ namespace facet
 								break;
 							case "個人ID":
 							case "Personnel number":
-								sGroupNO = array2[k];
+								sUserID = array2[k];
 								break;
 							case "登録者タイプ":
 							case "personnel type":
@@ -1207,12 +1207,12 @@ namespace facet
 						{
 							flag = false;
 							num4++;
-							formAddPerson.setProgress(num3, num2, num4, sGroupNO, emPersonType, sUserListName, emSex, dateBirthday, null);
+							formAddPerson.setProgress(num3, num2, num4, sUserID, emPersonType, sUserListName, emSex, dateBirthday, null);
 						}
 						else
 						{
-							formAddPerson.setProgress(num3, num2, num4, sGroupNO, emPersonType, sUserListName, emSex, dateBirthday, path);
-							flag = formAddPerson.AddPerson(httpClient, sGroupNO, sUserListName, emPersonType, emSex, dateBirthday, Path.Combine(Path.GetDirectoryName(text), text3), text3);
+							formAddPerson.setProgress(num3, num2, num4, sUserID, emPersonType, sUserListName, emSex, dateBirthday, path);
+							flag = formAddPerson.AddPerson(httpClient, sUserID, sUserListName, emPersonType, emSex, dateBirthday, Path.Combine(Path.GetDirectoryName(text), text3), text3);
 							if (flag)
 							{
 								num2++;
@@ -1301,7 +1301,7 @@ namespace facet
 			Func<System.Collections.Specialized.OrderedDictionary, string, string> getDEPname = (System.Collections.Specialized.OrderedDictionary dic, string val) => (val != null) ? (dic.Contains(val) ? ((DEPMasterVo)dic[val]).name : "") : "";
 			// Commas become full-width commas and line breaks become spaces, so a group name
 			// cannot split a CSV field or row.
-			Func<string, string> confirmToCSV = (string val) => val.Replace(',', '，').Replace('\r', ' ').Replace('\n', ' ');
+			Func<string, string> conformToCSV = (string val) => val.Replace(',', '，').Replace('\r', ' ').Replace('\n', ' ');
 			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 			folderBrowserDialog.Description = "保存先のフォルダを指定してください。";
 			folderBrowserDialog.ShowNewFolderButton = true;
@@ -1332,9 +1332,9 @@ namespace facet
 					string text2 = dataTable.Rows[i]["ID"].ToString();
 					stringBuilder2.Append(text2 + ",");
 					stringBuilder2.Append(dataTable.Rows[i]["NAME"].ToString() + ",");
-					stringBuilder2.Append(confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME1"].ToString())) + ",");
-					stringBuilder2.Append(confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME2"].ToString())) + ",");
-					stringBuilder2.Append(confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME3"].ToString())) + ",");
+					stringBuilder2.Append(conformToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME1"].ToString())) + ",");
+					stringBuilder2.Append(conformToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME2"].ToString())) + ",");
+					stringBuilder2.Append(conformToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME3"].ToString())) + ",");
 					// Each row ends with a trailing comma, giving six fields under the five-column
 					// header.
 					streamWriter.Write(stringBuilder2.ToString());

@@ -338,13 +338,13 @@ namespace facet
             string exception = Properties.Settings.Default.ExcAttend_exception;
             string terminal = Properties.Settings.Default.ExcAttend_terminal;
 
-            string myConnString = Properties.Settings.Default.DataSource;
-            string dbTogoID = Properties.Settings.Default.DataPath;
+            string dataSource = Properties.Settings.Default.DataSource;
+            string dataPath = Properties.Settings.Default.DataPath;
 
             SQLiteConnectionStringBuilder connectionStringBuilder =
             new SQLiteConnectionStringBuilder
                     {
-                        DataSource = dbTogoID + myConnString
+                        DataSource = dataPath + dataSource
                     };
 
             string dbConnectionPath = connectionStringBuilder.ToString();
@@ -527,7 +527,7 @@ namespace facet
             // 00.
             bool chkWorkClass = int.TryParse(workClass, out num1);
             bool chkExCode = int.TryParse(exception, out num2);
-            bool terminalNo = int.TryParse(terminal, out num3);
+            bool chkTerminal = int.TryParse(terminal, out num3);
 
             //数値の表示
             txt_workClass.Text = workClass;
@@ -537,7 +537,7 @@ namespace facet
 
             
             // 数値項目の判定
-            if (chkWorkClass & chkExCode & terminalNo && num3 <= 31 && num3 > 0 && !string.IsNullOrEmpty(path))
+            if (chkWorkClass & chkExCode & chkTerminal && num3 <= 31 && num3 > 0 && !string.IsNullOrEmpty(path))
             {
                 // pathのフォルダチェック
                 if (System.IO.Directory.Exists(path))
@@ -572,7 +572,7 @@ namespace facet
 
             }
             // 判定数値
-            else if ((chkWorkClass & chkExCode & terminalNo && num3 > 31) || num3 == 0)
+            else if ((chkWorkClass & chkExCode & chkTerminal && num3 > 31) || num3 == 0)
             {
                 
                 ErrorMsgTerminal.Text = "端末No.は01～31のコードを指定してください";
@@ -839,7 +839,7 @@ namespace facet
             string toMail = toMailAddress.Text;
             string user = userBox.Text;
             string pass = userPassBox.Text;
-            string smtpBox = this.smtpBox.Text;
+            string smtp = smtpBox.Text;
             string port = portBox.Text;
 
             // The fixed sample values stay in this test; the fields that saveMailSetting_Click
@@ -856,12 +856,12 @@ namespace facet
             mail_Setting mySetting = new mail_Setting();
 
             if ( fromMail != ""  && toMail != "" && user != "" && pass  != ""
-                    && smtpBox != "" && port != "" )
+                    && smtp != "" && port != "" )
             {
 
                 // The test uses what is typed in the boxes, not the saved settings, so a setup can
                 // be checked before it is saved.
-                string _testMyMailSend = await mySetting.sendMail( notifyIcon1 , true , true,true, "" , temp , serial , mailName , mailId , "株式会社テスト","テスト部","テスト課" , sextype , remarks , fromMail , toMail , user , pass , smtpBox , port);
+                string _testMyMailSend = await mySetting.sendMail( notifyIcon1 , true , true,true, "" , temp , serial , mailName , mailId , "株式会社テスト","テスト部","テスト課" , sextype , remarks , fromMail , toMail , user , pass , smtp , port);
                 
                 // The result is compared with the exact success text; any other string is shown to
                 // the user as the error.
