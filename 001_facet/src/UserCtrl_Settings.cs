@@ -689,8 +689,7 @@ namespace facet
 
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    string directoryPath = Path.GetDirectoryName(ofd.FileName);
-                    txt_outputFolder.Text = directoryPath;    
+                    txt_outputFolder.Text = Path.GetDirectoryName(ofd.FileName);    
                 }
             }
         }
@@ -719,8 +718,7 @@ namespace facet
                 if(!string.IsNullOrEmpty(directory)){
                     // The saved print path is a full file path, so everything before its last
                     // backslash is used as the folder the dialog opens in.
-                    string dirName = directory.Substring( 0, directory.LastIndexOf("\\"));
-                    ofd.InitialDirectory = dirName;
+                    ofd.InitialDirectory = directory.Substring( 0, directory.LastIndexOf("\\"));
                 }
                 
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -729,8 +727,7 @@ namespace facet
                     string fullPath = Path.GetFileName(ofd.FileName);
                     // This rebuilds the chosen path from its folder and file name parts, giving
                     // the same full path the dialog returned.
-                    string inputPath = directoryPath + "\\" + fullPath;
-                    txt_printFilePath.Text = inputPath;
+                    txt_printFilePath.Text = directoryPath + "\\" + fullPath;
                 }
             }
         }
@@ -1289,9 +1286,7 @@ namespace facet
 
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    string directoryPath = Path.GetDirectoryName(ofd.FileName);
-
-                    txt_logExportDirectry.Text = directoryPath;    
+                    txt_logExportDirectry.Text = Path.GetDirectoryName(ofd.FileName);    
                 }
             }
         }
