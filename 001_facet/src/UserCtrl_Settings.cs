@@ -724,10 +724,10 @@ namespace facet
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     string directoryPath = Path.GetDirectoryName(ofd.FileName);
-                    string fullPath = Path.GetFileName(ofd.FileName);
+                    string name = Path.GetFileName(ofd.FileName);
                     // This rebuilds the chosen path from its folder and file name parts, giving
                     // the same full path the dialog returned.
-                    txt_printFilePath.Text = directoryPath + "\\" + fullPath;
+                    txt_printFilePath.Text = directoryPath + "\\" + name;
                 }
             }
         }
