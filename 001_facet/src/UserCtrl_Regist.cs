@@ -802,13 +802,13 @@ namespace facet
 					return;
 				}
 				string text = dataGridViewRow.Cells["ID"].Value.ToString();
-				STU_FACE_INFO_FIND_RESULT_OUT_PARAM personID = GetPersonID(text);
+				STU_FACE_INFO_FIND_RESULT_OUT_PARAM findResult = GetPersonID(text);
 				// Face data is removed by the device's person number first, then the person is
 				// removed by ID. Local group rows are deleted only after the person removal
 				// reports 0.
-				if (personID.nPersonFaceInfoArrSize > 0)
+				if (findResult.nPersonFaceInfoArrSize > 0)
 				{
-					httpClient.SendReq_FaceInfoUpdate_deletePerson(personID.stPersonFaceInfoArr[0].stPersonInfo.nPersonID, 1);
+					httpClient.SendReq_FaceInfoUpdate_deletePerson(findResult.stPersonFaceInfoArr[0].stPersonInfo.nPersonID, 1);
 				}
 				uint num2 = httpClient.SendReq_PersonManager_removePerson(text);
 				if (num2 == 0)
@@ -1056,17 +1056,17 @@ namespace facet
 						num = i;
 					}
 				}
-				string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(text);
+				string resultFileName = Path.GetFileNameWithoutExtension(text);
 				// Result file naming: "staff.csv" becomes "staff_Result.csv", while
 				// "staff_Result.csv" keeps its name. Importing a result file again therefore
 				// replaces it instead of stacking suffixes.
-				if (fileNameWithoutExtension.EndsWith("_Result", StringComparison.Ordinal))
+				if (resultFileName.EndsWith("_Result", StringComparison.Ordinal))
 				{
-					fileNameWithoutExtension += ".csv";
+					resultFileName += ".csv";
 				}
 				else
 				{
-					fileNameWithoutExtension += "_Result.csv";
+					resultFileName += "_Result.csv";
 				}
 				StreamWriter streamWriter = new StreamWriter(Path.GetDirectoryName(text) + "\\temp.csv", append: false, Encoding.GetEncoding("shift_jis"));
 				// When the header has no Result column, one is prepended here, and each row below
@@ -1252,8 +1252,8 @@ namespace facet
 					ShowPersons();
 					// File.Move throws if the target exists, so any earlier result file is deleted
 					// first. File.Delete does nothing when the file is absent.
-					File.Delete(Path.GetDirectoryName(text) + "\\" + fileNameWithoutExtension);
-					File.Move(Path.GetDirectoryName(text) + "\\temp.csv", Path.GetDirectoryName(text) + "\\" + fileNameWithoutExtension);
+					File.Delete(Path.GetDirectoryName(text) + "\\" + resultFileName);
+					File.Move(Path.GetDirectoryName(text) + "\\temp.csv", Path.GetDirectoryName(text) + "\\" + resultFileName);
 				}
 				finally
 				{
@@ -1382,14 +1382,14 @@ namespace facet
 						num = i;
 					}
 				}
-				string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fileName);
-				if (fileNameWithoutExtension.EndsWith("_Result", StringComparison.Ordinal))
+				string resultFileName = Path.GetFileNameWithoutExtension(fileName);
+				if (resultFileName.EndsWith("_Result", StringComparison.Ordinal))
 				{
-					fileNameWithoutExtension += ".csv";
+					resultFileName += ".csv";
 				}
 				else
 				{
-					fileNameWithoutExtension += "_Result.csv";
+					resultFileName += "_Result.csv";
 				}
 				StreamWriter streamWriter = new StreamWriter(Path.GetDirectoryName(fileName) + "\\temp.csv", append: false, Encoding.GetEncoding("shift_jis"));
 				streamWriter.WriteLine(((num < 0) ? "Result," : "") + text);
@@ -1569,8 +1569,8 @@ namespace facet
 						streamWriter.Close();
 						// File.Move throws if the target exists, so any earlier result file is
 						// deleted first. File.Delete does nothing when the file is absent.
-						File.Delete(Path.GetDirectoryName(fileName) + "\\" + fileNameWithoutExtension);
-						File.Move(Path.GetDirectoryName(fileName) + "\\temp.csv", Path.GetDirectoryName(fileName) + "\\" + fileNameWithoutExtension);
+						File.Delete(Path.GetDirectoryName(fileName) + "\\" + resultFileName);
+						File.Move(Path.GetDirectoryName(fileName) + "\\temp.csv", Path.GetDirectoryName(fileName) + "\\" + resultFileName);
 					}
 				}
 				finally
