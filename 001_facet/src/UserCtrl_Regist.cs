@@ -386,7 +386,7 @@ namespace facet
 					pstruIn.condition.szID = id;
 					pstruIn.condition.bEnable = true;
 					pstruIn.condition.nPersonID = uint.MaxValue;
-					pstruIn.condition.emSexType = (EM_SEX_TYPE)(-1);
+					pstruIn.condition.emSexType = EM_SEX_TYPE.UNKNOWN;
 					if (m_FaceMainForm.m_netHandle.StartFindFaceInfo(ref pstruIn, ref pstruOut))
 					{
 						uint iCount = 0u;
@@ -455,8 +455,7 @@ namespace facet
 						pstruIn4.szFaceToken = szFaceToken;
 						// This is a fixed path relative to the working directory, and every call
 						// overwrites the same file.
-						string szImageFile = (pstruIn4.szImageFile = "Picture\\Real\\temp.png");
-						pstruIn4.szImageFile = szImageFile;
+						pstruIn4.szImageFile = "Picture\\Real\\temp.png";
 						if (!m_FaceMainForm.m_netHandle.GetFaceImage(ref pstruIn4, ref pstruOut4))
 						{
 							return null;
@@ -582,8 +581,7 @@ namespace facet
 				{
 					using (SQLiteTransaction sQLiteTransaction = sQLiteConnection.BeginTransaction())
 					{
-						string commandText = ((num != 0) ? "\r\n\t\t\t\t\t\t\t\tupdate \r\n\t\t\t\t\t\t\t\t\tUSER_DEP\r\n\t\t\t\t\t\t\t\tset \r\n\t\t\t\t\t\t\t\t\tSERIALNO = @SERIALNO\r\n\t\t\t\t\t\t\t\t\t, USER_ID = @USER_ID\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME1 = @DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME2 = @DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME3 = @DEP_NAME3\r\n\t\t\t\t\t\t\t\twhere\r\n\t\t\t\t\t\t\t\t\tUSER_ID = @USER_ID \r\n\t\t\t\t\t\t\t\tand\r\n\t\t\t\t\t\t\t\t\tSERIALNO = @SERIALNO\r\n\t\t\t\t\t\t\t" : "\r\n\t\t\t\t\t\t\t\tinsert into USER_DEP (\r\n\t\t\t\t\t\t\t\t\tSERIALNO\r\n\t\t\t\t\t\t\t\t\t, USER_ID\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME3\r\n\t\t\t\t\t\t\t\t) values (\r\n\t\t\t\t\t\t\t\t\t@SERIALNO\r\n\t\t\t\t\t\t\t\t\t, @USER_ID\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME3\r\n\t\t\t\t\t\t\t\t)\r\n\t\t\t\t\t\t\t");
-						sQLiteCommand2.CommandText = commandText;
+						sQLiteCommand2.CommandText = ((num != 0) ? "\r\n\t\t\t\t\t\t\t\tupdate \r\n\t\t\t\t\t\t\t\t\tUSER_DEP\r\n\t\t\t\t\t\t\t\tset \r\n\t\t\t\t\t\t\t\t\tSERIALNO = @SERIALNO\r\n\t\t\t\t\t\t\t\t\t, USER_ID = @USER_ID\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME1 = @DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME2 = @DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME3 = @DEP_NAME3\r\n\t\t\t\t\t\t\t\twhere\r\n\t\t\t\t\t\t\t\t\tUSER_ID = @USER_ID \r\n\t\t\t\t\t\t\t\tand\r\n\t\t\t\t\t\t\t\t\tSERIALNO = @SERIALNO\r\n\t\t\t\t\t\t\t" : "\r\n\t\t\t\t\t\t\t\tinsert into USER_DEP (\r\n\t\t\t\t\t\t\t\t\tSERIALNO\r\n\t\t\t\t\t\t\t\t\t, USER_ID\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, DEP_NAME3\r\n\t\t\t\t\t\t\t\t) values (\r\n\t\t\t\t\t\t\t\t\t@SERIALNO\r\n\t\t\t\t\t\t\t\t\t, @USER_ID\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME1\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME2\r\n\t\t\t\t\t\t\t\t\t, @DEP_NAME3\r\n\t\t\t\t\t\t\t\t)\r\n\t\t\t\t\t\t\t");
 						sQLiteCommand2.Parameters.Add(new SQLiteParameter("@SERIALNO", szSerialNumber));
 						sQLiteCommand2.Parameters.Add(new SQLiteParameter("@USER_ID", id));
 						foreach (SQLiteParameter parameter in parameters)
@@ -643,8 +641,7 @@ namespace facet
 				EM_SEX_TYPE em_SEX_TYPE = ((comboBoxGender.SelectedIndex == 0) ? EM_SEX_TYPE.MALE : EM_SEX_TYPE.FEMALE);
 				if (!formAddPerson.ModPerson(dataGridViewRow.Cells["ID"].Value.ToString(), textBoxName.Text, EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_GUEST, em_SEX_TYPE, dateTimePickerBirth.Value))
 				{
-					uint errorCode = NetClient.Net_LastError();
-					MessageBox.Show("ユーザ情報の更新に失敗しました！ Error:" + NetHandle.GetErrInfo(errorCode));
+					MessageBox.Show("ユーザ情報の更新に失敗しました！ Error:" + NetHandle.GetErrInfo(NetClient.Net_LastError()));
 					return;
 				}
 				// Groups are saved only after the device update succeeded. A failed update leaves
@@ -685,7 +682,7 @@ namespace facet
 				pstruIn.condition.szID = id;
 				pstruIn.condition.bEnable = true;
 				pstruIn.condition.nPersonID = uint.MaxValue;
-				pstruIn.condition.emSexType = (EM_SEX_TYPE)(-1);
+				pstruIn.condition.emSexType = EM_SEX_TYPE.UNKNOWN;
 				if (!m_FaceMainForm.m_netHandle.StartFindFaceInfo(ref pstruIn, ref pstruOut))
 				{
 					return result;
@@ -766,8 +763,7 @@ namespace facet
 				{
 					using (SQLiteTransaction sQLiteTransaction = sQLiteConnection.BeginTransaction())
 					{
-						string commandText = "delete from USER_DEP where USER_ID = @USER_ID";
-						sQLiteCommand.CommandText = commandText;
+						sQLiteCommand.CommandText = "delete from USER_DEP where USER_ID = @USER_ID";
 						sQLiteCommand.Parameters.Add(new SQLiteParameter("@USER_ID", id));
 						sQLiteCommand.ExecuteNonQuery();
 						sQLiteTransaction.Commit();
@@ -806,13 +802,13 @@ namespace facet
 					return;
 				}
 				string text = dataGridViewRow.Cells["ID"].Value.ToString();
-				STU_FACE_INFO_FIND_RESULT_OUT_PARAM personID = GetPersonID(text);
+				STU_FACE_INFO_FIND_RESULT_OUT_PARAM findResult = GetPersonID(text);
 				// Face data is removed by the device's person number first, then the person is
 				// removed by ID. Local group rows are deleted only after the person removal
 				// reports 0.
-				if (personID.nPersonFaceInfoArrSize > 0)
+				if (findResult.nPersonFaceInfoArrSize > 0)
 				{
-					httpClient.SendReq_FaceInfoUpdate_deletePerson(personID.stPersonFaceInfoArr[0].stPersonInfo.nPersonID, 1);
+					httpClient.SendReq_FaceInfoUpdate_deletePerson(findResult.stPersonFaceInfoArr[0].stPersonInfo.nPersonID, 1);
 				}
 				uint num2 = httpClient.SendReq_PersonManager_removePerson(text);
 				if (num2 == 0)
@@ -980,8 +976,7 @@ namespace facet
 					stringBuilder2.Append(",");
 					stringBuilder2.Append(dataTable.Rows[i]["TYPE"].ToString() + ",");
 					stringBuilder2.Append(dataTable.Rows[i]["NAME"].ToString() + ",");
-					string value = (dataTable.Rows[i]["SEX"].ToString() + ",");
-					stringBuilder2.Append(value);
+					stringBuilder2.Append(dataTable.Rows[i]["SEX"].ToString() + ",");
 					stringBuilder2.Append(dataTable.Rows[i]["BIRTHDAY"].ToString() + ",");
 					stringBuilder2.Append("undefined,");
 					stringBuilder2.Append(",");
@@ -1061,17 +1056,17 @@ namespace facet
 						num = i;
 					}
 				}
-				string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(text);
+				string resultFileName = Path.GetFileNameWithoutExtension(text);
 				// Result file naming: "staff.csv" becomes "staff_Result.csv", while
 				// "staff_Result.csv" keeps its name. Importing a result file again therefore
 				// replaces it instead of stacking suffixes.
-				if (fileNameWithoutExtension.EndsWith("_Result", StringComparison.Ordinal))
+				if (resultFileName.EndsWith("_Result", StringComparison.Ordinal))
 				{
-					fileNameWithoutExtension += ".csv";
+					resultFileName += ".csv";
 				}
 				else
 				{
-					fileNameWithoutExtension += "_Result.csv";
+					resultFileName += "_Result.csv";
 				}
 				StreamWriter streamWriter = new StreamWriter(Path.GetDirectoryName(text) + "\\temp.csv", append: false, Encoding.GetEncoding("shift_jis"));
 				// When the header has no Result column, one is prepended here, and each row below
@@ -1102,11 +1097,11 @@ namespace facet
 					while (!streamReader.EndOfStream)
 					{
 						string text3 = null;
-						string sGroupNO = null;
+						string sUserID = null;
 						string sUserListName = null;
-						EM_SEX_TYPE emSex = (EM_SEX_TYPE)(-1);
+						EM_SEX_TYPE emSex = EM_SEX_TYPE.UNKNOWN;
 						DateTime dateBirthday = DateTime.Now;
-						EM_DOOR_PERSON_TYPE emPersonType = (EM_DOOR_PERSON_TYPE)(-1);
+						EM_DOOR_PERSON_TYPE emPersonType = EM_DOOR_PERSON_TYPE.DOOR_PERSON_TYPE_UNKNOWN;
 						text2 = streamReader.ReadLine();
 						string[] array2 = text2.Split(',');
 						for (int j = 0; j < array2.Length; j++)
@@ -1139,7 +1134,7 @@ namespace facet
 								break;
 							case "個人ID":
 							case "Personnel number":
-								sGroupNO = array2[k];
+								sUserID = array2[k];
 								break;
 							case "登録者タイプ":
 							case "personnel type":
@@ -1181,7 +1176,7 @@ namespace facet
 									emSex = EM_SEX_TYPE.FEMALE;
 									break;
 								default:
-									emSex = (EM_SEX_TYPE)(-1);
+									emSex = EM_SEX_TYPE.UNKNOWN;
 									break;
 								}
 								break;
@@ -1212,12 +1207,12 @@ namespace facet
 						{
 							flag = false;
 							num4++;
-							formAddPerson.setProgress(num3, num2, num4, sGroupNO, emPersonType, sUserListName, emSex, dateBirthday, null);
+							formAddPerson.setProgress(num3, num2, num4, sUserID, emPersonType, sUserListName, emSex, dateBirthday, null);
 						}
 						else
 						{
-							formAddPerson.setProgress(num3, num2, num4, sGroupNO, emPersonType, sUserListName, emSex, dateBirthday, path);
-							flag = formAddPerson.AddPerson(httpClient, sGroupNO, sUserListName, emPersonType, emSex, dateBirthday, Path.Combine(Path.GetDirectoryName(text), text3), text3);
+							formAddPerson.setProgress(num3, num2, num4, sUserID, emPersonType, sUserListName, emSex, dateBirthday, path);
+							flag = formAddPerson.AddPerson(httpClient, sUserID, sUserListName, emPersonType, emSex, dateBirthday, Path.Combine(Path.GetDirectoryName(text), text3), text3);
 							if (flag)
 							{
 								num2++;
@@ -1257,8 +1252,8 @@ namespace facet
 					ShowPersons();
 					// File.Move throws if the target exists, so any earlier result file is deleted
 					// first. File.Delete does nothing when the file is absent.
-					File.Delete(Path.GetDirectoryName(text) + "\\" + fileNameWithoutExtension);
-					File.Move(Path.GetDirectoryName(text) + "\\temp.csv", Path.GetDirectoryName(text) + "\\" + fileNameWithoutExtension);
+					File.Delete(Path.GetDirectoryName(text) + "\\" + resultFileName);
+					File.Move(Path.GetDirectoryName(text) + "\\temp.csv", Path.GetDirectoryName(text) + "\\" + resultFileName);
 				}
 				finally
 				{
@@ -1306,7 +1301,7 @@ namespace facet
 			Func<System.Collections.Specialized.OrderedDictionary, string, string> getDEPname = (System.Collections.Specialized.OrderedDictionary dic, string val) => (val != null) ? (dic.Contains(val) ? ((DEPMasterVo)dic[val]).name : "") : "";
 			// Commas become full-width commas and line breaks become spaces, so a group name
 			// cannot split a CSV field or row.
-			Func<string, string> confirmToCSV = (string val) => val.Replace(',', '，').Replace('\r', ' ').Replace('\n', ' ');
+			Func<string, string> conformToCSV = (string val) => val.Replace(',', '，').Replace('\r', ' ').Replace('\n', ' ');
 			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 			folderBrowserDialog.Description = "保存先のフォルダを指定してください。";
 			folderBrowserDialog.ShowNewFolderButton = true;
@@ -1336,14 +1331,10 @@ namespace facet
 					StringBuilder stringBuilder2 = new StringBuilder();
 					string text2 = dataTable.Rows[i]["ID"].ToString();
 					stringBuilder2.Append(text2 + ",");
-					string value = (dataTable.Rows[i]["NAME"].ToString() + ",");
-					stringBuilder2.Append(value);
-					string value2 = (confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME1"].ToString())) + ",");
-					stringBuilder2.Append(value2);
-					string value3 = (confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME2"].ToString())) + ",");
-					stringBuilder2.Append(value3);
-					string value4 = (confirmToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME3"].ToString())) + ",");
-					stringBuilder2.Append(value4);
+					stringBuilder2.Append(dataTable.Rows[i]["NAME"].ToString() + ",");
+					stringBuilder2.Append(conformToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME1"].ToString())) + ",");
+					stringBuilder2.Append(conformToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME2"].ToString())) + ",");
+					stringBuilder2.Append(conformToCSV(getDEPname(m_FaceMainForm.DEPMaster, dataTable.Rows[i]["DEP_NAME3"].ToString())) + ",");
 					// Each row ends with a trailing comma, giving six fields under the five-column
 					// header.
 					streamWriter.Write(stringBuilder2.ToString());
@@ -1391,14 +1382,14 @@ namespace facet
 						num = i;
 					}
 				}
-				string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fileName);
-				if (fileNameWithoutExtension.EndsWith("_Result", StringComparison.Ordinal))
+				string resultFileName = Path.GetFileNameWithoutExtension(fileName);
+				if (resultFileName.EndsWith("_Result", StringComparison.Ordinal))
 				{
-					fileNameWithoutExtension += ".csv";
+					resultFileName += ".csv";
 				}
 				else
 				{
-					fileNameWithoutExtension += "_Result.csv";
+					resultFileName += "_Result.csv";
 				}
 				StreamWriter streamWriter = new StreamWriter(Path.GetDirectoryName(fileName) + "\\temp.csv", append: false, Encoding.GetEncoding("shift_jis"));
 				streamWriter.WriteLine(((num < 0) ? "Result," : "") + text);
@@ -1578,8 +1569,8 @@ namespace facet
 						streamWriter.Close();
 						// File.Move throws if the target exists, so any earlier result file is
 						// deleted first. File.Delete does nothing when the file is absent.
-						File.Delete(Path.GetDirectoryName(fileName) + "\\" + fileNameWithoutExtension);
-						File.Move(Path.GetDirectoryName(fileName) + "\\temp.csv", Path.GetDirectoryName(fileName) + "\\" + fileNameWithoutExtension);
+						File.Delete(Path.GetDirectoryName(fileName) + "\\" + resultFileName);
+						File.Move(Path.GetDirectoryName(fileName) + "\\temp.csv", Path.GetDirectoryName(fileName) + "\\" + resultFileName);
 					}
 				}
 				finally
@@ -1651,8 +1642,7 @@ namespace facet
 							value.name,
 							value.address
 						}.ToArray();
-						string value3 = string.Join(",", value2);
-						streamWriter.WriteLine(value3);
+						streamWriter.WriteLine(string.Join(",", value2));
 					}
 					streamWriter.Close();
 				}
