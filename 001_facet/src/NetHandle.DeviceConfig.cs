@@ -22,7 +22,7 @@ namespace facet {
                 // the device writes for this command number, or PtrToStructure reads garbage.
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_SYS_INFO));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(0, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SYS, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     // The struct is copied out before finally frees the native buffer. The wrapper
                     // never points into freed memory.
                     result = new fr_STU_SYS_INFO((sdk.cs.netmanager.STU_SYS_INFO)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_SYS_INFO)));
@@ -51,7 +51,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_ALL_NETCARD));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(1, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_NET, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     result = new fr_STU_CFG_ALL_NETCARD((sdk.cs.netmanager.STU_CFG_ALL_NETCARD)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_ALL_NETCARD)));
                 } else {
                     result = null;
@@ -74,7 +74,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_TIME));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(2, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SYS_TIME, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     result = new fr_STU_TIME((sdk.cs.netmanager.STU_TIME)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_TIME)));
                 } else {
                     result = null;
@@ -97,7 +97,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_DST));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(3, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_TIME_DST, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     result = new fr_STU_CFG_DST((sdk.cs.netmanager.STU_CFG_DST)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_DST)));
                 } else {
                     result = null;
@@ -121,7 +121,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_NTP));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(4, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_NTP, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     v = (sdk.cs.netmanager.STU_CFG_NTP)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_NTP));
                     result = true;
                     // Returning from inside try still runs finally. The buffer is freed only after
@@ -143,7 +143,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_RECORD));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(6, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_RECORD, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     v = (sdk.cs.netmanager.STU_CFG_RECORD)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_RECORD));
                     result = true;
                     return result;
@@ -165,7 +165,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_CAMERA));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(20, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_CAMERA, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 v = (sdk.cs.netmanager.STU_CFG_CAMERA)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_CAMERA));
                 Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
@@ -181,7 +181,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_STORAGE));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(22, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_STORAGE, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 v = (sdk.cs.netmanager.STU_CFG_STORAGE)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_STORAGE));
                 Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
@@ -197,7 +197,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(28, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_USER_ONLINE, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 v = (sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS));
                 Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
@@ -213,7 +213,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(29, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SNAP_CUTOUT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 v = (sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT));
                 Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
@@ -229,7 +229,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_OVERLAP_PIC));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(30, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_OVERLAP_PIC, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 v = (sdk.cs.netmanager.STU_CFG_OVERLAP_PIC)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_OVERLAP_PIC));
                 Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
@@ -250,7 +250,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_COM));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(7, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SERIAL_PORT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     v = (sdk.cs.netmanager.STU_CFG_COM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_COM));
                     result = true;
                     return result;
@@ -297,7 +297,7 @@ namespace facet {
             // Unlike the single-value reads, the search passes the filled struct buffer as input,
             // and channel -1 instead of 0. The 4-byte block takes the slot after the size, as in
             // the other calls.
-            bool r = this.GetDeviceCfg(25, -1, logsrch_outBuffer, (uint)nOutBufferSize, logsrch_bytesReturned, 10000);
+            bool r = this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_LOGSEARCH, -1, logsrch_outBuffer, (uint)nOutBufferSize, logsrch_bytesReturned, 10000);
             var et = sdk.cs.netmanager.NetClient.Net_LastError();
             if (r == false)
                 return null;
@@ -314,7 +314,7 @@ namespace facet {
         public fr_STU_CFG_LOG config_logSearchCfg_Next() {
             if (this.LoginID == 0) return null;
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_LOG));
-            bool r = this.GetDeviceCfg(25, -1, logsrch_outBuffer, (uint)nOutBufferSize, logsrch_bytesReturned, 10000);
+            bool r = this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_LOGSEARCH, -1, logsrch_outBuffer, (uint)nOutBufferSize, logsrch_bytesReturned, 10000);
             var et = sdk.cs.netmanager.NetClient.Net_LastError();
             if (r == false)
                 return null;
@@ -367,7 +367,7 @@ namespace facet {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_TEMPERATURE_DETECT));
 
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(0x72, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_TEMPERATURE_DETECT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     result = new fr_STU_DOOR_CFG_TEMPERATURE_DETECT((sdk.cs.netmanager.STU_DOOR_CFG_TEMPERATURE_DETECT)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_DOOR_CFG_TEMPERATURE_DETECT)));
                 } else {
                     result = null;
@@ -427,7 +427,7 @@ namespace facet {
                 Marshal.StructureToPtr(v, pInBuffer, true);
                 // The finally block runs after SetDeviceCfg returns. The buffer therefore stays
                 // valid for the whole device call.
-                return this.SetDeviceCfg(0x72, 0, pInBuffer, (uint)nOutBufferSize, 10000);
+                return this.SetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_TEMPERATURE_DETECT, 0, pInBuffer, (uint)nOutBufferSize, 10000);
             } finally {
                 Marshal.FreeHGlobal(pInBuffer);
             }
@@ -444,7 +444,7 @@ namespace facet {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_TEMPERATURE_MONITOR));
 
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(0x3a, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_TEMPERATURE_MONITOR, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     result = new fr_STU_CFG_TEMPERATURE_MONITOR((sdk.cs.netmanager.STU_CFG_TEMPERATURE_MONITOR)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_TEMPERATURE_MONITOR)));
                 } else {
                     result = null;
@@ -465,7 +465,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(0x69, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_ACCESS_VIEW, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     cdav = (sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW));
                     return true;
                 }
@@ -486,7 +486,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(0x36, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_FACE_RECOGNIZE_CONFIG, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     cfgrc = (sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS));
                     return true;
                 }
@@ -506,7 +506,7 @@ namespace facet {
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg(0x41, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DEV_PREI_IO, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     cdpip = (sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM));
                     return true;
                 }
@@ -526,7 +526,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(0x20, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_RULE_FACE_DETECT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 cirfd = (sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT));
                 Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
@@ -542,7 +542,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(0x1f, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_SCENE_FACE_DETECT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 cisfd = (sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT));
                 Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
@@ -558,7 +558,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(0x21, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_RULE_FACE_DETECT_STAT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 cirfs = (sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC));
                 Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
@@ -577,7 +577,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_ALARM_PARAM));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(0x22, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_ALARM_PARAM, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 v = (sdk.cs.netmanager.STU_CFG_ALARM_PARAM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_ALARM_PARAM));
                 Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
@@ -595,7 +595,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_ENCODE_PARAM));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(0x23, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_ENCODE_PARAM, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 v = (sdk.cs.netmanager.STU_CFG_ENCODE_PARAM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_ENCODE_PARAM));
                 Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
@@ -615,7 +615,7 @@ namespace facet {
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE));
             bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg(0x5006, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_VIDEO_IN_DAY_NIGHT_MODE, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                 v = (sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE));
                 Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);

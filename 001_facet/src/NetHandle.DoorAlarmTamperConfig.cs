@@ -23,7 +23,7 @@ namespace facet
 
             // Blocking read on channel 0 with a 10000 ms limit. Failure frees both buffers and
             // returns without changing v.
-            if (GetDeviceCfg(99, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_ALARM_TAMPER, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);

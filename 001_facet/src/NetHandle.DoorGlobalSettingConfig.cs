@@ -24,7 +24,7 @@ namespace facet
 
             // Synchronous read on channel 0 that can block for up to 10000 ms. On failure both
             // buffers are freed and v keeps whatever the caller passed in.
-            if (GetDeviceCfg(115, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_GLOBAL_SETTING, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);

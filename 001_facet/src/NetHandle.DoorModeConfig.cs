@@ -22,7 +22,7 @@ namespace facet
             pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
 
             // 阻塞式函数 等待时间过长会导致窗口卡死
-            if (GetDeviceCfg(96, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_MODE, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 // Failure path: release both buffers before returning, and leave v as the caller
                 // passed it.

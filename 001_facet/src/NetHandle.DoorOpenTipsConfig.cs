@@ -18,7 +18,7 @@ namespace facet
 
             // Blocking read on channel 0 with a 10000 ms limit. A false result frees both buffers
             // and leaves v unchanged.
-            if (GetDeviceCfg(104, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_OPENTIPS, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);

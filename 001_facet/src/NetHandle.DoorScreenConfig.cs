@@ -22,7 +22,7 @@ namespace facet
 
             // Blocking read on channel 0 with a 10000 ms limit. If it fails, both unmanaged
             // buffers are freed before returning and v is not modified.
-            if (GetDeviceCfg(109, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_SCREEN, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);

@@ -19,7 +19,7 @@ namespace facet
 
             // Blocking read on channel 0 with a 10000 ms limit. On failure both buffers are freed
             // and v is left as passed in.
-            if (GetDeviceCfg(108, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_STRANGER_TIPS, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);

@@ -19,7 +19,7 @@ namespace facet
 
             // Blocking read on channel 0 with a 10000 ms limit. On failure both buffers are freed
             // and v keeps its prior value.
-            if (GetDeviceCfg(65, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DEV_PREI_IO, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
             {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
