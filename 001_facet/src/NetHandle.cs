@@ -174,7 +174,7 @@ namespace facet {
         /// </summary>
         public void AddFaceImageFile(String file) {
             lock (m_Params.face_images) {
-                if (6 == m_Params.face_images.Count) {
+                if (PARAMS.MAX_LOAD_IMAGE_COUNT == m_Params.face_images.Count) {
                     m_Params.face_images.RemoveAt(5);
                 }
                 m_Params.face_images.Insert(0, file);
@@ -229,7 +229,7 @@ namespace facet {
 
         public void AddFaceImageFileOffline(String file) {
             lock (m_Params.face_images_offline) {
-                if (6 == m_Params.face_images_offline.Count) {
+                if (PARAMS.MAX_LOAD_IMAGE_COUNT == m_Params.face_images_offline.Count) {
                     m_Params.face_images_offline.RemoveAt(5);
                 }
                 m_Params.face_images_offline.Insert(0, file);
@@ -269,7 +269,7 @@ namespace facet {
 
         public void AddFaceImageFileCloud(String file) {
             lock (m_Params.face_images_cloud) {
-                if (6 == m_Params.face_images_cloud.Count) {
+                if (PARAMS.MAX_LOAD_IMAGE_COUNT == m_Params.face_images_cloud.Count) {
                     m_Params.face_images_cloud.RemoveAt(5);
                 }
                 m_Params.face_images_cloud.Insert(0, file);
@@ -321,7 +321,7 @@ namespace facet {
                             // Type codes 0x1000/0x1002/0x4001 are whole pictures shown as the
                             // background, and 0x1001/0x1003/0x4002 are cutouts added to the
                             // recent-face list. Any other type is removed without being saved.
-                            if ((int)param.type == 0x1000) {
+                            if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE) {
                                 file = string.Format("{0}\\FaceSnapWhole_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 // param.size, not buffer.Length, decides how many bytes are
@@ -333,7 +333,7 @@ namespace facet {
                                 ShowOfflineLoadBackgroundImage(param.type, file);
 
                             }
-                            else if ((int)param.type == 0x1001) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART) {
                                 file = string.Format("{0}\\FaceSnapCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -342,7 +342,7 @@ namespace facet {
                                 AddFaceImageFileOffline(file);
                                 ShowOfflineLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x1002) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE) {
                                 file = string.Format("{0}\\FaceRecgWhole_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -350,7 +350,7 @@ namespace facet {
                                 os.Close();
                                 ShowOfflineLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x1003) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART) {
                                 file = string.Format("{0}\\FaceRecgCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -359,7 +359,7 @@ namespace facet {
                                 AddFaceImageFileOffline(file);
                                 ShowOfflineLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x4001) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS) {
                                 file = string.Format("{0}\\TrafficPassWhole_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -367,7 +367,7 @@ namespace facet {
                                 os.Close();
                                 ShowOfflineLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x4002) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS_PART) {
                                 file = string.Format("{0}\\TrafficPassCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -403,7 +403,7 @@ namespace facet {
                         if (null != param.buffer)
                         {
                             String file = "";
-                            if ((int)param.type == 0x1000)
+                            if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE)
                             {
                                 file = string.Format("{0}\\CloudFaceSnapWhole_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
@@ -413,7 +413,7 @@ namespace facet {
                                 ShowCloudRealLoadBackgroundImage(param.type, file);
                                 
                             }
-                            else if ((int)param.type == 0x1001)
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART)
                             {
                                 file = string.Format("{0}\\CloudFaceSnapCutout_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
@@ -423,7 +423,7 @@ namespace facet {
                                 AddFaceImageFileCloud(file);
                                 ShowCloudRealLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x1002)
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE)
                             {
                                file = string.Format("{0}\\CloudFaceRecongnizeWhole_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
@@ -432,7 +432,7 @@ namespace facet {
                                 os.Close();
                                 ShowCloudRealLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x1003)
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART)
                             {
                                 file = string.Format("{0}\\CloudFaceRecongnizeCutout_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
@@ -551,7 +551,7 @@ namespace facet {
                         RL_PARAMS param = this.rlParamsList[0];
                         if (null != param.buffer) {
                             String file = "";
-                            if ((int)param.type == 0x1000) {
+                            if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE) {
                                 file = string.Format("{0}\\FaceSnapWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -560,7 +560,7 @@ namespace facet {
                                 ShowRealLoadBackgroundImage(param.type, file);
 
                             }
-                            else if ((int)param.type == 0x1001) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART) {
                                 file = string.Format("{0}\\FaceSnapCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -569,7 +569,7 @@ namespace facet {
                                 AddFaceImageFile(file);
                                 ShowRealLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x1002) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE) {
                                 file = string.Format("{0}\\FaceRecgWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -577,7 +577,7 @@ namespace facet {
                                 os.Close();
                                 ShowRealLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x1003) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART) {
                                 file = string.Format("{0}\\FaceRecgCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -586,7 +586,7 @@ namespace facet {
                                 AddFaceImageFile(file);
                                 ShowRealLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x4001) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS) {
                                 file = string.Format("{0}\\TrafficPassWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
@@ -594,7 +594,7 @@ namespace facet {
                                 os.Close();
                                 ShowRealLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x4002) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS_PART) {
                                 file = string.Format("{0}\\TrafficPassCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
