@@ -33,7 +33,7 @@ namespace facet
                 // The scene picture is copied out during the callback, so the queued param owns
                 // its bytes.
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 // The file name is "name_code" taken from the card. Two events for the same card
                 // produce the same name.
@@ -68,7 +68,7 @@ namespace facet
                 IDCardParam param = new IDCardParam();
                 param.buffer = new byte[bufSize];
                 param.size = bufSize;
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 string file_name = string.Format("{0}_{1}", info.stuCardInfo.szName, info.stuCardInfo.szCode);
                 param.file_name = file_name;
                 param.name = info.stuCardInfo.szName;
@@ -110,7 +110,7 @@ namespace facet
                 STU_EVENT_FACE_SNAP_WHOLE info = (STU_EVENT_FACE_SNAP_WHOLE)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_SNAP_WHOLE));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 // The consumer reads type to decide which one of the struct fields in param holds
                 // the event data.
@@ -123,7 +123,7 @@ namespace facet
                 STU_EVENT_FACE_SNAP_PART info = (STU_EVENT_FACE_SNAP_PART)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_SNAP_PART));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.faceSnapPart = info;
@@ -135,7 +135,7 @@ namespace facet
                 STU_EVENT_FACE_RECOGNIZE_WHOLE info = (STU_EVENT_FACE_RECOGNIZE_WHOLE)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_RECOGNIZE_WHOLE));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.faceRecognizeWhole = info;
@@ -146,7 +146,7 @@ namespace facet
                 STU_EVENT_FACE_RECOGNIZE_CUTOUT info = (STU_EVENT_FACE_RECOGNIZE_CUTOUT)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_RECOGNIZE_CUTOUT));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.faceRecognizeCutout = info;
@@ -157,7 +157,7 @@ namespace facet
                 STU_EVENT_TRAFFIC_PASS info = (STU_EVENT_TRAFFIC_PASS)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_TRAFFIC_PASS));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.trafficPass = info;
@@ -168,7 +168,7 @@ namespace facet
                 STU_EVENT_TRAFFIC_PASS_CUTOUT info = (STU_EVENT_TRAFFIC_PASS_CUTOUT)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_TRAFFIC_PASS_CUTOUT));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.trafficPassCutout = info;
@@ -200,7 +200,7 @@ namespace facet
                 STU_EVENT_FACE_SNAP_WHOLE info = (STU_EVENT_FACE_SNAP_WHOLE)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_SNAP_WHOLE));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE;
                 param.faceSnapWhole = info;
@@ -211,7 +211,7 @@ namespace facet
                 STU_EVENT_FACE_SNAP_PART info = (STU_EVENT_FACE_SNAP_PART)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_SNAP_PART));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART;
                 param.faceSnapPart = info;
@@ -223,7 +223,7 @@ namespace facet
                 STU_EVENT_FACE_RECOGNIZE_WHOLE info = (STU_EVENT_FACE_RECOGNIZE_WHOLE)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_RECOGNIZE_WHOLE));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE;
                 param.faceRecognizeWhole = info;
@@ -234,7 +234,7 @@ namespace facet
                 STU_EVENT_FACE_RECOGNIZE_CUTOUT info = (STU_EVENT_FACE_RECOGNIZE_CUTOUT)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_RECOGNIZE_CUTOUT));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART;
                 param.faceRecognizeCutout = info;
@@ -245,7 +245,7 @@ namespace facet
                 STU_EVENT_TRAFFIC_PASS info = (STU_EVENT_TRAFFIC_PASS)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_TRAFFIC_PASS));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS;
                 param.trafficPass = info;
@@ -256,7 +256,7 @@ namespace facet
                 STU_EVENT_TRAFFIC_PASS_CUTOUT info = (STU_EVENT_TRAFFIC_PASS_CUTOUT)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_TRAFFIC_PASS_CUTOUT));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS_PART;
                 param.trafficPassCutout = info;
@@ -292,8 +292,8 @@ namespace facet
                     System.Array.Clear(param.buffer, 0, PstFullPicData.iDataLen);
                     // The picture bytes are copied into a managed array so the queued item does
                     // not point into native memory.
-                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, (int)PstFullPicData.iDataLen);
-                    param.size = (int)PstFullPicData.iDataLen;
+                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, PstFullPicData.iDataLen);
+                    param.size = PstFullPicData.iDataLen;
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE;
                     param.picDataCV1 = PstFullPicData;
                     AddCloudRealLoadPicShowParam(param);
@@ -308,8 +308,8 @@ namespace facet
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstDetectFaceData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstDetectFaceData.iDataLen);
-                    Marshal.Copy(PstDetectFaceData.pcPicData, param.buffer, 0, (int)PstDetectFaceData.iDataLen);
-                    param.size = (int)PstDetectFaceData.iDataLen;
+                    Marshal.Copy(PstDetectFaceData.pcPicData, param.buffer, 0, PstDetectFaceData.iDataLen);
+                    param.size = PstDetectFaceData.iDataLen;
                     param.facePicDataCV1 = PstDetectFaceData;
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART;
                     AddCloudRealLoadPicShowParam(param);
@@ -328,8 +328,8 @@ namespace facet
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFullPicData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstFullPicData.iDataLen);
-                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, (int)PstFullPicData.iDataLen);
-                    param.size = (int)PstFullPicData.iDataLen;
+                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, PstFullPicData.iDataLen);
+                    param.size = PstFullPicData.iDataLen;
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE;
                     param.picDataCV1 = PstFullPicData;
                     AddCloudRealLoadPicShowParam(param);
@@ -343,8 +343,8 @@ namespace facet
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFaceRecgPicData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstFaceRecgPicData.iDataLen);
-                    Marshal.Copy(PstFaceRecgPicData.pcPicData, param.buffer, 0, (int)PstFaceRecgPicData.iDataLen);
-                    param.size = (int)PstFaceRecgPicData.iDataLen;
+                    Marshal.Copy(PstFaceRecgPicData.pcPicData, param.buffer, 0, PstFaceRecgPicData.iDataLen);
+                    param.size = PstFaceRecgPicData.iDataLen;
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART;
                     param.faceRecgPicDataCV1 = PstFaceRecgPicData;
                     AddCloudRealLoadPicShowParam(param);
@@ -363,8 +363,8 @@ namespace facet
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFullPicData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstFullPicData.iDataLen);
-                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, (int)PstFullPicData.iDataLen);
-                    param.size = (int)PstFullPicData.iDataLen;
+                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, PstFullPicData.iDataLen);
+                    param.size = PstFullPicData.iDataLen;
                     // Manual snaps are tagged as EVENT_FACE_SNAP_WHOLE like detection full
                     // pictures, but they are counted separately in manualSnapImageNum.
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE;

@@ -126,7 +126,7 @@ namespace facet
                 // Built from two corner points, and Rect normalizes them. For example, left 10,
                 // top 20, right 110, bottom 220 gives X 10, Y 20, width 100, height 200; swapped
                 // corners still give a positive size.
-                this.stuRect = new Rect(new Point((double)ctm.stuRect.left, (double)ctm.stuRect.top), new Point((double)ctm.stuRect.right, (double)ctm.stuRect.bottom));
+                this.stuRect = new Rect(new Point(ctm.stuRect.left, ctm.stuRect.top), new Point(ctm.stuRect.right, ctm.stuRect.bottom));
                 this.iCofirmTime = ctm.iCofirmTime;
                 this.iUploadMode = ctm.iUploadMode;
                 this.fMeasureLowerLimit = ctm.fMeasureLowerLimit;

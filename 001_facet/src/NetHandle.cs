@@ -327,8 +327,8 @@ namespace facet {
                                 // param.size, not buffer.Length, decides how many bytes are
                                 // written. If size exceeds the buffer length, Write throws and the
                                 // thread stops, leaving the queue undrained.
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowOfflineLoadBackgroundImage(param.type, file);
 
@@ -336,8 +336,8 @@ namespace facet {
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART) {
                                 file = string.Format("{0}\\FaceSnapCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileOffline(file);
                                 ShowOfflineLoadFaceImage(param.type, file, param);
@@ -345,16 +345,16 @@ namespace facet {
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE) {
                                 file = string.Format("{0}\\FaceRecgWhole_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowOfflineLoadBackgroundImage(param.type, file);
                             }
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART) {
                                 file = string.Format("{0}\\FaceRecgCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileOffline(file);
                                 ShowOfflineLoadFaceImage(param.type, file, param);
@@ -362,16 +362,16 @@ namespace facet {
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS) {
                                 file = string.Format("{0}\\TrafficPassWhole_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowOfflineLoadBackgroundImage(param.type, file);
                             }
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS_PART) {
                                 file = string.Format("{0}\\TrafficPassCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileOffline(file);
                                 ShowOfflineLoadFaceImage(param.type, file, param);
@@ -407,8 +407,8 @@ namespace facet {
                             {
                                 file = string.Format("{0}\\CloudFaceSnapWhole_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowCloudRealLoadBackgroundImage(param.type, file);
                                 
@@ -417,8 +417,8 @@ namespace facet {
                             {
                                 file = string.Format("{0}\\CloudFaceSnapCutout_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileCloud(file);
                                 ShowCloudRealLoadFaceImage(param.type, file, param);
@@ -427,8 +427,8 @@ namespace facet {
                             {
                                file = string.Format("{0}\\CloudFaceRecongnizeWhole_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowCloudRealLoadBackgroundImage(param.type, file);
                             }
@@ -436,8 +436,8 @@ namespace facet {
                             {
                                 file = string.Format("{0}\\CloudFaceRecongnizeCutout_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileCloud(file);
                                 ShowCloudRealLoadFaceImage(param.type, file, param);
@@ -446,8 +446,8 @@ namespace facet {
                             {
                                 file = string.Format("{0}\\CloudFaceManualSnap_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                             }
                         }
@@ -493,8 +493,8 @@ namespace facet {
                              *  file snap and thumb 
                              */
                             try {
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                             }
                             catch {
@@ -554,8 +554,8 @@ namespace facet {
                             if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE) {
                                 file = string.Format("{0}\\FaceSnapWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowRealLoadBackgroundImage(param.type, file);
 
@@ -563,8 +563,8 @@ namespace facet {
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART) {
                                 file = string.Format("{0}\\FaceSnapCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFile(file);
                                 ShowRealLoadFaceImage(param.type, file, param);
@@ -572,16 +572,16 @@ namespace facet {
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE) {
                                 file = string.Format("{0}\\FaceRecgWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowRealLoadBackgroundImage(param.type, file);
                             }
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART) {
                                 file = string.Format("{0}\\FaceRecgCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFile(file);
                                 ShowRealLoadFaceImage(param.type, file, param);
@@ -589,16 +589,16 @@ namespace facet {
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS) {
                                 file = string.Format("{0}\\TrafficPassWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowRealLoadBackgroundImage(param.type, file);
                             }
                             else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS_PART) {
                                 file = string.Format("{0}\\TrafficPassCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFile(file);
                                 ShowRealLoadFaceImage(param.type, file, param);
