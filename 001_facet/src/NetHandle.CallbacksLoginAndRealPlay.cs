@@ -37,8 +37,7 @@ namespace facet
                 param.size = bufSize;
                 // The file name is "name_code" taken from the card. Two events for the same card
                 // produce the same name.
-                string file_name = string.Format("{0}_{1}", info.stuIDCardInfo.szName, info.stuIDCardInfo.szCode);
-                param.file_name = file_name;
+                param.file_name = string.Format("{0}_{1}", info.stuIDCardInfo.szName, info.stuIDCardInfo.szCode);
                 param.name = info.stuIDCardInfo.szName;
                 param.code = info.stuIDCardInfo.szCode;
                 // Any sex value other than male or female maps to the unknown label.
@@ -69,8 +68,7 @@ namespace facet
                 param.buffer = new byte[bufSize];
                 param.size = bufSize;
                 Marshal.Copy(buffer, param.buffer, 0, bufSize);
-                string file_name = string.Format("{0}_{1}", info.stuCardInfo.szName, info.stuCardInfo.szCode);
-                param.file_name = file_name;
+                param.file_name = string.Format("{0}_{1}", info.stuCardInfo.szName, info.stuCardInfo.szCode);
                 param.name = info.stuCardInfo.szName;
                 param.code = info.stuCardInfo.szCode;
                 param.sex = (info.stuCardInfo.emSex == EM_SEX_TYPE.MALE) ? "男" : ((info.stuCardInfo.emSex == EM_SEX_TYPE.FEMALE) ? "女" : "未知");
@@ -278,14 +276,12 @@ namespace facet
             // frame be skipped instead of misread.
             if ((int)EM_CALLBACK_COMMAND_V2.EM_CALLBACK_DETECT_FACE == command && bufSize == Marshal.SizeOf(typeof(FacePicStreamCV1)))
             {
-                FacePicStreamCV1 pstDetectPicStreamInfo = new FacePicStreamCV1();
-                pstDetectPicStreamInfo = (FacePicStreamCV1)Marshal.PtrToStructure(buffer, typeof(FacePicStreamCV1));
+                FacePicStreamCV1 pstDetectPicStreamInfo = (FacePicStreamCV1)Marshal.PtrToStructure(buffer, typeof(FacePicStreamCV1));
                 // The full picture and the face cutout are optional and handled independently. One
                 // event can queue zero, one or two items.
                 if (IntPtr.Zero != pstDetectPicStreamInfo.pstFullPicData)
                 {
-                    PicDataCV1 PstFullPicData = new PicDataCV1();
-                    PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstDetectPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
+                    PicDataCV1 PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstDetectPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFullPicData.iDataLen];
@@ -302,8 +298,7 @@ namespace facet
                 }
                 if (IntPtr.Zero != pstDetectPicStreamInfo.pstFaceData)
                 {
-                    FacePicDataCV1 PstDetectFaceData = new FacePicDataCV1();
-                    PstDetectFaceData = (FacePicDataCV1)Marshal.PtrToStructure(pstDetectPicStreamInfo.pstFaceData, typeof(FacePicDataCV1));
+                    FacePicDataCV1 PstDetectFaceData = (FacePicDataCV1)Marshal.PtrToStructure(pstDetectPicStreamInfo.pstFaceData, typeof(FacePicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstDetectFaceData.iDataLen];
@@ -318,12 +313,10 @@ namespace facet
             }
             else if ((int)EM_CALLBACK_COMMAND_V2.EM_CALLBACK_DETECT_RECOGNIZE_FACE == command && bufSize == Marshal.SizeOf(typeof(FaceRecgPicStreamCV1)))
             {
-                FaceRecgPicStreamCV1 pstFaceRecgPicStreamInfo = new FaceRecgPicStreamCV1();
-                pstFaceRecgPicStreamInfo = (FaceRecgPicStreamCV1)Marshal.PtrToStructure(buffer, typeof(FaceRecgPicStreamCV1));
+                FaceRecgPicStreamCV1 pstFaceRecgPicStreamInfo = (FaceRecgPicStreamCV1)Marshal.PtrToStructure(buffer, typeof(FaceRecgPicStreamCV1));
                 if (IntPtr.Zero != pstFaceRecgPicStreamInfo.pstFullPicData)
                 {
-                    PicDataCV1 PstFullPicData = new PicDataCV1();
-                    PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstFaceRecgPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
+                    PicDataCV1 PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstFaceRecgPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFullPicData.iDataLen];
@@ -337,8 +330,7 @@ namespace facet
                 }
                 if (IntPtr.Zero != pstFaceRecgPicStreamInfo.pstFaceData)
                 {
-                    FaceRecgPicDataCV1 PstFaceRecgPicData = new FaceRecgPicDataCV1();
-                    PstFaceRecgPicData = (FaceRecgPicDataCV1)Marshal.PtrToStructure(pstFaceRecgPicStreamInfo.pstFaceData, typeof(FaceRecgPicDataCV1));
+                    FaceRecgPicDataCV1 PstFaceRecgPicData = (FaceRecgPicDataCV1)Marshal.PtrToStructure(pstFaceRecgPicStreamInfo.pstFaceData, typeof(FaceRecgPicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFaceRecgPicData.iDataLen];
@@ -353,12 +345,10 @@ namespace facet
             }
             else if ((int)EM_CALLBACK_COMMAND_V2.EM_CALLBACK_MANUAL_SNAP == command && bufSize == Marshal.SizeOf(typeof(ManualSnapPicStreamCV1)))
             {
-                ManualSnapPicStreamCV1 pstManualSnapPicStreamInfo = new ManualSnapPicStreamCV1();
-                pstManualSnapPicStreamInfo = (ManualSnapPicStreamCV1)Marshal.PtrToStructure(buffer, typeof(ManualSnapPicStreamCV1));
+                ManualSnapPicStreamCV1 pstManualSnapPicStreamInfo = (ManualSnapPicStreamCV1)Marshal.PtrToStructure(buffer, typeof(ManualSnapPicStreamCV1));
                 if (IntPtr.Zero != pstManualSnapPicStreamInfo.pstFullPicData)
                 {
-                    PicDataCV1 PstFullPicData = new PicDataCV1();
-                    PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstManualSnapPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
+                    PicDataCV1 PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstManualSnapPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFullPicData.iDataLen];
@@ -691,9 +681,8 @@ namespace facet
             {
                 return false;
             }
-            IntPtr user = IntPtr.Zero;
             // The handle is kept in TalkBackID, and later calls check it against zero.
-            TalkBackID = NetClient.Net_StartTalkBack(loginID, 0, EM_REALAUDIO_STREAM_TYPE.EM_A_MAIN_AUDIO, _realAudioCallBack, user, 5000, 0);
+            TalkBackID = NetClient.Net_StartTalkBack(loginID, 0, EM_REALAUDIO_STREAM_TYPE.EM_A_MAIN_AUDIO, _realAudioCallBack, IntPtr.Zero, 5000, 0);
             if (0 == TalkBackID)
             {
                 return false;
@@ -770,8 +759,7 @@ namespace facet
             {
                 // The file name is a 14-digit local timestamp. Two recordings started within the
                 // same second share one path.
-                string max = DateTime.Now.ToString("yyyyMMddHHmmss");
-                string strPath = string.Format("{0}\\{1}.rav", m_Params.recordDir, max);
+                string strPath = string.Format("{0}\\{1}.rav", m_Params.recordDir, DateTime.Now.ToString("yyyyMMddHHmmss"));
                 if (!PlayClient.PlayMS_StartDataRecord(playPort_realplay, strPath, 0))
                 {
                     return false;

@@ -117,43 +117,37 @@ namespace facet {
         public bool config_ntpCfg(ref sdk.cs.netmanager.STU_CFG_NTP v) {
             IntPtr bytesReturned = IntPtr.Zero;
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
-            bool result;
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_NTP));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
                 if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_NTP, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     v = (sdk.cs.netmanager.STU_CFG_NTP)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_NTP));
-                    result = true;
                     // Returning from inside try still runs finally. The buffer is freed only after
                     // v has been copied.
-                    return result;
+                    return true;
                 }
             } finally {
                 Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
             }
-            result = false;
-            return result;
+            return false;
         }
 
         public bool config_recordCfg(ref sdk.cs.netmanager.STU_CFG_RECORD v) {
             IntPtr bytesReturned = IntPtr.Zero;
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
-            bool result;
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_RECORD));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
                 if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_RECORD, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     v = (sdk.cs.netmanager.STU_CFG_RECORD)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_RECORD));
-                    result = true;
-                    return result;
+                    return true;
                 }
             } finally {
                 Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
             }
-            result = false;
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -246,21 +240,18 @@ namespace facet {
         public bool config_serialPortCfg(ref sdk.cs.netmanager.STU_CFG_COM v) {
             IntPtr bytesReturned = IntPtr.Zero;
             IntPtr outBuffer = Marshal.AllocHGlobal(4);
-            bool result;
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_COM));
                 bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
                 if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SERIAL_PORT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
                     v = (sdk.cs.netmanager.STU_CFG_COM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_COM));
-                    result = true;
-                    return result;
+                    return true;
                 }
             } finally {
                 Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
             }
-            result = false;
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -319,8 +310,7 @@ namespace facet {
             if (r == false)
                 return null;
 
-            sdk.cs.netmanager.STU_CFG_LOG v = new sdk.cs.netmanager.STU_CFG_LOG();
-            v = (sdk.cs.netmanager.STU_CFG_LOG)Marshal.PtrToStructure(logsrch_outBuffer, typeof(sdk.cs.netmanager.STU_CFG_LOG));
+            sdk.cs.netmanager.STU_CFG_LOG v = (sdk.cs.netmanager.STU_CFG_LOG)Marshal.PtrToStructure(logsrch_outBuffer, typeof(sdk.cs.netmanager.STU_CFG_LOG));
             // A page with no entries ends the search. Both session buffers are released and zeroed
             // here, so the caller gets null and no Close is needed. A later Close is harmless
             // because the fields are already zero.

@@ -739,11 +739,9 @@ namespace facet
             }
 
             // Only szLanguages has its trailing NUL characters trimmed.
-            string csInfo = String.Format("Languages: {0}\r\nDevice Catogery: {1}\r\nDevice Type: {2}\r\nSerial Number: {3}\r\nSoftware Version: {4}\r\nBuild Date: {5}\r\nHardware Version: {6}\r\n", stuSysInfo.szLanguages.Trim('\0'),
+            return String.Format("Languages: {0}\r\nDevice Catogery: {1}\r\nDevice Type: {2}\r\nSerial Number: {3}\r\nSoftware Version: {4}\r\nBuild Date: {5}\r\nHardware Version: {6}\r\n", stuSysInfo.szLanguages.Trim('\0'),
                 stuSysInfo.stuDeviceInfo.szDeviceClass, stuSysInfo.stuDeviceInfo.szDeviceType, stuSysInfo.stuDeviceInfo.szSerialNumber, stuSysInfo.stuSoftWareVer.szVersion,
                 stuSysInfo.stuSoftWareVer.szBuildDate, stuSysInfo.stuHardWareVer.szVersion);
-
-            return csInfo;
         }
 
         // 获取所有人脸库信息
@@ -890,8 +888,7 @@ namespace facet
                 return false;
             }
             // A null data pointer is passed, so only personID identifies the person to delete.
-            IntPtr ptData = IntPtr.Zero;
-            return NetClient.Net_DeletePersonInfo(loginID, personID, ptData);
+            return NetClient.Net_DeletePersonInfo(loginID, personID, IntPtr.Zero);
         }
 
         // 删除人员信息

@@ -256,10 +256,9 @@ namespace facet
             sdk.cs.netmanager.EM_ALARM_EVENT_TYPE AlarmEvent = (sdk.cs.netmanager.EM_ALARM_EVENT_TYPE)_dwAlarmEvent;
             if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_SYSTEM_WORKING_STATE)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE sys_work_state_struct = new sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE();
                 // pBuffer must point to the structure that matches the event type; dwBufSzie is
                 // not checked against the structure size.
-                sys_work_state_struct = (sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE));
+                sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE sys_work_state_struct = (sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_WORKING_STATE));
 
                 // The device time fields go straight into DateTime, so an out-of-range field such
                 // as month 0 throws ArgumentOutOfRangeException inside the native callback.
@@ -288,8 +287,7 @@ namespace facet
             }
             else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_SYSTEM_UPGARDE)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE sys_upgrade = new sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE();
-                sys_upgrade = (sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE));
+                sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE sys_upgrade = (sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_UPGRADE));
 
                 time = new DateTime((int)sys_upgrade.stuTime.year, (int)sys_upgrade.stuTime.month, (int)sys_upgrade.stuTime.day, (int)sys_upgrade.stuTime.hour, (int)sys_upgrade.stuTime.minute, (int)sys_upgrade.stuTime.second, (int)sys_upgrade.stuTime.millisecond);
 
@@ -320,8 +318,7 @@ namespace facet
             }
             else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_SYSTEM_RESET)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET sys_reset = new sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET();
-                sys_reset = (sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET));
+                sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET sys_reset = (sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_SYSTEM_RESET));
 
                 time = new DateTime((int)sys_reset.stuTime.year, (int)sys_reset.stuTime.month, (int)sys_reset.stuTime.day, (int)sys_reset.stuTime.hour, (int)sys_reset.stuTime.minute, (int)sys_reset.stuTime.second, (int)sys_reset.stuTime.millisecond);
 
@@ -330,8 +327,7 @@ namespace facet
             }
             else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_ABORT)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT net_abort = new sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT();
-                net_abort = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT));
+                sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT net_abort = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_ABORT));
 
                 time = new DateTime((int)net_abort.stuTime.year, (int)net_abort.stuTime.month, (int)net_abort.stuTime.day, (int)net_abort.stuTime.hour, (int)net_abort.stuTime.minute, (int)net_abort.stuTime.second, (int)net_abort.stuTime.millisecond);
 
@@ -340,8 +336,7 @@ namespace facet
             }
             else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_IP_CONFLICT)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT net_Ip_Conflict = new sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT();
-                net_Ip_Conflict = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT));
+                sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT net_Ip_Conflict = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_IP_CONFLICT));
 
                 time = new DateTime((int)net_Ip_Conflict.stuTime.year, (int)net_Ip_Conflict.stuTime.month, (int)net_Ip_Conflict.stuTime.day, (int)net_Ip_Conflict.stuTime.hour, (int)net_Ip_Conflict.stuTime.minute, (int)net_Ip_Conflict.stuTime.second, (int)net_Ip_Conflict.stuTime.millisecond);
 
@@ -351,8 +346,7 @@ namespace facet
             }
             else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_MAC_CONFLICT)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT net_ip_conflict = new sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT();
-                net_ip_conflict = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT));
+                sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT net_ip_conflict = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT));
 
                 time = new DateTime((int)net_ip_conflict.stuTime.year, (int)net_ip_conflict.stuTime.month, (int)net_ip_conflict.stuTime.day, (int)net_ip_conflict.stuTime.hour, (int)net_ip_conflict.stuTime.minute, (int)net_ip_conflict.stuTime.second, (int)net_ip_conflict.stuTime.millisecond);
 
@@ -362,8 +356,7 @@ namespace facet
             }
             else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_CFG_CHANGE)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE net_cfg_change = new sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE();
-                net_cfg_change = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE));
+                sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE net_cfg_change = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_CFG_CHANGE));
 
                 time = new DateTime((int)net_cfg_change.stuTime.year, (int)net_cfg_change.stuTime.month, (int)net_cfg_change.stuTime.day, (int)net_cfg_change.stuTime.hour, (int)net_cfg_change.stuTime.minute, (int)net_cfg_change.stuTime.second, (int)net_cfg_change.stuTime.millisecond);
 
@@ -373,8 +366,7 @@ namespace facet
             }
             else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_TAMPER)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER door_tamper = new sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER();
-                door_tamper = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER));
+                sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER door_tamper = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_TAMPER));
 
                 time = new DateTime((int)door_tamper.stuTime.year, (int)door_tamper.stuTime.month, (int)door_tamper.stuTime.day, (int)door_tamper.stuTime.hour, (int)door_tamper.stuTime.minute, (int)door_tamper.stuTime.second, (int)door_tamper.stuTime.millisecond);
 
@@ -384,8 +376,7 @@ namespace facet
             }
             else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_BLACK_LIST)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST door_black_list = new sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST();
-                door_black_list = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST));
+                sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST door_black_list = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_BLACK_LIST));
 
                 time = new DateTime((int)door_black_list.stuTime.year, (int)door_black_list.stuTime.month, (int)door_black_list.stuTime.day, (int)door_black_list.stuTime.hour, (int)door_black_list.stuTime.minute, (int)door_black_list.stuTime.second, (int)door_black_list.stuTime.millisecond);
 
@@ -445,8 +436,7 @@ namespace facet
             }
             else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_COERCE)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE door_coerce = new sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE();
-                door_coerce = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE));
+                sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE door_coerce = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_COERCE));
 
                 time = new DateTime((int)door_coerce.stuTime.year, (int)door_coerce.stuTime.month, (int)door_coerce.stuTime.day, (int)door_coerce.stuTime.hour, (int)door_coerce.stuTime.minute, (int)door_coerce.stuTime.second, (int)door_coerce.stuTime.millisecond);
 
@@ -490,8 +480,7 @@ namespace facet
             }
             else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_DOOR_OPEN_HOLD)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD door_open_hold = new sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD();
-                door_open_hold = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD));
+                sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD door_open_hold = (sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_DOOR_OPEN_HOLD));
 
                 time = new DateTime((int)door_open_hold.stuTime.year, (int)door_open_hold.stuTime.month, (int)door_open_hold.stuTime.day, (int)door_open_hold.stuTime.hour, (int)door_open_hold.stuTime.minute, (int)door_open_hold.stuTime.second, (int)door_open_hold.stuTime.millisecond);
 
