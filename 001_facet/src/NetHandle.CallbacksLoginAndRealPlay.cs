@@ -538,24 +538,24 @@ namespace facet
             }
             else
             {
-                IntPtr pStuTaskDetailsInfo = IntPtr.Zero;
+                IntPtr pWeekPlan = IntPtr.Zero;
                 // This is a 4-byte slot for the length the config call writes back.
                 IntPtr pRetLen = Marshal.AllocHGlobal(4);
                 try
                 {
-                    Int32 structTaskDetailsInfoLen = Marshal.SizeOf(typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
-                    pStuTaskDetailsInfo = Marshal.AllocHGlobal(structTaskDetailsInfoLen);
+                    Int32 weekPlanLen = Marshal.SizeOf(typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
+                    pWeekPlan = Marshal.AllocHGlobal(weekPlanLen);
                     bool bFlag;
                     // The access-control config is read right after login. Its result and the
                     // decoded struct do not affect the return value.
-                    bFlag = GetDeviceCfg((uint)EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_GROUP_WEEK_PLAN, 0, pStuTaskDetailsInfo, (uint)structTaskDetailsInfoLen, pRetLen, 10000);
+                    bFlag = GetDeviceCfg((uint)EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_GROUP_WEEK_PLAN, 0, pWeekPlan, (uint)weekPlanLen, pRetLen, 10000);
                     STU_DOOR_CFG_GROUP_WEEK_PLAN temp;
-                    temp = (STU_DOOR_CFG_GROUP_WEEK_PLAN)Marshal.PtrToStructure(pStuTaskDetailsInfo, typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
+                    temp = (STU_DOOR_CFG_GROUP_WEEK_PLAN)Marshal.PtrToStructure(pWeekPlan, typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
                 }
                 finally
                 {
                     // Both native blocks are freed even if the config read throws.
-                    Marshal.FreeHGlobal(pStuTaskDetailsInfo);
+                    Marshal.FreeHGlobal(pWeekPlan);
                     Marshal.FreeHGlobal(pRetLen);
                 }
                 sdk.cs.netmanager.NetClient.Net_LastError();

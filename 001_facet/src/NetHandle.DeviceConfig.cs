@@ -388,23 +388,23 @@ namespace facet {
             // exactly 32 bytes so the marshalled size matches the native struct. A shorter string
             // leaves the rest zero, so "abc" gives 3 bytes followed by 29 zero bytes. CopyTo
             // throws if the encoded text is longer than 32 bytes, and the send is never reached.
-            byte[] sbyteToByteABN = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(dctd.stAbnormalTips.szShowTips);
+            byte[] abnormalShowTips = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(dctd.stAbnormalTips.szShowTips);
             v.stAbnormalTips.szShowTips = new byte[32];
-            sbyteToByteABN.CopyTo(v.stAbnormalTips.szShowTips, 0);
+            abnormalShowTips.CopyTo(v.stAbnormalTips.szShowTips, 0);
             // The voice tip follows the same 32-byte Shift_JIS rule as the show tip.
-            byte[] sbyteToByteAVNN = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(dctd.stAbnormalTips.szVoiceTips);
+            byte[] abnormalVoiceTips = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(dctd.stAbnormalTips.szVoiceTips);
             v.stAbnormalTips.szVoiceTips = new byte[32];
-            sbyteToByteAVNN.CopyTo(v.stAbnormalTips.szVoiceTips, 0);
+            abnormalVoiceTips.CopyTo(v.stAbnormalTips.szVoiceTips, 0);
 
             v.stNormalTips.bShowEnable = dctd.stNormalTips.bShowEnable;
             v.stNormalTips.bVoiceEnable = dctd.stNormalTips.bVoiceEnable;
             // Normal-temperature tips use the same encoding and fixed length as the abnormal ones.
-            byte[] sbyteToByteNDN = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(dctd.stNormalTips.szShowTips);
+            byte[] normalShowTips = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(dctd.stNormalTips.szShowTips);
             v.stNormalTips.szShowTips = new byte[32];
-            sbyteToByteNDN.CopyTo(v.stNormalTips.szShowTips, 0);
-            byte[] sbyteToByteNVN = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(dctd.stNormalTips.szVoiceTips);
+            normalShowTips.CopyTo(v.stNormalTips.szShowTips, 0);
+            byte[] normalVoiceTips = System.Text.Encoding.GetEncoding("shift_jis").GetBytes(dctd.stNormalTips.szVoiceTips);
             v.stNormalTips.szVoiceTips = new byte[32];
-            sbyteToByteNVN.CopyTo(v.stNormalTips.szVoiceTips, 0);
+            normalVoiceTips.CopyTo(v.stNormalTips.szVoiceTips, 0);
 
             v.uMinPixel = dctd.uMinPixel;
 

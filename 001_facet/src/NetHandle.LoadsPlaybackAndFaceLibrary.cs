@@ -247,18 +247,18 @@ namespace facet
             }
 
             int size = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_TIME));
-            IntPtr intStarPtr = Marshal.AllocHGlobal(size);
+            IntPtr intStartPtr = Marshal.AllocHGlobal(size);
             // The start and end times are marshalled into temporary unmanaged blocks that are
             // freed right after Net_PreFindFile. This means the call must copy them and not keep
             // the pointers.
-            Marshal.StructureToPtr(startTime, intStarPtr, true);
+            Marshal.StructureToPtr(startTime, intStartPtr, true);
 
             IntPtr intEndPtr = Marshal.AllocHGlobal(size);
             Marshal.StructureToPtr(endTime, intEndPtr, true);
 
-            this.findfileHandle = NetClient.Net_PreFindFile(this.loginID, 0, dbtype, intStarPtr, intEndPtr, IntPtr.Zero, IntPtr.Zero, vstype, order, 5000);
+            this.findfileHandle = NetClient.Net_PreFindFile(this.loginID, 0, dbtype, intStartPtr, intEndPtr, IntPtr.Zero, IntPtr.Zero, vstype, order, 5000);
 
-            Marshal.FreeHGlobal(intStarPtr);
+            Marshal.FreeHGlobal(intStartPtr);
             Marshal.FreeHGlobal(intEndPtr);
             // A handle of 0 or less means failure. StartFindFiles, StartFindOneRecord and
             // StopFindFiles all require findfileHandle to be greater than 0.
@@ -822,11 +822,11 @@ namespace facet
             inparam.szImageFile = save_path;
             STU_FACE_IMAGE_GET_OUT_PARAM outparam = new STU_FACE_IMAGE_GET_OUT_PARAM();
 
-            uint dd = sdk.cs.netmanager.NetClient.Net_LastError();
+            uint errBefore = sdk.cs.netmanager.NetClient.Net_LastError();
             // There is no login check here, so it depends on GetFaceImage, a member that is not in
             // this file. The error codes read before and after the call are not used.
             bool download = GetFaceImage(ref inparam, ref outparam);
-            uint ee = sdk.cs.netmanager.NetClient.Net_LastError();
+            uint errAfter = sdk.cs.netmanager.NetClient.Net_LastError();
 
             return download;
         }

@@ -346,13 +346,13 @@ namespace facet
             }
             else if (AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_MAC_CONFLICT)
             {
-                sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT net_ip_conflict = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT));
+                sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT net_mac_conflict = (sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT)Marshal.PtrToStructure(pBuffer, typeof(sdk.cs.netmanager.STU_ALARM_EVENT_NET_MAC_CONFLICT));
 
-                time = new DateTime((int)net_ip_conflict.stuTime.year, (int)net_ip_conflict.stuTime.month, (int)net_ip_conflict.stuTime.day, (int)net_ip_conflict.stuTime.hour, (int)net_ip_conflict.stuTime.minute, (int)net_ip_conflict.stuTime.second, (int)net_ip_conflict.stuTime.millisecond);
+                time = new DateTime((int)net_mac_conflict.stuTime.year, (int)net_mac_conflict.stuTime.month, (int)net_mac_conflict.stuTime.day, (int)net_mac_conflict.stuTime.hour, (int)net_mac_conflict.stuTime.minute, (int)net_mac_conflict.stuTime.second, (int)net_mac_conflict.stuTime.millisecond);
 
-                szAlarmEvent = net_ip_conflict.szEvent;
-                state = net_ip_conflict.bStart ? "开始" : "结束";
-                szDescribe = "网络适配器名称:" + net_ip_conflict.szAdapter + " 冲突的MAC地址:" + net_ip_conflict.szMac;
+                szAlarmEvent = net_mac_conflict.szEvent;
+                state = net_mac_conflict.bStart ? "开始" : "结束";
+                szDescribe = "网络适配器名称:" + net_mac_conflict.szAdapter + " 冲突的MAC地址:" + net_mac_conflict.szMac;
             }
             else if(AlarmEvent == sdk.cs.netmanager.EM_ALARM_EVENT_TYPE.ALARM_EVENT_NET_CFG_CHANGE)
             {
