@@ -10,31 +10,31 @@ namespace facet {
         /// </summary>
         public fr_STU_SYS_INFO config_sysCfg() {
             if (this.LoginID == 0) return null;
-            // Despite its name, this pointer receives the full struct-sized buffer the device
+            // This pointer receives the full struct-sized buffer the device
             // fills. The separate 4-byte block goes in the slot after the size.
-            IntPtr bytesReturned = IntPtr.Zero;
+            IntPtr outBuffer = IntPtr.Zero;
             // A 4-byte block for the value the device writes alongside the data. It is allocated
             // before try, so finally can always free it.
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             fr_STU_SYS_INFO result;
             try {
                 // The buffer is sized from the managed struct layout. That layout must match what
                 // the device writes for this command number, or PtrToStructure reads garbage.
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_SYS_INFO));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SYS, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SYS, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
                     // The struct is copied out before finally frees the native buffer. The wrapper
                     // never points into freed memory.
-                    result = new fr_STU_SYS_INFO((sdk.cs.netmanager.STU_SYS_INFO)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_SYS_INFO)));
+                    result = new fr_STU_SYS_INFO((sdk.cs.netmanager.STU_SYS_INFO)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_SYS_INFO)));
                 } else {
                     result = null;
                 }
             } finally {
                 // Both blocks are freed on every path, including when GetDeviceCfg fails.
-                // bytesReturned may still be zero if the size lookup threw, which FreeHGlobal
+                // outBuffer may still be zero if the size lookup threw, which FreeHGlobal
                 // accepts.
-                Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
             }
             return result;
         }
@@ -45,20 +45,20 @@ namespace facet {
         /// </summary>
         public fr_STU_CFG_ALL_NETCARD config_netCfg() {
             if (this.LoginID == 0) return null;
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             fr_STU_CFG_ALL_NETCARD result;
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_ALL_NETCARD));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_NET, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    result = new fr_STU_CFG_ALL_NETCARD((sdk.cs.netmanager.STU_CFG_ALL_NETCARD)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_ALL_NETCARD)));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_NET, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    result = new fr_STU_CFG_ALL_NETCARD((sdk.cs.netmanager.STU_CFG_ALL_NETCARD)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_ALL_NETCARD)));
                 } else {
                     result = null;
                 }
             } finally {
-                Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
             }
             return result;
         }
@@ -68,20 +68,20 @@ namespace facet {
         /// </summary>
         public fr_STU_TIME config_timeCfg() {
             if (this.LoginID == 0) return null;
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             fr_STU_TIME result;
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_TIME));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SYS_TIME, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    result = new fr_STU_TIME((sdk.cs.netmanager.STU_TIME)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_TIME)));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SYS_TIME, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    result = new fr_STU_TIME((sdk.cs.netmanager.STU_TIME)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_TIME)));
                 } else {
                     result = null;
                 }
             } finally {
-                Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
             }
             return result;
         }
@@ -91,20 +91,20 @@ namespace facet {
         /// </summary>
         public fr_STU_CFG_DST config_timeDstCfg() {
             if (this.LoginID == 0) return null;
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             fr_STU_CFG_DST result;
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_DST));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_TIME_DST, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    result = new fr_STU_CFG_DST((sdk.cs.netmanager.STU_CFG_DST)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_DST)));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_TIME_DST, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    result = new fr_STU_CFG_DST((sdk.cs.netmanager.STU_CFG_DST)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_DST)));
                 } else {
                     result = null;
                 }
             } finally {
-                Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
             }
             return result;
         }
@@ -115,37 +115,37 @@ namespace facet {
         /// depends on GetDeviceCfg.
         /// </summary>
         public bool config_ntpCfg(ref sdk.cs.netmanager.STU_CFG_NTP v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_NTP));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_NTP, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    v = (sdk.cs.netmanager.STU_CFG_NTP)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_NTP));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_NTP, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    v = (sdk.cs.netmanager.STU_CFG_NTP)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_NTP));
                     // Returning from inside try still runs finally. The buffer is freed only after
                     // v has been copied.
                     return true;
                 }
             } finally {
-                Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
             }
             return false;
         }
 
         public bool config_recordCfg(ref sdk.cs.netmanager.STU_CFG_RECORD v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_RECORD));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_RECORD, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    v = (sdk.cs.netmanager.STU_CFG_RECORD)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_RECORD));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_RECORD, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    v = (sdk.cs.netmanager.STU_CFG_RECORD)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_RECORD));
                     return true;
                 }
             } finally {
-                Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
             }
             return false;
         }
@@ -155,82 +155,82 @@ namespace facet {
         /// here are written out on both paths instead of in a finally block.
         /// </summary>
         public bool config_cameraCfg(ref sdk.cs.netmanager.STU_CFG_CAMERA v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_CAMERA));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_CAMERA, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                v = (sdk.cs.netmanager.STU_CFG_CAMERA)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_CAMERA));
-                Marshal.FreeHGlobal(outBuffer);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_CAMERA, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                v = (sdk.cs.netmanager.STU_CFG_CAMERA)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_CAMERA));
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
                 return true;
             }
-            Marshal.FreeHGlobal(outBuffer);
             Marshal.FreeHGlobal(bytesReturned);
+            Marshal.FreeHGlobal(outBuffer);
             return false;
         }
 
         public bool config_storageCfg(ref sdk.cs.netmanager.STU_CFG_STORAGE v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_STORAGE));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_STORAGE, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                v = (sdk.cs.netmanager.STU_CFG_STORAGE)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_STORAGE));
-                Marshal.FreeHGlobal(outBuffer);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_STORAGE, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                v = (sdk.cs.netmanager.STU_CFG_STORAGE)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_STORAGE));
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
                 return true;
             }
-            Marshal.FreeHGlobal(outBuffer);
             Marshal.FreeHGlobal(bytesReturned);
+            Marshal.FreeHGlobal(outBuffer);
             return false;
         }
 
         public bool config_userOnlineCfg(ref sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_USER_ONLINE, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                v = (sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS));
-                Marshal.FreeHGlobal(outBuffer);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_USER_ONLINE, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                v = (sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_USER_ONLINE_ITEMS));
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
                 return true;
             }
-            Marshal.FreeHGlobal(outBuffer);
             Marshal.FreeHGlobal(bytesReturned);
+            Marshal.FreeHGlobal(outBuffer);
             return false;
         }
 
         public bool config_snapCutoutCfg(ref sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SNAP_CUTOUT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                v = (sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT));
-                Marshal.FreeHGlobal(outBuffer);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SNAP_CUTOUT, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                v = (sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_SNAP_CUTOUT));
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
                 return true;
             }
-            Marshal.FreeHGlobal(outBuffer);
             Marshal.FreeHGlobal(bytesReturned);
+            Marshal.FreeHGlobal(outBuffer);
             return false;
         }
 
         public bool config_overlapPicCfg(ref sdk.cs.netmanager.STU_CFG_OVERLAP_PIC v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_OVERLAP_PIC));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_OVERLAP_PIC, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                v = (sdk.cs.netmanager.STU_CFG_OVERLAP_PIC)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_OVERLAP_PIC));
-                Marshal.FreeHGlobal(outBuffer);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_OVERLAP_PIC, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                v = (sdk.cs.netmanager.STU_CFG_OVERLAP_PIC)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_OVERLAP_PIC));
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
                 return true;
             }
-            Marshal.FreeHGlobal(outBuffer);
             Marshal.FreeHGlobal(bytesReturned);
+            Marshal.FreeHGlobal(outBuffer);
             return false;
         }
 
@@ -238,18 +238,18 @@ namespace facet {
         /// Reads serial port settings. v is written only on success.
         /// </summary>
         public bool config_serialPortCfg(ref sdk.cs.netmanager.STU_CFG_COM v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_COM));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SERIAL_PORT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    v = (sdk.cs.netmanager.STU_CFG_COM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_COM));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_SERIAL_PORT, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    v = (sdk.cs.netmanager.STU_CFG_COM)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_COM));
                     return true;
                 }
             } finally {
-                Marshal.FreeHGlobal(outBuffer);
                 Marshal.FreeHGlobal(bytesReturned);
+                Marshal.FreeHGlobal(outBuffer);
             }
             return false;
         }
@@ -350,21 +350,21 @@ namespace facet {
         /// counterpart of config_SetDoorTemperatureDetect.
         /// </summary>
         public fr_STU_DOOR_CFG_TEMPERATURE_DETECT config_GetDoorTemperatureDetect() {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             fr_STU_DOOR_CFG_TEMPERATURE_DETECT result;
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_TEMPERATURE_DETECT));
 
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_TEMPERATURE_DETECT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    result = new fr_STU_DOOR_CFG_TEMPERATURE_DETECT((sdk.cs.netmanager.STU_DOOR_CFG_TEMPERATURE_DETECT)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_DOOR_CFG_TEMPERATURE_DETECT)));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_TEMPERATURE_DETECT, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    result = new fr_STU_DOOR_CFG_TEMPERATURE_DETECT((sdk.cs.netmanager.STU_DOOR_CFG_TEMPERATURE_DETECT)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_DOOR_CFG_TEMPERATURE_DETECT)));
                 } else {
                     result = null;
                 }
             } finally {
-                Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
             }
             return result;
         }
@@ -427,21 +427,21 @@ namespace facet {
         /// Reads temperature monitor settings. Returns null if the device call fails.
         /// </summary>
         public fr_STU_CFG_TEMPERATURE_MONITOR config_GetTemperatureMonitor() {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             fr_STU_CFG_TEMPERATURE_MONITOR result;
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_TEMPERATURE_MONITOR));
 
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_TEMPERATURE_MONITOR, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    result = new fr_STU_CFG_TEMPERATURE_MONITOR((sdk.cs.netmanager.STU_CFG_TEMPERATURE_MONITOR)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_TEMPERATURE_MONITOR)));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_TEMPERATURE_MONITOR, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    result = new fr_STU_CFG_TEMPERATURE_MONITOR((sdk.cs.netmanager.STU_CFG_TEMPERATURE_MONITOR)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_TEMPERATURE_MONITOR)));
                 } else {
                     result = null;
                 }
             } finally {
-                Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
             }
             return result;
         }
@@ -450,18 +450,18 @@ namespace facet {
         /// Copies the access view settings into cdav only when the call succeeds.
         /// </summary>
         public bool config_DoorConfigAccessView(ref sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW cdav) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_ACCESS_VIEW, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    cdav = (sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_ACCESS_VIEW, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    cdav = (sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_DOOR_CFG_ACCESS_VIEW));
                     return true;
                 }
             } finally {
-                Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
             }
             return false;
         }
@@ -471,18 +471,18 @@ namespace facet {
         /// command.
         /// </summary>
         public bool config_FaceGroupRecognizeConfigs(ref sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS cfgrc) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_FACE_RECOGNIZE_CONFIG, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    cfgrc = (sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_FACE_RECOGNIZE_CONFIG, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    cfgrc = (sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_FACE_GROUP_RECOGNIZE_CONFIGS));
                     return true;
                 }
             } finally {
-                Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
             }
             return false;
         }
@@ -491,18 +491,18 @@ namespace facet {
         /// Reads peripheral I/O parameters into cdpip on success. It is left untouched on failure.
         /// </summary>
         public bool config_DevPeriIoParam(ref sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM cdpip) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             try {
                 int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM));
-                bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DEV_PREI_IO, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                    cdpip = (sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM));
+                outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+                if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DEV_PREI_IO, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                    cdpip = (sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_DEV_PREI_IO_PARAM));
                     return true;
                 }
             } finally {
-                Marshal.FreeHGlobal(bytesReturned);
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
             }
             return false;
         }
@@ -512,50 +512,50 @@ namespace facet {
         /// struct type. Each command must stay paired with its own struct.
         /// </summary>
         public bool config_intelliRuleFaceDetectCfg(ref sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT cirfd) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_RULE_FACE_DETECT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                cirfd = (sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT));
-                Marshal.FreeHGlobal(bytesReturned);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_RULE_FACE_DETECT, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                cirfd = (sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_DETECT));
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
                 return true;
             }
-            Marshal.FreeHGlobal(bytesReturned);
             Marshal.FreeHGlobal(outBuffer);
+            Marshal.FreeHGlobal(bytesReturned);
             return false;
        }
 
         public bool config_intelliSceneFaceDetectCfg(ref sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT cisfd) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_SCENE_FACE_DETECT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                cisfd = (sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT));
-                Marshal.FreeHGlobal(bytesReturned);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_SCENE_FACE_DETECT, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                cisfd = (sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_SCENE_FACE_DETECT));
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
                 return true;
             }
-            Marshal.FreeHGlobal(bytesReturned);
             Marshal.FreeHGlobal(outBuffer);
+            Marshal.FreeHGlobal(bytesReturned);
             return false;
         }
 
         public bool config_intelliRuleFaceDetectStatCfg(ref sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC cirfs) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_RULE_FACE_DETECT_STAT, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                cirfs = (sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC));
-                Marshal.FreeHGlobal(bytesReturned);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_RULE_FACE_DETECT_STAT, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                cirfs = (sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_STATISTIC));
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
                 return true;
             }
-            Marshal.FreeHGlobal(bytesReturned);
             Marshal.FreeHGlobal(outBuffer);
+            Marshal.FreeHGlobal(bytesReturned);
             return false;
         }
 
@@ -563,36 +563,36 @@ namespace facet {
         /// Alarm parameters are copied into v only when true is returned.
         /// </summary>
         public bool config_alarmCfg(ref sdk.cs.netmanager.STU_CFG_ALARM_PARAM v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_ALARM_PARAM));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_ALARM_PARAM, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                v = (sdk.cs.netmanager.STU_CFG_ALARM_PARAM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_ALARM_PARAM));
-                Marshal.FreeHGlobal(bytesReturned);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_ALARM_PARAM, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                v = (sdk.cs.netmanager.STU_CFG_ALARM_PARAM)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_ALARM_PARAM));
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
                 return true;
             }
-            Marshal.FreeHGlobal(bytesReturned);
             Marshal.FreeHGlobal(outBuffer);
+            Marshal.FreeHGlobal(bytesReturned);
             return false;
         }
         /// <summary>
         /// Encoding parameters are copied into v only when true is returned.
         /// </summary>
         public bool config_encodeCfg(ref sdk.cs.netmanager.STU_CFG_ENCODE_PARAM v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_ENCODE_PARAM));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_ENCODE_PARAM, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                v = (sdk.cs.netmanager.STU_CFG_ENCODE_PARAM)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_ENCODE_PARAM));
-                Marshal.FreeHGlobal(bytesReturned);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_ENCODE_PARAM, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                v = (sdk.cs.netmanager.STU_CFG_ENCODE_PARAM)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_ENCODE_PARAM));
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
                 return true;
             }
-            Marshal.FreeHGlobal(bytesReturned);
             Marshal.FreeHGlobal(outBuffer);
+            Marshal.FreeHGlobal(bytesReturned);
             return false;
         }
 
@@ -601,18 +601,18 @@ namespace facet {
         /// pattern. v is set only on success.
         /// </summary>
         public bool config_videoInDayNightModeCfg(ref sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE v) {
-            IntPtr bytesReturned = IntPtr.Zero;
-            IntPtr outBuffer = Marshal.AllocHGlobal(4);
+            IntPtr outBuffer = IntPtr.Zero;
+            IntPtr bytesReturned = Marshal.AllocHGlobal(4);
             int nOutBufferSize = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE));
-            bytesReturned = Marshal.AllocHGlobal(nOutBufferSize);
-            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_VIDEO_IN_DAY_NIGHT_MODE, 0, bytesReturned, (uint)nOutBufferSize, outBuffer, 10000)) {
-                v = (sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE)Marshal.PtrToStructure(bytesReturned, typeof(sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE));
-                Marshal.FreeHGlobal(bytesReturned);
+            outBuffer = Marshal.AllocHGlobal(nOutBufferSize);
+            if (this.GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_VIDEO_IN_DAY_NIGHT_MODE, 0, outBuffer, (uint)nOutBufferSize, bytesReturned, 10000)) {
+                v = (sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE)Marshal.PtrToStructure(outBuffer, typeof(sdk.cs.netmanager.STU_CFG_VIDEOIN_DAY_NIGHT_MODE));
                 Marshal.FreeHGlobal(outBuffer);
+                Marshal.FreeHGlobal(bytesReturned);
                 return true;
             }
-            Marshal.FreeHGlobal(bytesReturned);
             Marshal.FreeHGlobal(outBuffer);
+            Marshal.FreeHGlobal(bytesReturned);
             return false;
         }
 
