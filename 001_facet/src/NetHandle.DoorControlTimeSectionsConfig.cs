@@ -10,17 +10,17 @@ namespace facet
 
             // 分配内存
             IntPtr pParams = IntPtr.Zero;
-            // The error output gets 4 bytes, and the parameter buffer matches the marshalled
+            // The returned length gets 4 bytes, and the parameter buffer matches the marshalled
             // time-sections struct.
-            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            IntPtr pBytesReturned = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
             int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_SC_CONTROL_TIME_SECTIONS));
             pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
 
             // Blocking read on channel 0 with a 10000 ms limit. On failure both buffers are freed
             // and v keeps the caller's value.
-            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_CTRL_TIME, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_CTRL_TIME, 0, pParams, (uint)nParamsLen, pBytesReturned, 10000) == false)
             {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
                 return false;
             }
@@ -30,7 +30,7 @@ namespace facet
                 v = (sdk.cs.netmanager.STU_DOOR_CFG_SC_CONTROL_TIME_SECTIONS)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_DOOR_CFG_SC_CONTROL_TIME_SECTIONS));
 
                 // 释放参数
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
 
             }

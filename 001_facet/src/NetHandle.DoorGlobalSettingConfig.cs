@@ -15,18 +15,18 @@ namespace facet
 
             // 分配内存
             IntPtr pParams = IntPtr.Zero;
-            // A 4-byte buffer for the call's error output. The parameter buffer is sized from the
+            // A 4-byte buffer for the call's returned length. The parameter buffer is sized from the
             // marshalled struct, so the length passed below always matches the type being read
             // back.
-            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            IntPtr pBytesReturned = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
             int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_GLOBAL_SETTING));
             pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
 
             // Synchronous read on channel 0 that can block for up to 10000 ms. On failure both
             // buffers are freed and v keeps whatever the caller passed in.
-            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_GLOBAL_SETTING, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_GLOBAL_SETTING, 0, pParams, (uint)nParamsLen, pBytesReturned, 10000) == false)
             {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
                 return false;
             }
@@ -36,7 +36,7 @@ namespace facet
                 v = (sdk.cs.netmanager.STU_DOOR_CFG_GLOBAL_SETTING)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_DOOR_CFG_GLOBAL_SETTING));
 
                 // 释放参数
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
             }
             // v is only overwritten on the success path, so true means v now holds the device's

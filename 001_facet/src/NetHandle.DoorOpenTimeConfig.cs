@@ -10,17 +10,17 @@ namespace facet
         {
             // 分配内存
             IntPtr pParams = IntPtr.Zero;
-            // 4 bytes for the error output; the parameter buffer matches the marshalled open-time
+            // 4 bytes for the returned length; the parameter buffer matches the marshalled open-time
             // struct size.
-            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            IntPtr pBytesReturned = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
             int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_OPEN_TIME));
             pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
 
             // Blocking read on channel 0 with a 10000 ms limit. On failure both buffers are freed
             // and v keeps the caller's value.
-            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_OPEN_TIME, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_OPEN_TIME, 0, pParams, (uint)nParamsLen, pBytesReturned, 10000) == false)
             {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
                 return false;
             }
@@ -30,7 +30,7 @@ namespace facet
                 v = (sdk.cs.netmanager.STU_DOOR_CFG_OPEN_TIME)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_DOOR_CFG_OPEN_TIME));
 
                 // 释放参数
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
             }
 

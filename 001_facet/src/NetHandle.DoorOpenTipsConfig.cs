@@ -10,17 +10,17 @@ namespace facet
 
             // 分配内存
             IntPtr pParams = IntPtr.Zero;
-            // 4 bytes for the error output; the parameter buffer is sized to the marshalled tips
+            // 4 bytes for the returned length; the parameter buffer is sized to the marshalled tips
             // struct.
-            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            IntPtr pBytesReturned = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
             int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_OPENTIPS));
             pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
 
             // Blocking read on channel 0 with a 10000 ms limit. A false result frees both buffers
             // and leaves v unchanged.
-            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_OPENTIPS, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_OPENTIPS, 0, pParams, (uint)nParamsLen, pBytesReturned, 10000) == false)
             {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
                 return false;
             }
@@ -30,7 +30,7 @@ namespace facet
                 v = (sdk.cs.netmanager.STU_DOOR_CFG_OPENTIPS)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_DOOR_CFG_OPENTIPS));
 
                 // 释放参数
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
             }
             // v has been overwritten only when this line is reached.

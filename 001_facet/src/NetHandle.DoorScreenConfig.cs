@@ -14,17 +14,17 @@ namespace facet
         {
             // 分配内存
             IntPtr pParams = IntPtr.Zero;
-            // The 4-byte error buffer and the struct-sized parameter buffer must each be freed
+            // The 4-byte returned-length buffer and the struct-sized parameter buffer must each be freed
             // exactly once on both paths below.
-            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            IntPtr pBytesReturned = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
             int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_SCREEN));
             pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
 
             // Blocking read on channel 0 with a 10000 ms limit. If it fails, both unmanaged
             // buffers are freed before returning and v is not modified.
-            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_SCREEN, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_SCREEN, 0, pParams, (uint)nParamsLen, pBytesReturned, 10000) == false)
             {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
                 return false;
             }
@@ -34,7 +34,7 @@ namespace facet
                 v = (sdk.cs.netmanager.STU_DOOR_CFG_SCREEN)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_DOOR_CFG_SCREEN));
 
                 // 释放参数
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
             }
 

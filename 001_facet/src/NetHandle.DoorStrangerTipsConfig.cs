@@ -11,17 +11,17 @@ namespace facet
 
             // 分配内存
             IntPtr pParams = IntPtr.Zero;
-            // 4-byte error buffer; the parameter buffer is sized from the marshalled stranger-tips
+            // 4-byte returned-length buffer; the parameter buffer is sized from the marshalled stranger-tips
             // struct.
-            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            IntPtr pBytesReturned = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
             int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_DOOR_CFG_STRANGER_TIPS));
             pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
 
             // Blocking read on channel 0 with a 10000 ms limit. On failure both buffers are freed
             // and v is left as passed in.
-            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_STRANGER_TIPS, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_STRANGER_TIPS, 0, pParams, (uint)nParamsLen, pBytesReturned, 10000) == false)
             {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
                 return false;
             }
@@ -31,7 +31,7 @@ namespace facet
                 v = (sdk.cs.netmanager.STU_DOOR_CFG_STRANGER_TIPS)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_DOOR_CFG_STRANGER_TIPS));
 
                 // 释放参数
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
             }
             // Returned only after PtrToStructure has filled v.

@@ -17,15 +17,15 @@ namespace facet
             IntPtr pParams = IntPtr.Zero;
             // Both buffers are unmanaged and freed on every path below. The length comes from the
             // marshalled struct so the size argument cannot differ from the allocation.
-            IntPtr pError = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+            IntPtr pBytesReturned = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
             int nParamsLen = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_RECOGNIZE));
             pParams = System.Runtime.InteropServices.Marshal.AllocHGlobal(nParamsLen);
 
             // 阻塞式函数 等待时间过长会导致窗口卡死
-            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_RULE_FACE_RECOGNIZE, 0, pParams, (uint)nParamsLen, pError, 10000) == false)
+            if (GetDeviceCfg((uint)sdk.cs.netmanager.EM_DEVICE_CFG_TYPE.DEVICE_CFG_INTELLI_RULE_FACE_RECOGNIZE, 0, pParams, (uint)nParamsLen, pBytesReturned, 10000) == false)
             {
                 // Failure path: free both buffers and return without touching v.
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
                 return false;
             }
@@ -35,7 +35,7 @@ namespace facet
                 v = (sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_RECOGNIZE)System.Runtime.InteropServices.Marshal.PtrToStructure(pParams, typeof(sdk.cs.netmanager.STU_CFG_INTELLI_RULE_FACE_RECOGNIZE));
 
                 // 释放参数
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pError);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pBytesReturned);
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(pParams);
             }
 
