@@ -174,7 +174,7 @@ namespace facet {
         /// </summary>
         public void AddFaceImageFile(String file) {
             lock (m_Params.face_images) {
-                if (6 == m_Params.face_images.Count) {
+                if (PARAMS.MAX_LOAD_IMAGE_COUNT == m_Params.face_images.Count) {
                     m_Params.face_images.RemoveAt(5);
                 }
                 m_Params.face_images.Insert(0, file);
@@ -229,7 +229,7 @@ namespace facet {
 
         public void AddFaceImageFileOffline(String file) {
             lock (m_Params.face_images_offline) {
-                if (6 == m_Params.face_images_offline.Count) {
+                if (PARAMS.MAX_LOAD_IMAGE_COUNT == m_Params.face_images_offline.Count) {
                     m_Params.face_images_offline.RemoveAt(5);
                 }
                 m_Params.face_images_offline.Insert(0, file);
@@ -269,7 +269,7 @@ namespace facet {
 
         public void AddFaceImageFileCloud(String file) {
             lock (m_Params.face_images_cloud) {
-                if (6 == m_Params.face_images_cloud.Count) {
+                if (PARAMS.MAX_LOAD_IMAGE_COUNT == m_Params.face_images_cloud.Count) {
                     m_Params.face_images_cloud.RemoveAt(5);
                 }
                 m_Params.face_images_cloud.Insert(0, file);
@@ -321,57 +321,57 @@ namespace facet {
                             // Type codes 0x1000/0x1002/0x4001 are whole pictures shown as the
                             // background, and 0x1001/0x1003/0x4002 are cutouts added to the
                             // recent-face list. Any other type is removed without being saved.
-                            if ((int)param.type == 0x1000) {
+                            if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE) {
                                 file = string.Format("{0}\\FaceSnapWhole_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                                 // param.size, not buffer.Length, decides how many bytes are
                                 // written. If size exceeds the buffer length, Write throws and the
                                 // thread stops, leaving the queue undrained.
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowOfflineLoadBackgroundImage(param.type, file);
 
                             }
-                            else if ((int)param.type == 0x1001) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART) {
                                 file = string.Format("{0}\\FaceSnapCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileOffline(file);
                                 ShowOfflineLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x1002) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE) {
                                 file = string.Format("{0}\\FaceRecgWhole_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowOfflineLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x1003) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART) {
                                 file = string.Format("{0}\\FaceRecgCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileOffline(file);
                                 ShowOfflineLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x4001) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS) {
                                 file = string.Format("{0}\\TrafficPassWhole_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowOfflineLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x4002) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS_PART) {
                                 file = string.Format("{0}\\TrafficPassCutout_{1}.jpg",
                                     m_Params.offlineLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileOffline(file);
                                 ShowOfflineLoadFaceImage(param.type, file, param);
@@ -403,41 +403,41 @@ namespace facet {
                         if (null != param.buffer)
                         {
                             String file = "";
-                            if ((int)param.type == 0x1000)
+                            if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE)
                             {
                                 file = string.Format("{0}\\CloudFaceSnapWhole_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowCloudRealLoadBackgroundImage(param.type, file);
                                 
                             }
-                            else if ((int)param.type == 0x1001)
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART)
                             {
                                 file = string.Format("{0}\\CloudFaceSnapCutout_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileCloud(file);
                                 ShowCloudRealLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x1002)
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE)
                             {
                                file = string.Format("{0}\\CloudFaceRecongnizeWhole_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowCloudRealLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x1003)
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART)
                             {
                                 file = string.Format("{0}\\CloudFaceRecongnizeCutout_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFileCloud(file);
                                 ShowCloudRealLoadFaceImage(param.type, file, param);
@@ -446,8 +446,8 @@ namespace facet {
                             {
                                 file = string.Format("{0}\\CloudFaceManualSnap_{1}.jpg",
                                     m_Params.cloudRealLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                             }
                         }
@@ -493,8 +493,8 @@ namespace facet {
                              *  file snap and thumb 
                              */
                             try {
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                             }
                             catch {
@@ -551,54 +551,54 @@ namespace facet {
                         RL_PARAMS param = this.rlParamsList[0];
                         if (null != param.buffer) {
                             String file = "";
-                            if ((int)param.type == 0x1000) {
+                            if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE) {
                                 file = string.Format("{0}\\FaceSnapWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowRealLoadBackgroundImage(param.type, file);
 
                             }
-                            else if ((int)param.type == 0x1001) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART) {
                                 file = string.Format("{0}\\FaceSnapCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFile(file);
                                 ShowRealLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x1002) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE) {
                                 file = string.Format("{0}\\FaceRecgWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowRealLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x1003) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART) {
                                 file = string.Format("{0}\\FaceRecgCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFile(file);
                                 ShowRealLoadFaceImage(param.type, file, param);
                             }
-                            else if ((int)param.type == 0x4001) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS) {
                                 file = string.Format("{0}\\TrafficPassWhole_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 ShowRealLoadBackgroundImage(param.type, file);
                             }
-                            else if ((int)param.type == 0x4002) {
+                            else if (param.type == EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS_PART) {
                                 file = string.Format("{0}\\TrafficPassCutout_{1}.jpg",
                                     m_Params.realLoadPicDir, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                                System.IO.FileStream os = System.IO.File.Create(file, (int)param.size);
-                                os.Write(param.buffer, 0, (int)param.size);
+                                System.IO.FileStream os = System.IO.File.Create(file, param.size);
+                                os.Write(param.buffer, 0, param.size);
                                 os.Close();
                                 AddFaceImageFile(file);
                                 ShowRealLoadFaceImage(param.type, file, param);

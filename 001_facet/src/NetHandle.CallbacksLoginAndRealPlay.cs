@@ -33,12 +33,11 @@ namespace facet
                 // The scene picture is copied out during the callback, so the queued param owns
                 // its bytes.
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 // The file name is "name_code" taken from the card. Two events for the same card
                 // produce the same name.
-                string file_name = string.Format("{0}_{1}", info.stuIDCardInfo.szName, info.stuIDCardInfo.szCode);
-                param.file_name = file_name;
+                param.file_name = string.Format("{0}_{1}", info.stuIDCardInfo.szName, info.stuIDCardInfo.szCode);
                 param.name = info.stuIDCardInfo.szName;
                 param.code = info.stuIDCardInfo.szCode;
                 // Any sex value other than male or female maps to the unknown label.
@@ -68,9 +67,8 @@ namespace facet
                 IDCardParam param = new IDCardParam();
                 param.buffer = new byte[bufSize];
                 param.size = bufSize;
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
-                string file_name = string.Format("{0}_{1}", info.stuCardInfo.szName, info.stuCardInfo.szCode);
-                param.file_name = file_name;
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
+                param.file_name = string.Format("{0}_{1}", info.stuCardInfo.szName, info.stuCardInfo.szCode);
                 param.name = info.stuCardInfo.szName;
                 param.code = info.stuCardInfo.szCode;
                 param.sex = (info.stuCardInfo.emSex == EM_SEX_TYPE.MALE) ? "男" : ((info.stuCardInfo.emSex == EM_SEX_TYPE.FEMALE) ? "女" : "未知");
@@ -110,7 +108,7 @@ namespace facet
                 STU_EVENT_FACE_SNAP_WHOLE info = (STU_EVENT_FACE_SNAP_WHOLE)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_SNAP_WHOLE));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 // The consumer reads type to decide which one of the struct fields in param holds
                 // the event data.
@@ -123,7 +121,7 @@ namespace facet
                 STU_EVENT_FACE_SNAP_PART info = (STU_EVENT_FACE_SNAP_PART)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_SNAP_PART));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.faceSnapPart = info;
@@ -135,7 +133,7 @@ namespace facet
                 STU_EVENT_FACE_RECOGNIZE_WHOLE info = (STU_EVENT_FACE_RECOGNIZE_WHOLE)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_RECOGNIZE_WHOLE));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.faceRecognizeWhole = info;
@@ -146,7 +144,7 @@ namespace facet
                 STU_EVENT_FACE_RECOGNIZE_CUTOUT info = (STU_EVENT_FACE_RECOGNIZE_CUTOUT)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_RECOGNIZE_CUTOUT));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.faceRecognizeCutout = info;
@@ -157,7 +155,7 @@ namespace facet
                 STU_EVENT_TRAFFIC_PASS info = (STU_EVENT_TRAFFIC_PASS)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_TRAFFIC_PASS));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.trafficPass = info;
@@ -168,7 +166,7 @@ namespace facet
                 STU_EVENT_TRAFFIC_PASS_CUTOUT info = (STU_EVENT_TRAFFIC_PASS_CUTOUT)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_TRAFFIC_PASS_CUTOUT));
                 OL_PARAMS param = new OL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = (EM_EVENT_SP_TYPE)eventType;
                 param.trafficPassCutout = info;
@@ -200,7 +198,7 @@ namespace facet
                 STU_EVENT_FACE_SNAP_WHOLE info = (STU_EVENT_FACE_SNAP_WHOLE)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_SNAP_WHOLE));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE;
                 param.faceSnapWhole = info;
@@ -211,7 +209,7 @@ namespace facet
                 STU_EVENT_FACE_SNAP_PART info = (STU_EVENT_FACE_SNAP_PART)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_SNAP_PART));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART;
                 param.faceSnapPart = info;
@@ -223,7 +221,7 @@ namespace facet
                 STU_EVENT_FACE_RECOGNIZE_WHOLE info = (STU_EVENT_FACE_RECOGNIZE_WHOLE)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_RECOGNIZE_WHOLE));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE;
                 param.faceRecognizeWhole = info;
@@ -234,7 +232,7 @@ namespace facet
                 STU_EVENT_FACE_RECOGNIZE_CUTOUT info = (STU_EVENT_FACE_RECOGNIZE_CUTOUT)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_FACE_RECOGNIZE_CUTOUT));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART;
                 param.faceRecognizeCutout = info;
@@ -245,7 +243,7 @@ namespace facet
                 STU_EVENT_TRAFFIC_PASS info = (STU_EVENT_TRAFFIC_PASS)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_TRAFFIC_PASS));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS;
                 param.trafficPass = info;
@@ -256,7 +254,7 @@ namespace facet
                 STU_EVENT_TRAFFIC_PASS_CUTOUT info = (STU_EVENT_TRAFFIC_PASS_CUTOUT)Marshal.PtrToStructure(dataInfo, typeof(STU_EVENT_TRAFFIC_PASS_CUTOUT));
                 RL_PARAMS param = new RL_PARAMS();
                 param.buffer = new byte[bufSize];
-                Marshal.Copy(buffer, param.buffer, 0, (Int32)bufSize);
+                Marshal.Copy(buffer, param.buffer, 0, bufSize);
                 param.size = bufSize;
                 param.type = EM_EVENT_SP_TYPE.EVENT_TRAFFIC_PASS_PART;
                 param.trafficPassCutout = info;
@@ -278,22 +276,20 @@ namespace facet
             // frame be skipped instead of misread.
             if ((int)EM_CALLBACK_COMMAND_V2.EM_CALLBACK_DETECT_FACE == command && bufSize == Marshal.SizeOf(typeof(FacePicStreamCV1)))
             {
-                FacePicStreamCV1 pstDetectPicStreamInfo = new FacePicStreamCV1();
-                pstDetectPicStreamInfo = (FacePicStreamCV1)Marshal.PtrToStructure(buffer, typeof(FacePicStreamCV1));
+                FacePicStreamCV1 pstDetectPicStreamInfo = (FacePicStreamCV1)Marshal.PtrToStructure(buffer, typeof(FacePicStreamCV1));
                 // The full picture and the face cutout are optional and handled independently. One
                 // event can queue zero, one or two items.
                 if (IntPtr.Zero != pstDetectPicStreamInfo.pstFullPicData)
                 {
-                    PicDataCV1 PstFullPicData = new PicDataCV1();
-                    PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstDetectPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
+                    PicDataCV1 PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstDetectPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFullPicData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstFullPicData.iDataLen);
                     // The picture bytes are copied into a managed array so the queued item does
                     // not point into native memory.
-                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, (int)PstFullPicData.iDataLen);
-                    param.size = (int)PstFullPicData.iDataLen;
+                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, PstFullPicData.iDataLen);
+                    param.size = PstFullPicData.iDataLen;
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE;
                     param.picDataCV1 = PstFullPicData;
                     AddCloudRealLoadPicShowParam(param);
@@ -302,14 +298,13 @@ namespace facet
                 }
                 if (IntPtr.Zero != pstDetectPicStreamInfo.pstFaceData)
                 {
-                    FacePicDataCV1 PstDetectFaceData = new FacePicDataCV1();
-                    PstDetectFaceData = (FacePicDataCV1)Marshal.PtrToStructure(pstDetectPicStreamInfo.pstFaceData, typeof(FacePicDataCV1));
+                    FacePicDataCV1 PstDetectFaceData = (FacePicDataCV1)Marshal.PtrToStructure(pstDetectPicStreamInfo.pstFaceData, typeof(FacePicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstDetectFaceData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstDetectFaceData.iDataLen);
-                    Marshal.Copy(PstDetectFaceData.pcPicData, param.buffer, 0, (int)PstDetectFaceData.iDataLen);
-                    param.size = (int)PstDetectFaceData.iDataLen;
+                    Marshal.Copy(PstDetectFaceData.pcPicData, param.buffer, 0, PstDetectFaceData.iDataLen);
+                    param.size = PstDetectFaceData.iDataLen;
                     param.facePicDataCV1 = PstDetectFaceData;
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_PART;
                     AddCloudRealLoadPicShowParam(param);
@@ -318,18 +313,16 @@ namespace facet
             }
             else if ((int)EM_CALLBACK_COMMAND_V2.EM_CALLBACK_DETECT_RECOGNIZE_FACE == command && bufSize == Marshal.SizeOf(typeof(FaceRecgPicStreamCV1)))
             {
-                FaceRecgPicStreamCV1 pstFaceRecgPicStreamInfo = new FaceRecgPicStreamCV1();
-                pstFaceRecgPicStreamInfo = (FaceRecgPicStreamCV1)Marshal.PtrToStructure(buffer, typeof(FaceRecgPicStreamCV1));
+                FaceRecgPicStreamCV1 pstFaceRecgPicStreamInfo = (FaceRecgPicStreamCV1)Marshal.PtrToStructure(buffer, typeof(FaceRecgPicStreamCV1));
                 if (IntPtr.Zero != pstFaceRecgPicStreamInfo.pstFullPicData)
                 {
-                    PicDataCV1 PstFullPicData = new PicDataCV1();
-                    PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstFaceRecgPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
+                    PicDataCV1 PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstFaceRecgPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFullPicData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstFullPicData.iDataLen);
-                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, (int)PstFullPicData.iDataLen);
-                    param.size = (int)PstFullPicData.iDataLen;
+                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, PstFullPicData.iDataLen);
+                    param.size = PstFullPicData.iDataLen;
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_WHOLE;
                     param.picDataCV1 = PstFullPicData;
                     AddCloudRealLoadPicShowParam(param);
@@ -337,14 +330,13 @@ namespace facet
                 }
                 if (IntPtr.Zero != pstFaceRecgPicStreamInfo.pstFaceData)
                 {
-                    FaceRecgPicDataCV1 PstFaceRecgPicData = new FaceRecgPicDataCV1();
-                    PstFaceRecgPicData = (FaceRecgPicDataCV1)Marshal.PtrToStructure(pstFaceRecgPicStreamInfo.pstFaceData, typeof(FaceRecgPicDataCV1));
+                    FaceRecgPicDataCV1 PstFaceRecgPicData = (FaceRecgPicDataCV1)Marshal.PtrToStructure(pstFaceRecgPicStreamInfo.pstFaceData, typeof(FaceRecgPicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFaceRecgPicData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstFaceRecgPicData.iDataLen);
-                    Marshal.Copy(PstFaceRecgPicData.pcPicData, param.buffer, 0, (int)PstFaceRecgPicData.iDataLen);
-                    param.size = (int)PstFaceRecgPicData.iDataLen;
+                    Marshal.Copy(PstFaceRecgPicData.pcPicData, param.buffer, 0, PstFaceRecgPicData.iDataLen);
+                    param.size = PstFaceRecgPicData.iDataLen;
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_RECOGNIZE_PART;
                     param.faceRecgPicDataCV1 = PstFaceRecgPicData;
                     AddCloudRealLoadPicShowParam(param);
@@ -353,18 +345,16 @@ namespace facet
             }
             else if ((int)EM_CALLBACK_COMMAND_V2.EM_CALLBACK_MANUAL_SNAP == command && bufSize == Marshal.SizeOf(typeof(ManualSnapPicStreamCV1)))
             {
-                ManualSnapPicStreamCV1 pstManualSnapPicStreamInfo = new ManualSnapPicStreamCV1();
-                pstManualSnapPicStreamInfo = (ManualSnapPicStreamCV1)Marshal.PtrToStructure(buffer, typeof(ManualSnapPicStreamCV1));
+                ManualSnapPicStreamCV1 pstManualSnapPicStreamInfo = (ManualSnapPicStreamCV1)Marshal.PtrToStructure(buffer, typeof(ManualSnapPicStreamCV1));
                 if (IntPtr.Zero != pstManualSnapPicStreamInfo.pstFullPicData)
                 {
-                    PicDataCV1 PstFullPicData = new PicDataCV1();
-                    PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstManualSnapPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
+                    PicDataCV1 PstFullPicData = (PicDataCV1)Marshal.PtrToStructure(pstManualSnapPicStreamInfo.pstFullPicData, typeof(PicDataCV1));
 
                     CL_PARAMS param = new CL_PARAMS();
                     param.buffer = new byte[PstFullPicData.iDataLen];
                     System.Array.Clear(param.buffer, 0, PstFullPicData.iDataLen);
-                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, (int)PstFullPicData.iDataLen);
-                    param.size = (int)PstFullPicData.iDataLen;
+                    Marshal.Copy(PstFullPicData.pcPicData, param.buffer, 0, PstFullPicData.iDataLen);
+                    param.size = PstFullPicData.iDataLen;
                     // Manual snaps are tagged as EVENT_FACE_SNAP_WHOLE like detection full
                     // pictures, but they are counted separately in manualSnapImageNum.
                     param.type = EM_EVENT_SP_TYPE.EVENT_FACE_SNAP_WHOLE;
@@ -548,24 +538,24 @@ namespace facet
             }
             else
             {
-                IntPtr pStuTaskDetailsInfo = IntPtr.Zero;
+                IntPtr pWeekPlan = IntPtr.Zero;
                 // This is a 4-byte slot for the length the config call writes back.
                 IntPtr pRetLen = Marshal.AllocHGlobal(4);
                 try
                 {
-                    Int32 structTaskDetailsInfoLen = Marshal.SizeOf(typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
-                    pStuTaskDetailsInfo = Marshal.AllocHGlobal(structTaskDetailsInfoLen);
+                    Int32 weekPlanLen = Marshal.SizeOf(typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
+                    pWeekPlan = Marshal.AllocHGlobal(weekPlanLen);
                     bool bFlag;
                     // The access-control config is read right after login. Its result and the
                     // decoded struct do not affect the return value.
-                    bFlag = GetDeviceCfg((uint)EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_GROUP_WEEK_PLAN, 0, pStuTaskDetailsInfo, (uint)structTaskDetailsInfoLen, pRetLen, 10000);
+                    bFlag = GetDeviceCfg((uint)EM_DEVICE_CFG_TYPE.DEVICE_CFG_DOOR_GROUP_WEEK_PLAN, 0, pWeekPlan, (uint)weekPlanLen, pRetLen, 10000);
                     STU_DOOR_CFG_GROUP_WEEK_PLAN temp;
-                    temp = (STU_DOOR_CFG_GROUP_WEEK_PLAN)Marshal.PtrToStructure(pStuTaskDetailsInfo, typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
+                    temp = (STU_DOOR_CFG_GROUP_WEEK_PLAN)Marshal.PtrToStructure(pWeekPlan, typeof(STU_DOOR_CFG_GROUP_WEEK_PLAN));
                 }
                 finally
                 {
                     // Both native blocks are freed even if the config read throws.
-                    Marshal.FreeHGlobal(pStuTaskDetailsInfo);
+                    Marshal.FreeHGlobal(pWeekPlan);
                     Marshal.FreeHGlobal(pRetLen);
                 }
                 sdk.cs.netmanager.NetClient.Net_LastError();
@@ -691,9 +681,8 @@ namespace facet
             {
                 return false;
             }
-            IntPtr user = IntPtr.Zero;
             // The handle is kept in TalkBackID, and later calls check it against zero.
-            TalkBackID = NetClient.Net_StartTalkBack(loginID, 0, EM_REALAUDIO_STREAM_TYPE.EM_A_MAIN_AUDIO, _realAudioCallBack, user, 5000, 0);
+            TalkBackID = NetClient.Net_StartTalkBack(loginID, 0, EM_REALAUDIO_STREAM_TYPE.EM_A_MAIN_AUDIO, _realAudioCallBack, IntPtr.Zero, 5000, 0);
             if (0 == TalkBackID)
             {
                 return false;
@@ -770,8 +759,7 @@ namespace facet
             {
                 // The file name is a 14-digit local timestamp. Two recordings started within the
                 // same second share one path.
-                string max = DateTime.Now.ToString("yyyyMMddHHmmss");
-                string strPath = string.Format("{0}\\{1}.rav", m_Params.recordDir, max);
+                string strPath = string.Format("{0}\\{1}.rav", m_Params.recordDir, DateTime.Now.ToString("yyyyMMddHHmmss"));
                 if (!PlayClient.PlayMS_StartDataRecord(playPort_realplay, strPath, 0))
                 {
                     return false;

@@ -247,18 +247,18 @@ namespace facet
             }
 
             int size = Marshal.SizeOf(typeof(sdk.cs.netmanager.STU_TIME));
-            IntPtr intStarPtr = Marshal.AllocHGlobal(size);
+            IntPtr intStartPtr = Marshal.AllocHGlobal(size);
             // The start and end times are marshalled into temporary unmanaged blocks that are
             // freed right after Net_PreFindFile. This means the call must copy them and not keep
             // the pointers.
-            Marshal.StructureToPtr(startTime, intStarPtr, true);
+            Marshal.StructureToPtr(startTime, intStartPtr, true);
 
             IntPtr intEndPtr = Marshal.AllocHGlobal(size);
             Marshal.StructureToPtr(endTime, intEndPtr, true);
 
-            this.findfileHandle = NetClient.Net_PreFindFile(this.loginID, 0, dbtype, intStarPtr, intEndPtr, IntPtr.Zero, IntPtr.Zero, vstype, order, 5000);
+            this.findfileHandle = NetClient.Net_PreFindFile(this.loginID, 0, dbtype, intStartPtr, intEndPtr, IntPtr.Zero, IntPtr.Zero, vstype, order, 5000);
 
-            Marshal.FreeHGlobal(intStarPtr);
+            Marshal.FreeHGlobal(intStartPtr);
             Marshal.FreeHGlobal(intEndPtr);
             // A handle of 0 or less means failure. StartFindFiles, StartFindOneRecord and
             // StopFindFiles all require findfileHandle to be greater than 0.
@@ -739,11 +739,9 @@ namespace facet
             }
 
             // Only szLanguages has its trailing NUL characters trimmed.
-            string csInfo = String.Format("Languages: {0}\r\nDevice Catogery: {1}\r\nDevice Type: {2}\r\nSerial Number: {3}\r\nSoftware Version: {4}\r\nBuild Date: {5}\r\nHardware Version: {6}\r\n", stuSysInfo.szLanguages.Trim('\0'),
+            return String.Format("Languages: {0}\r\nDevice Catogery: {1}\r\nDevice Type: {2}\r\nSerial Number: {3}\r\nSoftware Version: {4}\r\nBuild Date: {5}\r\nHardware Version: {6}\r\n", stuSysInfo.szLanguages.Trim('\0'),
                 stuSysInfo.stuDeviceInfo.szDeviceClass, stuSysInfo.stuDeviceInfo.szDeviceType, stuSysInfo.stuDeviceInfo.szSerialNumber, stuSysInfo.stuSoftWareVer.szVersion,
                 stuSysInfo.stuSoftWareVer.szBuildDate, stuSysInfo.stuHardWareVer.szVersion);
-
-            return csInfo;
         }
 
         // 获取所有人脸库信息
@@ -824,11 +822,11 @@ namespace facet
             inparam.szImageFile = save_path;
             STU_FACE_IMAGE_GET_OUT_PARAM outparam = new STU_FACE_IMAGE_GET_OUT_PARAM();
 
-            uint dd = sdk.cs.netmanager.NetClient.Net_LastError();
+            uint errBefore = sdk.cs.netmanager.NetClient.Net_LastError();
             // There is no login check here, so it depends on GetFaceImage, a member that is not in
             // this file. The error codes read before and after the call are not used.
             bool download = GetFaceImage(ref inparam, ref outparam);
-            uint ee = sdk.cs.netmanager.NetClient.Net_LastError();
+            uint errAfter = sdk.cs.netmanager.NetClient.Net_LastError();
 
             return download;
         }
@@ -890,8 +888,7 @@ namespace facet
                 return false;
             }
             // A null data pointer is passed, so only personID identifies the person to delete.
-            IntPtr ptData = IntPtr.Zero;
-            return NetClient.Net_DeletePersonInfo(loginID, personID, ptData);
+            return NetClient.Net_DeletePersonInfo(loginID, personID, IntPtr.Zero);
         }
 
         // 删除人员信息
